@@ -1,0 +1,477 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using YourAppNamespace;
+
+namespace BELNEVIK
+{
+    public partial class EWAY_EINVOICE_GEN : WindowsFormsApp.BaseForm2
+    {
+
+        #region Form
+
+        /// <summary>
+        /// Returns null when an IRN came back and was saved. Otherwise it returns an error text.
+        /// </summary>
+        private string ProcessSingleEInvoiceResponse(string json, string unq, string billNo)
+        {
+            try
+            {
+                JObject root = JObject.Parse(json);
+                JToken results = root["results"];
+                if (results == null) return "Unexpected response: " + Truncate(json, 300);
+
+                string status = results["status"]?.ToString() ?? "";
+                JToken message = results["message"];
+
+                if (message != null && message.Type == JTokenType.Object)
+                {
+                    string irn = message["Irn"]?.ToString() ?? "";
+                    if (!string.IsNullOrWhiteSpace(irn))
+                    {
+                        // ✅ sari fields extract karke save karo
+                        SaveEInvoiceToDB(
+                            unq: unq,
+                            ackNo: message["AckNo"]?.ToString() ?? "",
+                            ackDt: message["AckDt"]?.ToString() ?? "",
+                            irn: irn,
+                            signedInvoice: message["SignedInvoice"]?.ToString() ?? "",
+                            signedQrCode: message["SignedQRCode"]?.ToString() ?? "",
+                            ewbNo: message["EwbNo"]?.ToString() ?? "",
+                            ewbDt: message["EwbDt"]?.ToString() ?? "",
+                            ewbValidTill: message["EwbValidTill"]?.ToString() ?? "",
+                            einvoicePdf: message["EinvoicePdf"]?.ToString() ?? ""
+                        );
+                        return null;
+                    }
+                }
+
+                // Error text comes first from errorMessage, then from a string message, and last
+                // from the status value.
+                string err = results["errorMessage"]?.ToString();
+                if (string.IsNullOrWhiteSpace(err))
+                    err = message != null && message.Type == JTokenType.String
+                        ? message.ToString() : "status=" + status;
+
+                return err;
+            }
+            catch (Exception ex)
+            {
+                return "Parse error: " + ex.Message + " | " + Truncate(json, 300);
+            }
+        }
+
+        /// <summary>
+        /// Null or empty input gives "". Longer strings keep max characters plus "...", so the
+        /// result can be max+3 long.
+        /// </summary>
+        private static string Truncate(string s, int max) =>
+            string.IsNullOrEmpty(s) ? "" : s.Length <= max ? s : s.Substring(0, max) + "...";
+
+        private static string MaskToken(string json)
+        {
+            if (string.IsNullOrEmpty(json)) return "";
+            // Only the values of access_token keys are replaced. The rest of the JSON text passes
+            // through unchanged.
+            return System.Text.RegularExpressions.Regex.Replace(
+                json, "(\"access_token\"\\s*:\\s*\")[^\"]*(\")", "$1****MASKED****$2");
+        }
+
+        private async void buttonEWAYGEN_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrWhiteSpace(_accessToken))
+            {
+                MessageBox.Show("Please generate Token.", "Token Missing",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            var unqs = GetSelectedUNQs();
+            if (unqs.Count == 0)
+            {
+                MessageBox.Show("Please select invoice from list.");
+                return;
+            }
+
+            buttonEWAYGEN.Enabled = false;
+            int ok = 0, fail = 0;
+            var errors = new List<string>();
+            var successes = new List<string>();
+            var sentLog = new List<string>();      // debug: payload sent
+            var responseLog = new List<string>();  // debug: response as-is from API
+
+            try
+            {
+                foreach (var unq in unqs)
+                {
+                    // ── IRN grid se nikalo ──
+                    // grid me IRN na mile to DB JBILL se fallback
+                    string irn = "", billNo = "", existingEwb = "";
+                    // The first row with a matching UNQ wins. If no row matches, billNo stays ""
+                    // and the database lookup below gets an empty bill number.
+                    foreach (DataGridViewRow row in dataGridView1.Rows)
+                    {
+                        if (row.IsNewRow) continue;
+                        if (Convert.ToString(row.Cells["UNQ"].Value ?? "").Trim() != unq) continue;
+                        irn = Convert.ToString(row.Cells["IRN"].Value ?? "").Trim();
+                        billNo = Convert.ToString(row.Cells["BILLNO"].Value ?? "").Trim();
+                        existingEwb = Convert.ToString(row.Cells["EWAYBILLNO"].Value ?? "").Trim();
+                        break;
+                    }
+
+                    // ✅ Duplicate guard — jo bill already EWB lekar chuka hai use dobara
+                    // portal ko mat bhejo.
+                    if (!string.IsNullOrWhiteSpace(existingEwb)) { errors.Add($"Bill {billNo}: already EWB={existingEwb} (skip)."); fail++; continue; }
+
+                    // The database is consulted only when the grid row has no IRN.
+                    if (string.IsNullOrWhiteSpace(irn)) irn = GetIRNByBillNo(billNo);
+                    if (string.IsNullOrWhiteSpace(irn))
+                    { errors.Add($"Bill {billNo} (UNQ={unq}): IRN nahi mila. Pehle E-Invoice generate karo."); fail++; continue; }
+
+                    List<string> perBillErr;
+                    object payload = BuildEwayByIrnPayload(unq, irn, out perBillErr);
+                    if (payload == null) { errors.Add($"Bill {billNo}: " + string.Join("; ", perBillErr)); fail++; continue; }
+
+                    // Compact JSON goes on the wire. A separate indented copy, with the token
+                    // masked, goes to the log.
+                    string reqJson = JsonConvert.SerializeObject(payload);
+                    sentLog.Add($"===== Bill {billNo} — SENT JSON =====\r\n" +
+                                MaskToken(JsonConvert.SerializeObject(payload, Newtonsoft.Json.Formatting.Indented)));
+
+                    string resp = await PostJsonAsync(EWAY_BY_IRN_URL, reqJson);
+
+                    // pretty-print for debug
+                    string prettyResp = resp;
+                    // A response that isn't JSON, such as an HTML error page, is logged as
+                    // received.
+                    try { prettyResp = JToken.Parse(resp).ToString(Newtonsoft.Json.Formatting.Indented); } catch { }
+                    responseLog.Add($"===== Bill {billNo} — RECEIVED JSON =====\r\n{prettyResp}");
+
+                    string perErr;
+                    string ewbNo = ProcessEwayResponse(resp, unq, billNo, out perErr);
+                    if (ewbNo != null) { successes.Add($"Bill: {billNo}  →  EWB: {ewbNo}"); ok++; }
+                    else { errors.Add($"Bill {billNo}: {perErr}"); fail++; }
+                }
+
+                var sb = new System.Text.StringBuilder();
+                sb.AppendLine("E-Way Bill Result:");
+                sb.AppendLine($"Success : {ok}");
+                sb.AppendLine($"Failed  : {fail}");
+                if (successes.Count > 0) { sb.AppendLine("\r\nGenerated/Saved:"); foreach (var s in successes) sb.AppendLine("  " + s); }
+                // Only the first 15 errors are listed, but the counts above include all of them.
+                if (errors.Count > 0) { sb.AppendLine("\r\nErrors:"); foreach (var er in errors.Take(15)) sb.AppendLine("  " + er); }
+                if (responseLog.Count > 0) { sb.AppendLine("\r\n\r\n========== RECEIVED JSON (response) =========="); foreach (var s in responseLog) sb.AppendLine("\r\n" + s); }
+                if (sentLog.Count > 0) { sb.AppendLine("\r\n\r\n========== SENT JSON (debug) =========="); foreach (var s in sentLog) sb.AppendLine("\r\n" + s); }
+
+                richTextRESPONSE.Text = sb.ToString();
+                buttonOK_Click(buttonOK, EventArgs.Empty);
+            }
+            catch (Exception ex)
+            {
+                richTextRESPONSE.Text = "=== E-WAY EXCEPTION ===\r\n" + ex.ToString();
+            }
+            finally
+            {
+                // The button is re-enabled even after an exception, so it can't stay locked.
+                buttonEWAYGEN.Enabled = true;
+            }
+        }
+
+
+        // ============================================================
+        // STEP 1: E-Way Bill (IRN se) ka payload banao
+        // ============================================================
+        private object BuildEwayByIrnPayload(string unq, string irn, out List<string> errs)
+        {
+            errs = new List<string>();
+            // PMAS is joined twice: once for the bill party (inner join, so a bill without a
+            // matching party returns no row) and once for the ship-to party.
+            using (SqlConnection conn = DatabaseHelper.OpenConnection())
+            using (SqlCommand cmd = new SqlCommand(@"
+        SELECT
+            ISNULL(TRIM(TPT.GSTIN),'')      AS TRANSPORTER_ID,
+            ISNULL(TRIM(TPT.NAME), '')      AS TRANSPORTER_NAME,
+            ISNULL(JBILL.LR, '')            AS LR,
+            JBILL.LRDATE,
+            ISNULL(JBILL.LOCALDELIVERY, 0)  AS LOCALDELIVERY,
+            ISNULL(JBILL.VEHICLENO, '')     AS VEHICLENO,
+            ISNULL(JBILL.DISTANCE, 0)       AS KMS,
+            CASE WHEN LTRIM(RTRIM(JBILL.PCODE)) = LTRIM(RTRIM(JBILL.SHIPCODE))
+                 THEN 0 ELSE 1 END          AS IS_SHIPPING,
+            ISNULL(SHIPPMAS.ADD1, '')       AS S_ADD1,
+            ISNULL(SHIPPMAS.ADD2, '')       AS S_ADD2,
+              ISNULL(SHIPPMAS.NAME,  PMAS.NAME) AS S_NAME,
+            ISNULL(JBILL.SHIPCITY, '')      AS S_CITY,
+            ISNULL(JBILL.SHIPPIN,  '')      AS S_PIN,
+            ISNULL(SHIPPMAS.STATECODE, '')  AS S_STATECODE
+        FROM JBILL
+        INNER JOIN PMAS ON JBILL.PCODE = PMAS.CODE
+        LEFT  JOIN TPT  ON JBILL.TPT   = TPT.CODE
+        LEFT  JOIN PMAS AS SHIPPMAS ON JBILL.SHIPCODE = SHIPPMAS.CODE
+        WHERE JBILL.UNQ = @UNQ", conn))
+            {
+                cmd.Parameters.AddWithValue("@UNQ", unq);
+                var dt = new DataTable();
+                new SqlDataAdapter(cmd).Fill(dt);
+                // A null return means failure, and errs then holds the reason. errs is never null
+                // for the caller.
+                if (dt.Rows.Count == 0) { errs.Add("Bill data not found (UNQ=" + unq + ")."); return null; }
+                var row = dt.Rows[0];
+                string transId = Str(row["TRANSPORTER_ID"], "");
+                string transName = Str(row["TRANSPORTER_NAME"], "");
+                string lrNo = Str(row["LR"], "");
+                // The LR date goes out as dd/MM/yyyy. A null date gives "", which is still sent
+                // whenever an LR number exists.
+                string lrDate = row["LRDATE"] == DBNull.Value ? ""
+                                    : Convert.ToDateTime(row["LRDATE"]).ToString("dd/MM/yyyy");
+                // IS_SHIPPING is 1 whenever the trimmed PCODE and SHIPCODE differ. A NULL SHIPCODE
+                // also gives 1, because the SQL comparison is not true.
+                bool isShipping = Convert.ToInt32(row["IS_SHIPPING"]) == 1;
+
+                bool isLocalDelivery = Convert.ToInt32(row["LOCALDELIVERY"]) == 1;
+                // The vehicle number is uppercased and stripped to A–Z and 0–9, so "mh 12-ab 1234"
+                // becomes "MH12AB1234". A value made only of punctuation becomes blank and fails
+                // the local-delivery check.
+                string vehicle = System.Text.RegularExpressions.Regex.Replace(
+                                 Str(row["VEHICLENO"], "").ToUpperInvariant(),
+                                 "[^A-Z0-9]", "");
+                // Local delivery needs a vehicle number but no transporter GSTIN. Any other bill
+                // needs the transporter GSTIN, and no vehicle number is sent.
+                if (isLocalDelivery)
+                {
+                    if (string.IsNullOrWhiteSpace(vehicle))
+                    { errs.Add("Local delivery: vehicle number is blank (fill JBILL.VEHICLENO)."); return null; }
+                }
+                else
+                {
+                    if (string.IsNullOrWhiteSpace(transId))
+                    { errs.Add("Transporter GSTIN is missing in TPT. It is required for road transport unless the bill is a local delivery."); return null; }
+                }
+
+                int kms;
+                // Any distance that int.TryParse rejects, or a negative one, is sent as 0.
+                if (!int.TryParse(Str(row["KMS"], "0"), out kms) || kms < 0) kms = 0;
+
+                // ✅ Base fields: access_token, user_gstin, irn, distance, data_source
+                var payload = new Dictionary<string, object>
+                {
+                    ["access_token"] = _accessToken,
+                    ["user_gstin"] = C_GLOBAL.c_gstin,
+                    ["irn"] = irn,
+                    ["distance"] = kms,
+                    ["data_source"] = "erp",
+            };
+
+                if (isLocalDelivery)
+                {
+                    // ✅ Local delivery → Mode + Vehicle
+                    payload["transportation_mode"] = "1";          // 1=Road
+                    payload["vehicle_number"] = vehicle;
+                    payload["vehicle_type"] = "R";                 // R=Regular
+                    // Doc No/Date sirf tab jab LR diya ho
+                    if (!string.IsNullOrWhiteSpace(lrNo))
+                    {
+                        payload["transporter_document_number"] = lrNo;
+                        payload["transporter_document_date"] = lrDate;
+                    }
+                }
+                else
+                {
+                    // ✅ Transporter ke through → transporter_id + name;
+                    //    LR diya ho to transportation_mode "1" ke saath Doc No/Date.
+                    payload["transporter_id"] = transId;
+                    payload["transporter_name"] = transName;
+                    // Mode, LR number, LR date and vehicle type are sent only when an LR number
+                    // exists. Otherwise only transporter id and name go.
+                    if (!string.IsNullOrWhiteSpace(lrNo))
+                    {
+                        payload["transportation_mode"] = "1";      // 1=Road
+                        payload["transporter_document_number"] = lrNo;
+                        payload["transporter_document_date"] = lrDate;
+                        payload["vehicle_type"] = "R";             // R=Regular
+                    }
+                }
+                if (isShipping)
+                {
+                    // The ship-to block is added only when the party and ship-to codes differ. The
+                    // name falls back to the party name in SQL, then to "NA".
+                    payload["ship_details"] = new
+                    {
+                        trade_name = Str(row["S_NAME"], "NA"),
+                        legal_name = Str(row["S_NAME"], "NA"),
+                        address1 = Str(row["S_ADD1"], "NA"),
+                        address2 = Str(row["S_ADD2"], ""),
+                        location = Str(row["S_CITY"], "NA"),
+                        // pincode integer → int bhejo
+                        pincode = IntPin(row["S_PIN"]),
+                        state_code = NrmState(Str(row["S_STATECODE"], ""))
+                    };
+                }
+                return payload;
+            }
+        }
+
+        // ============================================================
+        // STEP 2: E-Way Bill Response process karo + save karo
+        // ============================================================
+        // EwbNo, date, validity, PDF aur alert EWAYRESPONSE table mein save hote hain.
+        private string ProcessEwayResponse(string json, string unq, string billNo, out string errMsg)
+        {
+            errMsg = null;
+            try
+            {
+                JObject root = JObject.Parse(json);
+                JToken results = root["results"];
+
+                JToken message = results != null ? results["message"] : null;
+                // Success depends only on message being a JSON object. A string message carries
+                // the error text instead.
+                bool isSuccess = message != null &&
+                                 message.Type == JTokenType.Object;
+
+                if (isSuccess)
+                {
+                    // MasterIndia style: message is an object
+                    string ewbNo = message["EwbNo"]?.ToString()
+                                    ?? message["ewayBillNo"]?.ToString() ?? "";
+                    string ewbDt = message["EwbDt"]?.ToString()
+                                    ?? message["ewayBillDate"]?.ToString() ?? "";
+                    string ewbTill = message["EwbValidTill"]?.ToString()
+                                    ?? message["validUpto"]?.ToString() ?? "";
+                    string ewbPdf = message["EwaybillPdf"]?.ToString() ?? "";
+                    string alert = message["Alert"]?.ToString() ?? "";
+
+                    // A blank number or "0" counts as not issued, even when message is an object,
+                    // so it falls to the error path.
+                    if (!string.IsNullOrWhiteSpace(ewbNo) && ewbNo != "0")
+                    {
+                        SaveEwayToDB(unq, billNo, ewbNo, ewbDt, ewbTill, ewbPdf, alert);
+                        return ewbNo;
+                    }
+                }
+
+                // Error — message ya errorMessage se reason nikalo
+                errMsg = results?["errorMessage"]?.ToString() ?? "";
+                if (string.IsNullOrWhiteSpace(errMsg))
+                    errMsg = message != null && message.Type == JTokenType.String
+                             ? message.ToString() : "EwbNo response me nahi mila.";
+
+                // ━━ DUPLICATE 4026: "EwbNo - (191003574191)"
+                //    same IRN pe EWB pehle hi ban chuka hai → error se EwbNo nikal ke
+                //    DB mein save karo taaki next click pe ye bill skip ho jaye.
+                if (errMsg.IndexOf("4026", StringComparison.OrdinalIgnoreCase) >= 0)
+                {
+                    var m = System.Text.RegularExpressions.Regex.Match(
+                                errMsg, @"EwbNo\s*-\s*\(?\s*(\d{6,})");
+                    if (m.Success)
+                    {
+                        string dupEwb = m.Groups[1].Value;
+                        SaveEwayToDB(unq, billNo, dupEwb, "", "", "", "Duplicate (portal): " + errMsg);
+                        // errMsg is cleared so the caller counts this as a success. The portal
+                        // text is kept in the alert column instead.
+                        errMsg = null;
+                        return dupEwb;
+                    }
+                }
+                // The raw response is appended only on real failures. It is cut to 400 characters
+                // plus "...".
+                errMsg += " | RAW: " + Truncate(json, 400);
+                return null;
+            }
+            catch (Exception ex)
+            {
+                errMsg = "Parse error: " + ex.Message + " | RAW: " + Truncate(json, 400);
+                return null;
+            }
+        }
+
+        private void SaveEwayToDB(string unq, string billNo,
+            string ewbNo, string ewbDt, string ewbTill, string ewbPdf, string alert)
+        {
+            try
+            {
+                // Bill details DB se lao (GSTBILLNO + party GSTIN)
+                string gstBillNo = billNo;
+                string otherGstIn = "";
+                string supplyState = "";
+                string supplyType = "Outward";
+                int noOfItems = 0;
+
+                using (SqlConnection conn = DatabaseHelper.OpenConnection())
+                using (SqlCommand cmd = new SqlCommand(@"
+                    SELECT TOP 1 JBILL.GSTBILLNO,
+                        ISNULL(PMAS.GSTIN,'')  AS OTHERGSTIN,
+                        ISNULL(PMAS.STATE,'')  AS SUPPLYSTATE,
+                        (SELECT COUNT(1) FROM DTBILL WHERE DTBILL.UNQ=JBILL.UNQ
+                            AND (DTBILL.MTR>0 OR DTBILL.MVAL>0 OR DTBILL.THAN>0)) AS NOOFITEMS
+                    FROM JBILL INNER JOIN PMAS ON JBILL.PCODE = PMAS.CODE
+                    WHERE JBILL.UNQ=@UNQ", conn))
+                {
+                    cmd.Parameters.AddWithValue("@UNQ", unq);
+                    using (SqlDataReader r = cmd.ExecuteReader())
+                    {
+                        if (r.Read())
+                        {
+                            gstBillNo = Convert.ToString(r["GSTBILLNO"]).Trim();
+                            otherGstIn = Convert.ToString(r["OTHERGSTIN"]).Trim();
+                            supplyState = Convert.ToString(r["SUPPLYSTATE"]).Trim();
+                            noOfItems = Convert.ToInt32(r["NOOFITEMS"]);
+                        }
+                    }
+                }
+
+                // EWAYRESPONSE table mein save/update karo
+                using (SqlConnection conn = DatabaseHelper.OpenConnection())
+                using (SqlCommand cmd = new SqlCommand(@"
+                    IF EXISTS (SELECT 1 FROM EWAYRESPONSE WHERE FIRMCODE=@FIRMCODE AND DOCNO=@DOCNO)
+                        UPDATE EWAYRESPONSE SET
+                            EWBNO=@EWBNO, EWDDATE=@EWDDATE, VALIDTILL=@VALIDTILL,
+                            ALERTS=@ALERTS, ewaypdf=@EWAYPDF
+                        WHERE FIRMCODE=@FIRMCODE AND DOCNO=@DOCNO
+                    ELSE
+                        INSERT INTO EWAYRESPONSE
+                            (FIRMCODE,DOCNO,SUPPLYTYPE,OTHERGSTIN,SUPPLYSTATE,NOOFITEMS,
+                             EWBNO,EWDDATE,VALIDTILL,ALERTS,IMPORTEDON,ewaypdf)
+                        VALUES
+                            (@FIRMCODE,@DOCNO,@SUPPLYTYPE,@OTHERGSTIN,@SUPPLYSTATE,@NOOFITEMS,
+                             @EWBNO,@EWDDATE,@VALIDTILL,@ALERTS,GETDATE(),@EWAYPDF)", conn))
+                {
+                    cmd.Parameters.AddWithValue("@FIRMCODE", C_GLOBAL.c_code);
+                    cmd.Parameters.Add("@DOCNO", SqlDbType.VarChar, 20).Value = (object)gstBillNo ?? DBNull.Value;
+                    cmd.Parameters.AddWithValue("@SUPPLYTYPE", (object)supplyType ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@OTHERGSTIN",
+                        string.IsNullOrWhiteSpace(otherGstIn) ? (object)DBNull.Value : otherGstIn);
+                    cmd.Parameters.AddWithValue("@SUPPLYSTATE",
+                        string.IsNullOrWhiteSpace(supplyState) ? (object)DBNull.Value : supplyState);
+                    cmd.Parameters.Add("@NOOFITEMS", SqlDbType.Int).Value = noOfItems;
+                    cmd.Parameters.AddWithValue("@EWBNO", (object)ewbNo ?? DBNull.Value);
+                    // A date that TryDt does not turn into a value is stored as NULL.
+                    cmd.Parameters.Add("@EWDDATE", SqlDbType.DateTime).Value =
+                        (object)TryDt(ewbDt) ?? DBNull.Value;
+                    cmd.Parameters.Add("@VALIDTILL", SqlDbType.DateTime).Value =
+                        (object)TryDt(ewbTill) ?? DBNull.Value;
+                    cmd.Parameters.AddWithValue("@ALERTS",
+                        string.IsNullOrWhiteSpace(alert) ? (object)DBNull.Value : alert);
+                    cmd.Parameters.AddWithValue("@EWAYPDF",
+                        string.IsNullOrWhiteSpace(ewbPdf) ? (object)DBNull.Value : ewbPdf);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                // A failed save is only written to debug output. The caller still reports the bill
+                // as generated.
+                System.Diagnostics.Debug.WriteLine("SaveEwayToDB error: " + ex.Message);
+            }
+        }
+        #endregion
+    }
+}
