@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using YourAppNamespace;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
-using System.Data.SqlClient;
+using YourAppNamespace;
 using System.Globalization;
 using System.Linq;
 using System.Net.Http;

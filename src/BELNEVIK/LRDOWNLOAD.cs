@@ -5,7 +5,7 @@ using FastReport.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using YourAppNamespace;
 using System.Drawing;
 using System.Globalization;
 using System.IO;

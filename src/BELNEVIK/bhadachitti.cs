@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using WindowsFormsApp;
 using YourAppNamespace;        // DatabaseHelper, FavouriteLabel
 using MyControlApp;            // Your macros/buttons toggle + others

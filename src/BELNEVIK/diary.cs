@@ -2,7 +2,6 @@ using FastReport;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using YourAppNamespace;

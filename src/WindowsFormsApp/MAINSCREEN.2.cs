@@ -163,11 +163,11 @@ namespace WindowsFormsApp
             if (session == DialogResult.Yes)
             {
                 // Reset session values to default (empty strings)
-                WindowsFormsApp.YourAppNamespace.USERSESSION.UserCode = "";
+                YourAppNamespace.USERSESSION.UserCode = "";
                 // The session fields are set to empty strings, not null. Code that reads them
                 // after logout therefore sees an empty string rather than a null reference.
-                WindowsFormsApp.YourAppNamespace.USERSESSION.UserGroup = "";
-                WindowsFormsApp.YourAppNamespace.USERSESSION.Username = "";
+                YourAppNamespace.USERSESSION.UserGroup = "";
+                YourAppNamespace.USERSESSION.Username = "";
                 // The group code in vpublic is cleared together with the USERSESSION fields. This
                 // keeps it from carrying over to the next user who signs in.
                 vpublic.c_groupcode = "";

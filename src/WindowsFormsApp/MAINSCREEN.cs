@@ -676,7 +676,7 @@ WHERE usergroup = @usergroup
 
         private void uSERCONTROLToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.usercontrol_parent());
+            FormOpener.OpenForm(this, new BELNEVIK.usercontrol_parent());
         }
 
         private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -696,7 +696,7 @@ WHERE usergroup = @usergroup
 
         private void tRIALToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.MILLISSUE());
+            FormOpener.OpenForm(this, new BELNEVIK.MILLISSUE());
         }
 
         private void dEBITNOTEENTRYToolStripMenuItem_Click(object sender, EventArgs e)
@@ -756,27 +756,27 @@ WHERE usergroup = @usergroup
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.SALESORDERCONFIRM());
+            FormOpener.OpenForm(this, new BELNEVIK.SALESORDERCONFIRM());
         }
 
         private void sALESORDERREPORTSToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.SALESORDERREPORT_B());
+            FormOpener.OpenForm(this, new BELNEVIK.SALESORDERREPORT_B());
         }
 
         private void oUTSTANDINGREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.OUTSTANDING());
+            FormOpener.OpenForm(this, new BELNEVIK.OUTSTANDING());
         }
 
         private void pACKINGSLIPREPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.PACKINGSLIPREPORT());
+            FormOpener.OpenForm(this, new BELNEVIK.PACKINGSLIPREPORT());
         }
 
         private void mENUUPDATEToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.MenuUpdate());
+            FormOpener.OpenForm(this, new BELNEVIK.MenuUpdate());
         }
 
         private void sALESRETURNCREDITNOTEToolStripMenuItem_Click(object sender, EventArgs e)
@@ -797,22 +797,22 @@ WHERE usergroup = @usergroup
 
         private void gSTRETURNSToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.GSTRETURNS());
+            FormOpener.OpenForm(this, new BELNEVIK.GSTRETURNS());
         }
 
         private void gSTREPORTSToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.GSTREPORTS());
+            FormOpener.OpenForm(this, new BELNEVIK.GSTREPORTS());
         }
 
         private void iMPORTDATASAFEDBToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.IMPORTDATASAFEDB());
+            FormOpener.OpenForm(this, new BELNEVIK.IMPORTDATASAFEDB());
         }
 
         private void aGEWISEPAYBLEREPORTSUNDRYCREDITORSToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.AGEWISEPAYBLE());
+            FormOpener.OpenForm(this, new BELNEVIK.AGEWISEPAYBLE());
         }
 
         
@@ -825,12 +825,12 @@ WHERE usergroup = @usergroup
 
         private void cHEQUEPRINTSETTINGToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.CHQSET());
+            FormOpener.OpenForm(this, new BELNEVIK.CHQSET());
         }
 
         private void cHEQUEPRINTINGToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.CHQPRINTING());
+            FormOpener.OpenForm(this, new BELNEVIK.CHQPRINTING());
         }
 
         private void dOWNLOADASLOCALHOSTToolStripMenuItem_Click(object sender, EventArgs e)
@@ -840,37 +840,37 @@ WHERE usergroup = @usergroup
 
         private void gSTR2AIMPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.GSTR2_SOFTWARE.IMPORTEXCEL());
+            FormOpener.OpenForm(this, new GSTR2_SOFTWARE.IMPORTEXCEL());
         }
 
         private void gST22BIMPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.GSTR2_SOFTWARE.IMPORTB2B());
+            FormOpener.OpenForm(this, new GSTR2_SOFTWARE.IMPORTB2B());
         }
 
         private void mATCHGSTR2AToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.GSTR2_SOFTWARE.GSTR2AMATCH1());
+            FormOpener.OpenForm(this, new GSTR2_SOFTWARE.GSTR2AMATCH1());
         }
 
         private void mATCHGSTR2BToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.GSTR2_SOFTWARE.GSTR2BMATCH1());
+            FormOpener.OpenForm(this, new GSTR2_SOFTWARE.GSTR2BMATCH1());
         }
 
         private void uPLOADBANNERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.banner_upload());
+            FormOpener.OpenForm(this, new BELNEVIK.banner_upload());
         }
 
         private void tRADINGSALESREGISTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.SALESREGISTER());
+            FormOpener.OpenForm(this, new BELNEVIK.SALESREGISTER());
         }
 
         private void bROKERAGESTATEMENTToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.BROKERAGE());
+            FormOpener.OpenForm(this, new BELNEVIK.BROKERAGE());
         }
 
         private void toolStripMenuItem6_Click(object sender, EventArgs e)
@@ -880,17 +880,17 @@ WHERE usergroup = @usergroup
 
         private void tERMSAPPLYTOPARTYAGENTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.DHARA_APPLY());
+            FormOpener.OpenForm(this, new BELNEVIK.DHARA_APPLY());
         }
 
         private void pAYMENTREGISTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.PAYMENTREGISTER());
+            FormOpener.OpenForm(this, new BELNEVIK.PAYMENTREGISTER());
         }
 
         private void pREVIOUSBILLENTRYFOROUTSTANDINGToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.oldbillentry());
+            FormOpener.OpenForm(this, new BELNEVIK.oldbillentry());
         }
 
        
@@ -907,52 +907,52 @@ WHERE usergroup = @usergroup
 
         private void dEBITNOTECLEARToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.DEBITNOTECLEAR());
+            FormOpener.OpenForm(this, new BELNEVIK.DEBITNOTECLEAR());
         }
 
         private void toolStripMenuItem8_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.UNADJUSTED_ENTRY());
+            FormOpener.OpenForm(this, new BELNEVIK.UNADJUSTED_ENTRY());
         }
 
         private void aPPLICATIONCONFIGToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.SAFEDBCONFIG());
+            FormOpener.OpenForm(this, new BELNEVIK.SAFEDBCONFIG());
         }
 
         private void sALESBILLWHATSAPPToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.WHATSAPPBILL());
+            FormOpener.OpenForm(this, new BELNEVIK.WHATSAPPBILL());
         }
 
         private void wHATSAPPCONFIGToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.WHATSAPPCONFIG());
+            FormOpener.OpenForm(this, new BELNEVIK.WHATSAPPCONFIG());
         }
 
         private void oUTSTANDINGWHATSAPPToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.whatsappAgtOs());
+            FormOpener.OpenForm(this, new BELNEVIK.whatsappAgtOs());
         }
 
         private void iNSURANCEPOLICYMASTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.INSURANCEPOLICY());
+            FormOpener.OpenForm(this, new BELNEVIK.INSURANCEPOLICY());
         }
 
         private void iNSURANCEDECLARATIONToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.INSURANCEDECL());
+            FormOpener.OpenForm(this, new BELNEVIK.INSURANCEDECL());
         }
 
         private void sCHEDULEMASTERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.schedulemas());
+            FormOpener.OpenForm(this, new BELNEVIK.schedulemas());
         }
 
         private void bANKSTATEMENTIMPORTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new WindowsFormsApp.BELNEVIK.bankstatementimport());
+            FormOpener.OpenForm(this, new BELNEVIK.bankstatementimport());
         }
     }
 }

@@ -6,8 +6,6 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using WindowsFormsApp.Properties;
-using WinFormsErrorHandling;
 using YourAppNamespace;
 
 namespace WindowsFormsApp

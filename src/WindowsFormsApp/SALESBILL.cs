@@ -7,8 +7,6 @@ using FastReport.Utils;
 using Microsoft.Win32;
 using Npgsql;
 using BELNEVIK;
-using BELNEVIK.FUNCTIONS;
-using BELNEVIK.UI;
 using YourAppNamespace;
 using Color = System.Drawing.Color;
 

@@ -1,4 +1,3 @@
-using SAFEDB;
 using FastReport;
 using FastReport.Bars;
 using FastReport.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using System.Data.SqlClient;
 using YourAppNamespace;
 
 namespace WindowsFormsApp

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BELNEVIK
+{
+    public class GREYPURC_CHILD : Form
+    {
+    }
+}

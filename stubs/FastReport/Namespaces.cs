@@ -1,0 +1,13 @@
+namespace FastReport.Data { internal class _ { } }
+namespace FastReport.Utils { internal class _ { } }
+namespace FastReport.Utils.Json { internal class _ { } }
+namespace FastReport.Export { internal class _ { } }
+namespace FastReport.Export.Pdf { internal class _ { } }
+namespace FastReport.Export.Image { internal class _ { } }
+namespace FastReport.Export.Html { internal class _ { } }
+namespace FastReport.Dialog { internal class _ { } }
+namespace FastReport.Table { internal class _ { } }
+namespace FastReport.Preview { internal class _ { } }
+namespace FastReport.Bars { internal class _ { } }
+namespace FastReport.DevComponents.DotNetBar { internal class _ { } }
+namespace FastReport { internal class _ { } }

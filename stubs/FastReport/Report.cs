@@ -1,0 +1,5 @@
+namespace FastReport
+{
+    public class Base : System.IDisposable { public void Dispose() { } }
+    public class Report : Base { }
+}
