@@ -22,11 +22,11 @@ namespace WindowsFormsApp
         private void UpsertJbill(SqlConnection conn, SqlTransaction tx, string unq)
         {
             string billNoStr = txtbillno.Text.Trim();
-            DateTime? date1 = agk(dttxtdate.Text);
+            DateTime? date1 = ParseDate(dttxtdate.Text);
             string lr = txtlr?.Text?.Trim();
-            DateTime? lrdate = agk(biltydate?.Text);
+            DateTime? lrdate = ParseDate(biltydate?.Text);
             string ordNo = txtorder.Text.Trim();
-            DateTime? odate = agk(txtodate.Text);
+            DateTime? odate = ParseDate(txtodate.Text);
             decimal weightVal = ToDecStr(weight?.Text);
             string dest = txtdest.Text.Trim();
             string remark = txtnote?.Text?.Trim();

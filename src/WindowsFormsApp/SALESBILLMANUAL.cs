@@ -304,11 +304,11 @@ namespace WindowsFormsApp
                     "rd", "rdamt", "discless", "disclessamt", "foldless",
                     "foldlessamt", "mtaxableamt", "dcgst", "dsgst", "digst", "otheraddless",
                 };
-                foreach (var h in hidden) HideGridColumn(h);
+                foreach (var h in hidden) HideColumn(h);
 
                 // Right-align numeric columns.
                 string[] numeric = new[] { "pcs", COL_QTY, COL_RATE, COL_AMT, COL_BALES, COL_FOLD };
-                foreach (var n in numeric) AlignGridColumnRight(n);
+                foreach (var n in numeric) RightAlignColumn(n);
             };
         }
 
