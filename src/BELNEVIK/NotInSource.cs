@@ -46,7 +46,7 @@ namespace BELNEVIK
     public class MOBILE_APP_ICON : WindowsFormsApp.BaseForm { }
     public class MOBILEAPPUSER : WindowsFormsApp.BaseForm { }
     public class MONTHLYSALES : WindowsFormsApp.BaseForm { }
-    public class nakabillprint : WindowsFormsApp.BaseForm { }
+    public class nakabillprint : WindowsFormsApp.BaseForm { public string PayTypeValue { get; set; } }
     public class NOTEWRITE : WindowsFormsApp.BaseForm { }
     public class oldbillentry : WindowsFormsApp.BaseForm { }
     public class OLDPARTPAYMENT : WindowsFormsApp.BaseForm { }

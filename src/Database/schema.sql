@@ -41,6 +41,15 @@ CREATE TABLE FAVOURITES (
 -- ===== Reports (issue 4) =====
 
 -- ===== Sync queue (issue 5) =====
+CREATE TABLE SYNC_QUEUE (
+    Id INTEGER PRIMARY KEY AUTOINCREMENT,
+    FirmCode INTEGER,
+    EventType TEXT COLLATE NOCASE,
+    Endpoint TEXT COLLATE NOCASE,
+    JsonPayload TEXT,
+    Attempts INTEGER NOT NULL DEFAULT 0,
+    CreatedAt DATETIME DEFAULT (datetime('now','localtime'))
+);
 
 -- ===== Masters (issue 6) =====
 

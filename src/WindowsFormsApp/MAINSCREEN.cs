@@ -53,6 +53,47 @@ VALUES (@h, @m, @s, @c, @f, 0)", conn))
 
 
 
+        /// <summary>menu_master as last loaded; FindMenuNo reads it.</summary>
+        private DataTable _menuMasterTable;
+
+        /// <summary>
+        /// On first start (menu_master empty) writes one row for every second- and third-level item
+        /// of the menu strip, with the item and the form it opens.
+        /// </summary>
+        private void SeedMenusIfEmpty()
+        {
+            using (var conn = DatabaseHelper.OpenConnection())
+            {
+                using (var c = new SqlCommand("SELECT COUNT(*) FROM menu_master", conn))
+                    if (Convert.ToInt32(c.ExecuteScalar() ?? 0) > 0) return;
+
+                foreach (ToolStripMenuItem top in menuStrip1.Items)
+                    foreach (ToolStripItem child in top.DropDownItems)
+                    {
+                        if (!(child is ToolStripMenuItem sub)) continue;
+                        SaveMenuRecord(conn, top.Text.Trim(), sub.Text.Trim(), "", (sub.Name, sub.Text.Trim()));
+                        foreach (ToolStripItem third in sub.DropDownItems)
+                            if (third is ToolStripMenuItem t3)
+                                SaveMenuRecord(conn, top.Text.Trim(), sub.Text.Trim(), t3.Text.Trim(), (t3.Name, t3.Text.Trim()));
+                    }
+            }
+        }
+
+        private DataTable LoadMenuMaster()
+        {
+            var dt = new DataTable();
+            using (var conn = DatabaseHelper.OpenConnection())
+            using (var da = new SqlDataAdapter("SELECT headmenu, menuname, submenu, menuno FROM menu_master", conn))
+                da.Fill(dt);
+            return dt;
+        }
+
+        /// <summary>
+        /// Called after the user's SHOW_ICON_PANEL setting changes. The icon panel belongs to the
+        /// larger program and is not in this source, so there is nothing here to show or hide.
+        /// </summary>
+        public void ApplyIconPanelSetting() { }
+
         private void Form1_Load(object sender, EventArgs e)
         {
             // Tooltip settings

@@ -13,8 +13,8 @@ namespace WindowsFormsApp
     public class DHARAMAS : WindowsFormsApp.BaseForm { }
     public class GOODS_ENTRY_SYNTHETIC_ : WindowsFormsApp.BaseForm { }
     public class GREYORDER : WindowsFormsApp.BaseForm { }
-    public class GSTCREDITNOTE : WindowsFormsApp.BaseForm { }
-    public class GSTDNOTE : WindowsFormsApp.BaseForm { }
+    public class GSTCREDITNOTE : WindowsFormsApp.BaseForm { public void OpenByUNQ(string unq) { } }
+    public class GSTDNOTE : WindowsFormsApp.BaseForm { public void OpenByUNQ(string unq) { } }
     public class HSNMAS : WindowsFormsApp.BaseForm { }
     public class INTCALC : WindowsFormsApp.BaseForm { }
     public class JNLENT : WindowsFormsApp.BaseForm { }
@@ -30,11 +30,13 @@ namespace WindowsFormsApp
     public class PMAS : WindowsFormsApp.BaseForm { }
     public class PMTADJ : WindowsFormsApp.BaseForm { }
     public class PURCOTHER : WindowsFormsApp.BaseForm { }
-    public class PURCRETURN : WindowsFormsApp.BaseForm { }
+    public class PURCRETURN : WindowsFormsApp.BaseForm { public void OpenByUNQ(string unq) { } }
     public class SALESORDER : WindowsFormsApp.BaseForm { }
     public class STAMPINGMAS : WindowsFormsApp.BaseForm { }
     public class TDSENT : WindowsFormsApp.BaseForm { }
     public class TPTMAS : WindowsFormsApp.BaseForm { }
     public class trialbalance : WindowsFormsApp.BaseForm { }
     public class TRUCKMASTER : WindowsFormsApp.BaseForm { }
+    // SLSRETURN holds only one helper in this source; the detail screen calls this member.
+    public partial class SLSRETURN { public void OpenByUNQ(string unq) { } }
 }
