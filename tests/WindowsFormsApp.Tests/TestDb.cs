@@ -48,6 +48,22 @@ namespace WindowsFormsApp.Tests
             }
         }
 
+        /// <summary>A control or other private field of a form, by its name.</summary>
+        public static T Get<T>(object form, string field) =>
+            (T)form.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(form);
+
+        /// <summary>Pumps messages until the condition holds (at most ten seconds).</summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        public static void CloseAll()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+        }
+
         public static int Exec(string sql, params (string, object)[] ps)
         {
             using (var conn = DatabaseHelper.OpenConnection())
@@ -76,7 +92,8 @@ namespace WindowsFormsApp.Tests
                 {
                     if (f.GetType().FullName.Contains("MessageBox"))
                     {
-                        Texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        Texts.Add(text?.GetValue(f) as string ?? f.Text);
                         f.DialogResult = answer;
                         f.Close();
                     }
