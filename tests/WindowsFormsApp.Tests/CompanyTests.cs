@@ -86,7 +86,6 @@ namespace WindowsFormsApp.Tests
         [Fact]
         public void UserMasterAddsAUserAndChangesThePassword()
         {
-            TestDb.Exec("INSERT INTO userright (usercode, usergroup, menuno, ynmenushow, ynadd, ynedit, yndelete) VALUES ('ADMIN00001', 'ADMIN', 7, 1, 1, 1, 1)");
             var f = new BELNEVIK.loginmaster();
             f.Show();
             Application.DoEvents();
@@ -112,7 +111,6 @@ namespace WindowsFormsApp.Tests
         [Fact]
         public void UserMasterRefusesMismatchedPasswords()
         {
-            TestDb.Exec("INSERT INTO userright (usercode, usergroup, menuno, ynmenushow, ynadd, ynedit, yndelete) VALUES ('ADMIN00001', 'ADMIN', 7, 1, 1, 1, 1)");
             var f = new BELNEVIK.loginmaster();
             f.Show();
             TestDb.Get<Button>(f, "BTNADD").PerformClick();
