@@ -164,11 +164,11 @@ namespace WindowsFormsApp
             label27.Name = "label27";
             label27.Text = "IGST";
             label36.AutoSize = true;
-            label36.Location = new Point(1024, 571);
+            label36.Location = new Point(1000, 571);
             label36.Name = "label36";
             label36.Text = "Taxable Value";
             label39.AutoSize = true;
-            label39.Location = new Point(1045, 657);
+            label39.Location = new Point(1030, 657);
             label39.Name = "label39";
             label39.Text = "Inv Amount";
             label39.Click += label39_Click;

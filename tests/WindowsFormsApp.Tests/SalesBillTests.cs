@@ -71,6 +71,7 @@ namespace WindowsFormsApp.Tests
 
         private static void Seed()
         {
+            TestDb.CloseAll();
             TestDb.Fresh();
             TestDb.Exec("INSERT INTO PMAS (CODE, NAME, ADD1, CITY, STATE, STATECODE, GSTIN) VALUES ('P1', 'RAJ FABRICS', 'RING ROAD', 'SURAT', 'GUJARAT', '24', '24BBBBB1111B1Z1')");
             TestDb.Exec("INSERT INTO PMAS (CODE, NAME, ADD1, CITY, STATE, STATECODE, GSTIN) VALUES ('P2', 'MUMBAI SAREES', 'KALBADEVI', 'MUMBAI', 'MAHARASHTRA', '27', '27CCCCC2222C1Z2')");
@@ -78,7 +79,6 @@ namespace WindowsFormsApp.Tests
             TestDb.Exec("INSERT INTO TPT (CODE, NAME) VALUES ('T1', 'SHREE ROADWAYS')");
             TestDb.Exec("INSERT INTO FPROD (CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE) VALUES ('Q1', 'COTTON SATIN', '5208', 'MTR', 0, 5)");
             TestDb.Exec("INSERT INTO FPROD (CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE) VALUES ('Q2', 'RAYON PRINT', '5408', 'MTR', 0, 5)");
-            TestDb.Exec("INSERT INTO userright (usercode, usergroup, menuno, ynmenushow, ynadd, ynedit, yndelete) VALUES ('ADMIN00001', 'ADMIN', 304, 1, 1, 1, 1)");
         }
 
         /// <summary>ADD, party/agent/transport through their finders, two lines through the quality finder.</summary>
@@ -151,7 +151,7 @@ namespace WindowsFormsApp.Tests
                 Click(f, "BTNDELETE");
                 Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM JBILL")));
                 Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM DTBILL")));
-                f.Close();
+                TestDb.CloseAll();
             }
         }
 
@@ -170,7 +170,7 @@ namespace WindowsFormsApp.Tests
                 // The same bill for a party inside the state splits the tax into CGST and SGST.
                 Get<TextBox>(f, "txtstatecode").Text = "24";
                 Assert.Equal("208.50|208.50|0.00", Get<TextBox>(f, "TCGST").Text + "|" + Get<TextBox>(f, "TSGST").Text + "|" + Get<TextBox>(f, "TIGST").Text);
-                f.Close();
+                TestDb.CloseAll();
             }
         }
 
@@ -216,7 +216,7 @@ namespace WindowsFormsApp.Tests
                 Click(f, "BTNEDIT");
                 Assert.Contains(mb.Texts, t => t.Contains("Packing Slip"));
                 Assert.False(Get<Button>(f, "BTNSAVE").Enabled);
-                f.Close();
+                TestDb.CloseAll();
             }
         }
 
@@ -250,7 +250,7 @@ namespace WindowsFormsApp.Tests
                 var bp = Application.OpenForms.OfType<BELNEVIK.BILLPRINTING>().Single();
                 Assert.Equal("1", bp.FromBillNo);
                 bp.Close();
-                f.Close();
+                TestDb.CloseAll();
             }
         }
     }
