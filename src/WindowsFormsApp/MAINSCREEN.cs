@@ -53,6 +53,11 @@ VALUES (@h, @m, @s, @c, @f, 0)", conn))
 
 
 
+        public MAINSCREEN()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>menu_master as last loaded; FindMenuNo reads it.</summary>
         private DataTable _menuMasterTable;
 

@@ -83,6 +83,11 @@ namespace YourAppNamespace
             // substr(x, -(3)).
             s = ReplaceFunctionCalls(s, "RIGHT", args => "substr(" + args[0] + ", -(" + args[1] + "))");
 
+            // A trimmed text keeps the column's case-insensitive comparison, as on SQL Server:
+            // RTRIM(username) = @u becomes (RTRIM(username) COLLATE NOCASE) = @u.
+            foreach (string trim in new[] { "RTRIM", "LTRIM", "TRIM" })
+                s = ReplaceFunctionCalls(s, trim, args => "(" + trim + "(" + string.Join(", ", args) + ") COLLATE NOCASE)");
+
             s = Regex.Replace(s, @"\bTRY_CAST\s*\(", "CAST(", RegexOptions.IgnoreCase);
             // TRY_CONVERT takes the type first and the value second. CAST needs them the other way
             // round.
