@@ -17,5 +17,5 @@ public static class ReportGlobals
     public static string UserName { get { return WindowsFormsApp.Form1.username1; } }
     public static string UserGroup { get { return vpublic.c_groupcode; } }
     public static DateTime FYFromDate { get { return vpublic.fysdate1; } }
-    public static DateTime FYToDate { get { return vpublic.fysdate1; } }
+    public static DateTime FYToDate { get { return vpublic.fyedate1; } }
 }

@@ -39,6 +39,17 @@ CREATE TABLE FAVOURITES (
 );
 
 -- ===== Reports (issue 4) =====
+-- Report layouts (.frx bytes): one row per name and user group (REPORTUPLOADER); rows without a
+-- group (BOOKINGREG, BILTYCOMM) serve every group.
+CREATE TABLE IF NOT EXISTS Reports (
+    ReportName TEXT COLLATE NOCASE NOT NULL,
+    Description TEXT COLLATE NOCASE,
+    ReportFile BLOB,
+    UploadedOn DATETIME,
+    UploadedBy TEXT COLLATE NOCASE,
+    usergroup TEXT COLLATE NOCASE,
+    LastUpdated DATETIME
+);
 
 -- ===== Sync queue (issue 5) =====
 

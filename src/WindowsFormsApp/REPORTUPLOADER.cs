@@ -50,6 +50,12 @@ namespace WindowsFormsApp
 
         // BTNUPLOAD_Click : save into the group-wise custom table
 
+        private const string SqliteUpsertSql = @"
+UPDATE Reports SET ReportFile = @file, UploadedOn = GETDATE(), UploadedBy = @user, LastUpdated = GETDATE()
+ WHERE ReportName = @name AND LTRIM(RTRIM(ISNULL(usergroup,''))) = LTRIM(RTRIM(@usergroup));
+INSERT INTO Reports (ReportName, Description, ReportFile, UploadedOn, UploadedBy, usergroup, LastUpdated)
+SELECT @name, @desc, @file, GETDATE(), @user, @usergroup, GETDATE() WHERE changes() = 0;";
+
         private void BTNUPLOAD_Click(object sender, EventArgs e)
         {
             // Checks run in order: name, then an existing file, then a group. Nothing is read or
@@ -88,7 +94,9 @@ namespace WindowsFormsApp
                 // again for the same group replaces ReportFile and refreshes the timestamps
                 // instead of adding a duplicate.
                 using (SqlConnection con = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand(@"
+                // SQLite has no MERGE: the same upsert there is an UPDATE, then an INSERT when it
+                // changed no row.
+                using (SqlCommand cmd = new SqlCommand(con.Provider == DbProviderKind.Sqlite ? SqliteUpsertSql : @"
 MERGE dbo.Reports AS tgt
 USING (SELECT @name AS ReportName, @usergroup AS usergroup) AS src
    ON tgt.ReportName = src.ReportName
@@ -372,8 +380,9 @@ ORDER BY ReportName", dbConn))
                     failed > 0 ? MessageBoxIcon.Warning : MessageBoxIcon.Information);
 
                 // open the folder so user can verify
+                // (no explorer.exe off Windows; the summary already names the folder)
                 if (downloaded > 0)
-                    System.Diagnostics.Process.Start("explorer.exe", "\"" + reportsFolder + "\"");
+                    try { System.Diagnostics.Process.Start("explorer.exe", "\"" + reportsFolder + "\""); } catch { }
             }
             catch (Exception ex)
             {

@@ -30,7 +30,7 @@ namespace FastReport
         public const int LineWidth = 110;
 
         private readonly List<DataSourceBase> dataSources = new List<DataSourceBase>();
-        private readonly HashSet<string> enabledInLayout = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        private readonly HashSet<string> enabledInLayout = new HashSet<string>(StringComparer.Ordinal);
 
         public string FileName { get; set; }
         /// <summary>The .frx text as loaded.</summary>
@@ -86,13 +86,13 @@ namespace FastReport
         public void RegisterData(DataTable data, string name)
         {
             if (data == null) throw new ArgumentNullException(nameof(data));
-            dataSources.RemoveAll(d => string.Equals(d.Name, name, StringComparison.OrdinalIgnoreCase));
+            dataSources.RemoveAll(d => string.Equals(d.Name, name, StringComparison.Ordinal));
             dataSources.Add(new DataSourceBase { Name = name, Table = data, Enabled = enabledInLayout.Contains(name) });
         }
 
         public DataSourceBase GetDataSource(string name)
         {
-            return dataSources.FirstOrDefault(d => string.Equals(d.Name, name, StringComparison.OrdinalIgnoreCase));
+            return dataSources.FirstOrDefault(d => string.Equals(d.Name, name, StringComparison.Ordinal));
         }
 
         /// <summary>Lays out the parameter values and the enabled tables as plain text pages.</summary>
@@ -101,7 +101,7 @@ namespace FastReport
             var lines = new List<string>();
             if (!string.IsNullOrEmpty(Name)) lines.Add(Name);
             foreach (Parameter p in Parameters)
-                lines.Add(p.Name + ": " + Convert.ToString(p.Value));
+                lines.Add(p.Name + ": " + FormatValue(p.Value));
             foreach (DataSourceBase ds in dataSources.Where(d => d.Enabled))
             {
                 DataTable t = ds.Table;
@@ -175,7 +175,7 @@ namespace FastReport.Data
     {
         public Parameter FindByName(string name)
         {
-            return Find(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
+            return Find(p => string.Equals(p.Name, name, StringComparison.Ordinal));
         }
     }
 }
