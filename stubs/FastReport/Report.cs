@@ -32,18 +32,11 @@ namespace FastReport
         private readonly List<DataSourceBase> dataSources = new List<DataSourceBase>();
         private readonly HashSet<string> enabledInLayout = new HashSet<string>(StringComparer.Ordinal);
 
-        public string FileName { get; set; }
         /// <summary>The .frx text as loaded.</summary>
         public string ReportText { get; private set; }
         public ParameterCollection Parameters { get; } = new ParameterCollection();
         /// <summary>Pages made by Prepare, each the text of one page.</summary>
         public List<string> PreparedPages { get; } = new List<string>();
-
-        public void Load(string fileName)
-        {
-            LoadFromString(File.ReadAllText(fileName));
-            FileName = fileName;
-        }
 
         public void Load(Stream stream)
         {
@@ -75,11 +68,6 @@ namespace FastReport
             Parameter p = Parameters.FindByName(name);
             if (p == null) Parameters.Add(p = new Parameter { Name = name });
             p.Value = value;
-        }
-
-        public object GetParameterValue(string name)
-        {
-            return Parameters.FindByName(name)?.Value;
         }
 
         /// <summary>Registers a table; it is enabled when the layout declares an enabled source of that name.</summary>

@@ -76,7 +76,9 @@ namespace WindowsFormsApp.Tests
                 {
                     if (f.GetType().FullName.Contains("MessageBox"))
                     {
-                        Texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        // Mono's message box draws its text (kept in msgbox_text), no control holds it
+                        object drawn = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
+                        Texts.Add(f.Text + " " + drawn + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                         f.DialogResult = answer;
                         f.Close();
                     }
