@@ -42,7 +42,7 @@ namespace WindowsFormsApp
         }
         private void NONGSTCNOTE_Load(object sender, EventArgs e)
         {
-            RightsManager.ReApply(this, verifyOnly: true);
+            RightsManager.ReApply(this, true);
 
             if (!string.IsNullOrWhiteSpace(_pendingUnq))
             {

@@ -20,7 +20,7 @@ namespace WindowsFormsApp
     public class JNLENT : WindowsFormsApp.BaseForm { }
     public class JOBPURC : WindowsFormsApp.BaseForm { }
     public class ledgersingle : WindowsFormsApp.BaseForm { }
-    public class NONGSTDNCNPRINT : WindowsFormsApp.BaseForm { }
+    public class NONGSTDNCNPRINT : WindowsFormsApp.BaseForm { public void SetupForm(string type, string vno) { } }
     public class NONGSTDNOTE : WindowsFormsApp.BaseForm { }
     public class OPBALENTcs : WindowsFormsApp.BaseForm { }
     public class OTHERSALESINVOICE : WindowsFormsApp.BaseForm { }
