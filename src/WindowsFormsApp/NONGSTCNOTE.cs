@@ -250,7 +250,7 @@ namespace WindowsFormsApp
                 {
                     // If the date text does not parse, ddateval stays default(DateTime), and that
                     // value is what gets written.
-                    DateTime.TryParse(dtentdate.Text, out var ddateval);
+                    var ddateval = TryParseDdMMyyyy(dtentdate.Text) ?? default(DateTime);
 
                     // Convert.ToDecimal throws on non-numeric text. The catch below then reports
                     // it, and nothing is written.

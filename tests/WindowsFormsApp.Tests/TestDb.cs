@@ -76,7 +76,9 @@ namespace WindowsFormsApp.Tests
                 {
                     if (f.GetType().FullName.Contains("MessageBox"))
                     {
-                        Texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        // Mono's box draws its text itself and keeps it in msgbox_text, not in a control.
+                        Texts.Add(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f)
+                            + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                         f.DialogResult = answer;
                         f.Close();
                     }

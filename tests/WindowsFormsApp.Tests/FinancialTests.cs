@@ -1,0 +1,231 @@
+// Tests of the FINANCIAL jobs (issue 10): multiple account ledger, trading / P&L / balance sheet,
+// balance sheet schedule, discount credit note without GST. No present screen posts to LEDGER, so
+// the tests insert the postings; the figures are worked out by hand in the comments.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsApp.Tests
+{
+    [Collection("ui")]
+    public class FinancialTests
+    {
+        static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).First();
+        static void Click(Form f, string name) { Ctl<Button>(f, name).PerformClick(); Application.DoEvents(); }
+
+        static void Account(string code, string name, string sch) =>
+            TestDb.Exec("INSERT INTO PMAS (CODE, NAME, CITY, SCH, USERGROUP) VALUES (@c, @n, 'SURAT', @s, 'ADMIN')",
+                ("@c", code), ("@n", name), ("@s", sch));
+
+        static void Post(string pcode, string date, decimal debit, decimal credit, string vn) =>
+            TestDb.Exec("INSERT INTO LEDGER (FIRMCODE, PCODE, DATE, BOOK, VN, NARRATION, DEBIT, CREDIT, UNQ) VALUES ('01', @p, @d, 'JV', @v, 'NARR' || @v, @dr, @cr, @v)",
+                ("@p", pcode), ("@d", DateTime.Parse(date)), ("@v", vn), ("@dr", debit), ("@cr", credit));
+
+        /// <summary>Schedules and a year of double-entry postings: capital 10000 into cash, purchase
+        /// 6000 in cash, sale 9000 to a debtor, rent 1000 in cash.</summary>
+        static void Books()
+        {
+            foreach (var s in new[] { ("T1", "PURCHASE A/C"), ("T2", "SALES A/C"), ("P1", "EXPENSES"), ("BA1", "SUNDRY DEBTORS"), ("BA2", "CASH IN HAND"), ("BL1", "CAPITAL A/C") })
+                TestDb.Exec("INSERT INTO SCH (SCH, NAME) VALUES (@s, @n)", ("@s", s.Item1), ("@n", s.Item2));
+            Account("PUR", "PURCHASE", "T1"); Account("SAL", "SALES", "T2"); Account("RENT", "RENT", "P1");
+            Account("DEB", "RAM TRADERS", "BA1"); Account("CASH", "CASH", "BA2"); Account("CAP", "OWNER CAPITAL", "BL1");
+            Post("CASH", "2026-04-02", 10000, 0, "1"); Post("CAP", "2026-04-02", 0, 10000, "1");
+            Post("PUR", "2026-04-05", 6000, 0, "2"); Post("CASH", "2026-04-05", 0, 6000, "2");
+            Post("DEB", "2026-04-10", 9000, 0, "3"); Post("SAL", "2026-04-10", 0, 9000, "3");
+            Post("RENT", "2026-04-30", 1000, 0, "4"); Post("CASH", "2026-04-30", 0, 1000, "4");
+        }
+
+        /// <summary>What the report preview shows, thousands separators dropped.</summary>
+        static string PreviewText()
+        {
+            string Texts(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texts));
+            return string.Join(" ", Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "CustomPreviewForm")
+                .Select(Texts)).Replace(",", "");
+        }
+
+        static bool Shows(string text, string number) => Regex.IsMatch(text, @"(?<![\d.])" + number + @"(\.0+)?(?![\d.])");
+
+        [Fact]
+        public void MultiLedger_PrintsRunningBalancePerAccount()
+        {
+            TestDb.Fresh();
+            Account("RAM", "RAM TRADERS", "BA1"); Account("SHYAM", "SHYAM SILK", "BA1");
+            Post("RAM", "2026-03-20", 0, 5000, "1");   // before the range: opening 5000 CR
+            Post("RAM", "2026-04-10", 2000, 0, "2");   // 3000 CR
+            Post("RAM", "2026-05-05", 0, 700, "3");    // 3700 CR
+            Post("SHYAM", "2026-04-15", 1250, 0, "4"); // 1250 DR
+            using (var boxes = new MessageBoxAnswerer())
+            using (var f = new MULTILEDGER())
+            {
+                f.Show(); Application.DoEvents();
+                Ctl<TextBox>(f, "dtfromdate").Text = "01/04/2026";
+                Ctl<TextBox>(f, "dttodate").Text = "31/03/2027";
+                Ctl<RadioButton>(f, "radioButton1").Checked = true;
+                Click(f, "btnleft_all");
+                Click(f, "centerbutton");
+                Assert.Equal(2, Ctl<DataGridView>(f, "dataGridRight").Rows.Count);
+                Click(f, "btnok");
+                Application.DoEvents();
+
+                string text = PreviewText();
+                Assert.True(text.Length > 0, "no preview: " + string.Join(" | ", boxes.Texts));
+                Assert.Contains("OPENING BALANCE", text);
+                Assert.Contains("NARR3", text); // narration + ' ' + opening narration joined as text
+                foreach (string n in new[] { "5000", "3000", "3700", "1250" }) Assert.True(Shows(text, n), n + " missing in: " + text);
+                Assert.Contains("DR", text);
+                foreach (Form p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "CustomPreviewForm").ToList()) p.Close();
+            }
+        }
+
+        [Fact]
+        public void MultiLedger_WithNoAccountTicked_Refuses()
+        {
+            TestDb.Fresh();
+            Account("RAM", "RAM TRADERS", "BA1");
+            using (var boxes = new MessageBoxAnswerer())
+            using (var f = new MULTILEDGER())
+            {
+                f.Show(); Application.DoEvents();
+                Ctl<RadioButton>(f, "radioButton1").Checked = true;
+                Click(f, "btnleft_all");
+                Click(f, "centerbutton");
+                Click(f, "btnclear_right");
+                Click(f, "btnok");
+                Assert.Contains(boxes.Texts, t => t.Contains("Please select at least one account"));
+            }
+        }
+
+        [Fact]
+        public void TradingPnlAndBalanceSheet_TotalsAndPrints()
+        {
+            TestDb.Fresh();
+            Books();
+            using (var boxes = new MessageBoxAnswerer())
+            using (var f = new tradingpnl())
+            {
+                f.Show(); Application.DoEvents();
+                Ctl<TextBox>(f, "dttodate").Text = "31/03/2027";
+                string Box(string n) => Ctl<TextBox>(f, n).Text;
+
+                // Trading: sales 9000 against purchase 6000, gross profit 3000.
+                Click(f, "btntradingaccount");
+                Assert.Equal(new[] { "9000.00", "6000.00", "3000.00" }, new[] { Box("totalcr"), Box("totaldr"), Box("baldr") });
+                Assert.Equal("GROSS PROFIT TRANSFER TO P&L A/C", Ctl<Label>(f, "labelcrnote").Text);
+                Click(f, "btntrad_print");
+                Assert.True(PreviewText().Length > 0, "no TRADING_REPORT preview: " + string.Join(" | ", boxes.Texts));
+
+                // P&L: gross profit 3000 against rent 1000, net profit 2000.
+                Click(f, "btnpnlaccount");
+                Assert.Equal(new[] { "3000.00", "1000.00", "2000.00" }, new[] { Box("totalcr"), Box("totaldr"), Box("baldr") });
+                Assert.Equal("NET PROFIT TRANSFER TO B/S", Ctl<Label>(f, "labelcrnote").Text);
+
+                // Balance sheet: profit 2000 + capital 10000 = cash 3000 + debtors 9000.
+                Click(f, "btnbalancesheet");
+                Assert.Equal(new[] { "12000.00", "12000.00", "0.00", "0.00" }, new[] { Box("totalcr"), Box("totaldr"), Box("baldr"), Box("balcr") });
+                Click(f, "btntrad_print");
+                Assert.True(Shows(PreviewText(), "12000"), "no BS_REPORT preview: " + string.Join(" | ", boxes.Texts));
+                foreach (Form p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "CustomPreviewForm").ToList()) p.Close();
+            }
+        }
+
+        [Fact]
+        public void BalanceSheetSchedule_SidesAgree()
+        {
+            TestDb.Fresh();
+            Books();
+            using (var boxes = new MessageBoxAnswerer())
+            using (var f = new balancesheet_schedule())
+            {
+                f.Show(); Application.DoEvents();
+                Ctl<TextBox>(f, "dttodate").Text = "31/03/2027";
+                Click(f, "btnbalancesheet");
+                var grid = Ctl<DataGridView>(f, "dataGridView1");
+                var cells = grid.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells["debitname"].Value}={r.Cells["debit"].Value}|{r.Cells["creditname"].Value}={r.Cells["credit"].Value}").ToList();
+                Assert.Contains(cells, c => c.StartsWith("NET PROFIT FROM TRAD=2,000.00|"));
+                Assert.Contains(cells, c => c.StartsWith("OWNER CAPITAL=10,000.00|"));
+                Assert.Contains(cells, c => c.EndsWith("|CASH=3,000.00"));
+                Assert.Contains(cells, c => c.EndsWith("|RAM TRADERS=9,000.00"));
+                Assert.Equal("12,000.00", Ctl<TextBox>(f, "totalcr").Text);
+                Assert.Equal("12,000.00", Ctl<TextBox>(f, "totaldr").Text);
+                Assert.Equal("0.00", Ctl<TextBox>(f, "baldr").Text);
+                Assert.Empty(boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void CreditNote_SavedSearchedEditedDeleted()
+        {
+            TestDb.Fresh();
+            Account("RAM", "RAM TRADERS", "BA1"); Account("DISC", "DISCOUNT A/C", "P1");
+            using (var boxes = new MessageBoxAnswerer(DialogResult.Yes))
+            {
+                using (var f = new NONGSTCNOTE())
+                {
+                    f.Show(); Application.DoEvents();
+                    Click(f, "BTNADD");
+                    Assert.Equal("1", Ctl<TextBox>(f, "txtvn").Text);
+                    Ctl<TextBox>(f, "dtentdate").Text = "15/04/2026";
+                    f.PCODE1 = "RAM"; f.DRCODE1 = "DISC";
+                    Ctl<TextBox>(f, "nunetamount").Text = "250.50";
+                    Ctl<TextBox>(f, "txtnote").Text = "RATE DIFFERENCE";
+                    Click(f, "BTNSAVE");
+                    Assert.Equal("RAM TRADERS", Ctl<TextBox>(f, "chTXTNAME").Text);
+                    Assert.Equal("DISCOUNT A/C", Ctl<TextBox>(f, "creditaccount").Text);
+                    Assert.Equal("1|2026-04-15|RAM|DISC|250.5|C|1/26-27", TestDb.Scalar(
+                        "SELECT VN || '|' || substr(DATE, 1, 10) || '|' || CRCODE || '|' || DRCODE || '|' || AMT || '|' || TYPE || '|' || GSTBILLNO FROM NONGSTDNOTE"));
+
+                    Click(f, "BTNEDIT");
+                    Ctl<TextBox>(f, "nunetamount").Text = "300";
+                    Click(f, "BTNSAVE");
+                    Assert.Equal("1|300", TestDb.Scalar("SELECT COUNT(*) || '|' || MAX(AMT) FROM NONGSTDNOTE"));
+                }
+
+                using (var f = new NONGSTCNOTE())
+                {
+                    f.Show(); Application.DoEvents();
+                    // The search lists the note by party name; the first row is chosen as ENTER would.
+                    var pick = new Timer { Interval = 50 };
+                    pick.Tick += (s, e) =>
+                    {
+                        var dlg = Application.OpenForms.OfType<NONGSTCNOTESEARCH>().FirstOrDefault();
+                        var g = dlg == null ? null : Ctl<DataGridView>(dlg, "grid");
+                        if (g == null || g.Rows.Count == 0) return;
+                        pick.Stop();
+                        g.CurrentCell = g.Rows[0].Cells[0];
+                        typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);
+                    };
+                    pick.Start();
+                    Click(f, "BTNSEARCH");
+                    pick.Dispose();
+                    Assert.Equal("1", Ctl<TextBox>(f, "txtvn").Text);
+                    Assert.Equal("300", Ctl<TextBox>(f, "nunetamount").Text);
+                    Assert.Equal("RAM TRADERS", Ctl<TextBox>(f, "chTXTNAME").Text);
+
+                    Click(f, "BTNDELETE");
+                    Assert.Equal(0, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM NONGSTDNOTE")));
+                }
+            }
+        }
+
+        [Fact]
+        public void CreditNote_WithoutPartyOrAccount_IsNotSaved()
+        {
+            TestDb.Fresh();
+            Account("DISC", "DISCOUNT A/C", "P1");
+            using (var boxes = new MessageBoxAnswerer())
+            using (var f = new NONGSTCNOTE())
+            {
+                f.Show(); Application.DoEvents();
+                Click(f, "BTNADD");
+                f.DRCODE1 = "DISC";
+                Ctl<TextBox>(f, "nunetamount").Text = "100";
+                Click(f, "BTNSAVE");
+                Assert.Contains(boxes.Texts, t => t.Contains("Party or Debit Account missing!"));
+                Assert.Equal(0, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM NONGSTDNOTE")));
+            }
+        }
+    }
+}
