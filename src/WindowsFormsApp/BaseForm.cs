@@ -51,6 +51,17 @@ namespace WindowsFormsApp
                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
         }
 
+        /// <summary>Trims the text boxes whose names start with "ch" (the upper-case text fields), in
+        /// every container, so a value made only of spaces counts as blank.</summary>
+        protected void AutoTrimCHTextBoxes(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is TextBox tb && tb.Name.StartsWith("ch")) tb.Text = tb.Text.Trim();
+                if (c.HasChildren) AutoTrimCHTextBoxes(c);
+            }
+        }
+
         /// <summary>Parses dd/MM/yyyy; null when the text is no such date.</summary>
         protected DateTime? TryParseDdMMyyyy(string text)
         {
