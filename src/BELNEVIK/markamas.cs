@@ -74,6 +74,7 @@ namespace BELNEVIK
             MyControlApp.btnenable.SetButtonStates(this);
             IsEditMode = false;
             OldMarka = "";
+            QCODE1 = string.Empty;
             chMARKA.Focus();
         }
 
@@ -148,6 +149,11 @@ namespace BELNEVIK
                         cmd.ExecuteNonQuery();
                     }
 
+                    // The cursor is read again, so a renamed mark is shown and keyed by its new name.
+                    string editedMarka = chMARKA.Text.Trim();
+                    LoadMarkaCursor();
+                    LocateMarkaInCursor(editedMarka);
+
                     MessageBox.Show("Marka updated successfully");
                 }
 
@@ -203,9 +209,8 @@ namespace BELNEVIK
 
             if (!ConfirmEdit()) return;
 
-            // ENTUNQ1 is only read here, never set, so this check blocks edit whenever it holds no
-            // text.
-            if (string.IsNullOrWhiteSpace(ENTUNQ1))
+            // OldMarka holds the mark on screen; it is empty after ADD or when no row is shown.
+            if (string.IsNullOrWhiteSpace(OldMarka))
             {
                 MessageBox.Show("No record loaded to edit");
                 return;
@@ -223,6 +228,24 @@ namespace BELNEVIK
             {
                 return;
             }
+
+            if (string.IsNullOrWhiteSpace(OldMarka))
+            {
+                MessageBox.Show("No record loaded to delete");
+                return;
+            }
+
+            using (SqlConnection conn = DatabaseHelper.OpenConnection())
+            using (SqlCommand cmd = new SqlCommand("DELETE FROM markamas WHERE marka = @marka AND usergroup = @usergroup", conn))
+            {
+                cmd.Parameters.AddWithValue("@marka", OldMarka);
+                cmd.Parameters.AddWithValue("@usergroup", vpublic.c_groupcode);
+                cmd.ExecuteNonQuery();
+            }
+
+            // The list is read again and shows its first mark, or an empty screen.
+            LoadMarkaCursor();
+            MessageBox.Show("Marka deleted");
         }
 
         private void chQNAME_Enter(object sender, EventArgs e)
@@ -414,6 +437,7 @@ namespace BELNEVIK
             {
                 CursorIndex = -1;
                 FormHelper.ClearTextBoxes(this);
+                OldMarka = "";
             }
         }
 

@@ -149,18 +149,18 @@ namespace WindowsFormsApp
 
     public class HSNSEARCH : SearchDialog
     {
-        public HSNSEARCH() : base("HSN Code", "SELECT TOP 500 HSNCODE, DESCRIPTION, GSTRATE FROM HSNMAS WHERE HSNCODE LIKE @T ORDER BY HSNCODE", "HSNCODE") { }
+        public HSNSEARCH() : base("HSN Code", "SELECT TOP 500 HSNCODE AS HSN, DESCRIPTION, GSTRATE, HSNCODE FROM HSNMAS WHERE HSNCODE LIKE @T ORDER BY HSNCODE", "HSNCODE") { }
         public string SelectedHSNCODE => SelectedCode;
     }
 
     public class GRPSEARCH : SearchDialog
     {
-        public GRPSEARCH() : base("Account Group", "SELECT TOP 500 NAME, CODE FROM GROUPMAS WHERE NAME LIKE @T ORDER BY NAME") { }
+        public GRPSEARCH() : base("Account Group", "SELECT TOP 500 NAME, CITY, CODE FROM GROUPMAS WHERE NAME LIKE @T ORDER BY NAME") { }
     }
 
     public class MARKASEARCH : SearchDialog
     {
-        public MARKASEARCH() : base("Marka", "SELECT TOP 500 NAME, CODE FROM MARKAMAS WHERE NAME LIKE @T ORDER BY NAME") { }
+        public MARKASEARCH() : base("Marka", "SELECT TOP 500 M.MARKA AS MARK, F.NAME AS QUALITY, M.MARKA FROM MARKAMAS M LEFT JOIN FPROD F ON F.CODE = M.QCODE WHERE M.MARKA LIKE @T ORDER BY M.MARKA", "MARKA") { }
     }
 
     public class PACKCONTSEARCH : SearchDialog
