@@ -146,6 +146,7 @@ namespace WindowsFormsApp.Tests
         public void Quality_SaveFindEditDelete()
         {
             TestDb.Fresh();
+            TestDb.Exec("INSERT INTO HSNMAS (HSNCODE, DESCRIPTION, GSTRATE) VALUES ('5208', 'WOVEN COTTON', 5)");
             using (new MessageBoxAnswerer(DialogResult.Yes))
             {
                 var f = Ui.Open<Qmas>();
@@ -157,7 +158,10 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM FPROD"));   // blank name refused
 
                 name.Text = "COTTON 60X60"; rate.Text = "125.50";
-                Ui.C<TextBox>(f, "chhsn").Text = "5208";
+                var hsn = Ui.C<TextBox>(f, "chhsn");
+                f.Activate(); hsn.Focus(); Application.DoEvents();
+                using (new Pick("52"))   // ENTER in the HSN box opens the HSN search
+                    typeof(Qmas).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new Message(), Keys.Return });
                 Ui.C<TextBox>(f, "nugstrate").Text = "5";
                 Ui.C<ComboBox>(f, "chitemtype").SelectedItem = "FINISH GOODS";
                 Ui.C<CheckBox>(f, "YNSTOCK").Checked = true;
