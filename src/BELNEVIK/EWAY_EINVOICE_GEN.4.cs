@@ -517,7 +517,7 @@ namespace BELNEVIK
                 string reqJson = JsonConvert.SerializeObject(payload);
 
                 string resp = await PostJsonAsync(
-                    "https://pro.mastersindia.co/bussiness/checkGstin", reqJson);
+                    GspConfig.Url("https://pro.mastersindia.co/bussiness/checkGstin"), reqJson);
 
                 string pretty = resp;
                 // If parsing fails, the raw response text is shown as it came.

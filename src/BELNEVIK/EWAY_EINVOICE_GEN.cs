@@ -9,6 +9,7 @@ using System.Net.Http;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using System.Text.RegularExpressions;
 using YourAppNamespace;
 
 namespace BELNEVIK
@@ -17,6 +18,287 @@ namespace BELNEVIK
     {
 
         #region Form
+
+        // API credentials and endpoints: App.config appSettings (GspConfig); the addresses here are the defaults
+        private static string API_USERNAME => GspConfig.ApiUsername;
+        private static string API_PASSWORD => GspConfig.ApiPassword;
+        private static string API_CLIENT_ID => GspConfig.ClientId;
+        private static string API_CLIENT_SECRET => GspConfig.ClientSecret;
+        private static string TOKEN_URL => GspConfig.Url("https://pro.mastersindia.co/oauth/access_token");
+        private static string CLIENTBASIC_TOKEN_URL => GspConfig.Url("https://clientbasic.mastersindia.co/oauth/access_token");
+        private static string EINVOICE_URL => GspConfig.Url("https://pro.mastersindia.co/generateEinvoice");
+        private static string EWAY_BY_IRN_URL => GspConfig.Url("https://pro.mastersindia.co/generateEwaybillByIrn");
+        private static string URP_EWAY_URL => GspConfig.Url("https://pro.mastersindia.co/ewayBillsGenerate");
+
+        // Shared HttpClient — one per process
+        private static readonly HttpClient _http = new HttpClient { Timeout = TimeSpan.FromSeconds(90) };
+
+        private string _accessToken = string.Empty;
+        private string _proTokenError = "";
+        private string _clientBasicToken = "", _clientBasicTokenError = "";
+        private DateTime _clientBasicTokenTime;
+
+        public EWAY_EINVOICE_GEN()
+        {
+            InitializeComponent();
+        }
+
+        private void EWAY_EINVOICE_GEN_Load(object sender, EventArgs e)
+        {
+            // Load saved token from DB
+            LoadSavedToken();
+        }
+
+        // TOKEN GENERATE
+        private async void button4_Click(object sender, EventArgs e)
+        {
+            button4.Enabled = false;
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(await GetProTokenAsync()))
+                    MessageBox.Show("Token generated successfully.\nValid for 1 hour.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show("Token failed:\n" + _proTokenError, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally { button4.Enabled = true; }
+        }
+
+        // OK — bills of the range (JBILL SALES1) with their IRN / EWB
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            int fbillno, tbillno;
+            if (!int.TryParse(TXTFBILNO.Text.Trim(), out fbillno)) { MessageBox.Show("From Bill No. sahi number daalo."); return; }
+            if (!int.TryParse(TXTTBILLNO.Text.Trim(), out tbillno)) { MessageBox.Show("To Bill No. sahi number daalo."); return; }
+            try
+            {
+                using (SqlConnection conn = DatabaseHelper.OpenConnection())
+                using (SqlCommand cmd = new SqlCommand(@"
+            SELECT CAST(1 AS BIT) AS YN, JBILL.GSTBILLNO AS BILLNO,
+                ISNULL(ER.ACKNO, '') AS ACKNO, ISNULL(ER.IRN, '') AS IRN, ISNULL(EW.EWBNO, '') AS EWAYBILLNO,
+                JBILL.DATE, TRIM(PMAS.NAME) AS PARTYNAME, TRIM(JBILL.DEST) AS CITY, PMAS.GSTIN, JBILL.UNQ
+            FROM JBILL
+            INNER JOIN PMAS ON JBILL.PCODE = PMAS.CODE
+            LEFT  JOIN EINVOICE_RESPONSE ER ON JBILL.GSTBILLNO = ER.DOCNO AND ER.FIRMCODE = @FIRMCODE
+            LEFT  JOIN EWAYRESPONSE EW ON JBILL.GSTBILLNO = EW.DOCNO AND EW.FIRMCODE = @FIRMCODE
+            WHERE JBILL.FIRMCODE = @FIRMCODE AND JBILL.SLSTYPE = 'SALES1'
+              AND JBILL.DATE >= @FYSDATE1 AND JBILL.DATE <= @FYEDATE1
+              AND JBILL.BILLNO >= @FBILLNO AND JBILL.BILLNO <= @TBILLNO
+            ORDER BY JBILL.BILLNO", conn))
+                {
+                    cmd.Parameters.AddWithValue("@FIRMCODE", C_GLOBAL.c_code);
+                    cmd.Parameters.AddWithValue("@FYSDATE1", vpublic.fysdate1);
+                    cmd.Parameters.AddWithValue("@FYEDATE1", vpublic.fyedate1);
+                    cmd.Parameters.AddWithValue("@FBILLNO", fbillno);
+                    cmd.Parameters.AddWithValue("@TBILLNO", tbillno);
+                    DataTable dt = new DataTable();
+                    using (SqlDataAdapter da = new SqlDataAdapter(cmd)) { da.Fill(dt); }
+                    dataGridView1.AutoGenerateColumns = false;
+                    dataGridView1.DataSource = dt;
+                    this.Text = string.Format("E-Way / E-Invoice  [{0} records]", dt.Rows.Count);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Error loading data\n" + ex.Message);
+            }
+        }
+
+        // E INVOICE GEN — per-invoice API call (ek-ek karke generate)
+        private async void buttonEINVOICE_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrWhiteSpace(_accessToken))
+            {
+                MessageBox.Show("Please generate Token.", "Token Missing", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            var unqs = GetSelectedUNQs();
+            if (unqs.Count == 0) { MessageBox.Show("Please select invoice from list."); return; }
+
+            buttonEINVOICE.Enabled = false;
+            int ok = 0, fail = 0;
+            var errors = new List<string>();
+            try
+            {
+                foreach (var unq in unqs)
+                {
+                    string billNo = "", existingIrn = "";
+                    foreach (DataGridViewRow row in dataGridView1.Rows)
+                    {
+                        if (row.IsNewRow || Convert.ToString(row.Cells["UNQ"].Value ?? "").Trim() != unq) continue;
+                        billNo = Convert.ToString(row.Cells["BILLNO"].Value ?? "").Trim();
+                        existingIrn = Convert.ToString(row.Cells["IRN"].Value ?? "").Trim();
+                        break;
+                    }
+                    if (!string.IsNullOrWhiteSpace(existingIrn)) { errors.Add($"Bill {billNo}: already IRN hai (skip)."); fail++; continue; }
+
+                    object invoice = BuildEInvoiceJson(unq);
+                    if (invoice == null) { errors.Add($"Bill {billNo} (UNQ={unq}): JSON build fail."); fail++; continue; }
+                    JObject jo = JObject.FromObject(invoice);
+                    jo.AddFirst(new JProperty("access_token", _accessToken));
+
+                    string err = ProcessSingleEInvoiceResponse(await PostJsonAsync(EINVOICE_URL, jo.ToString(Newtonsoft.Json.Formatting.None)), unq, billNo);
+                    if (err == null) ok++; else { errors.Add($"Bill {billNo}: {err}"); fail++; }
+                }
+                richTextRESPONSE.Text = $"E-Invoice Result:\r\nSuccess : {ok}\r\nFailed  : {fail}"
+                    + (errors.Count > 0 ? "\r\n\r\nErrors:\r\n  " + string.Join("\r\n  ", errors.Take(15)) : "");
+                buttonOK_Click(buttonOK, EventArgs.Empty);
+            }
+            catch (Exception ex)
+            {
+                richTextRESPONSE.Text = "=== E-INVOICE EXCEPTION ===\r\n" + ex.ToString();
+            }
+            finally { buttonEINVOICE.Enabled = true; }
+        }
+
+        // IRN of a bill (GSTBILLNO) from its saved e-invoice response
+        private string GetIRNByBillNo(string billNo)
+        {
+            using (SqlConnection conn = DatabaseHelper.OpenConnection())
+            using (SqlCommand cmd = new SqlCommand(@"
+                SELECT TOP 1 ER.IRN FROM JBILL
+                INNER JOIN EINVOICE_RESPONSE ER ON ER.DOCNO = JBILL.GSTBILLNO AND ER.FIRMCODE = JBILL.FIRMCODE
+                WHERE JBILL.GSTBILLNO = @BILLNO AND JBILL.FIRMCODE = @FIRMCODE", conn))
+            {
+                cmd.Parameters.AddWithValue("@BILLNO", billNo);
+                cmd.Parameters.AddWithValue("@FIRMCODE", C_GLOBAL.c_code);
+                return Convert.ToString(cmd.ExecuteScalar() ?? "").Trim();
+            }
+        }
+
+        // NIC e-way bill JSON (offline upload) of one bill; null with errs filled when data is invalid
+        private object BuildEwayBillJson(string unq, out List<string> errs)
+        {
+            errs = new List<string>();
+            try
+            {
+                DataRow h;
+                DataTable items = new DataTable();
+                using (SqlConnection conn = DatabaseHelper.OpenConnection())
+                {
+                    using (SqlCommand cmd = new SqlCommand(@"
+                SELECT JBILL.GSTBILLNO, JBILL.DATE, JBILL.TTAXABLEAMT, JBILL.TCGST, JBILL.TSGST, JBILL.TIGST, JBILL.NEWROUND,
+                    ISNULL(JBILL.LR,'') AS LR, JBILL.LRDATE, ISNULL(JBILL.VEHICLENO,'') AS VEHICLENO,
+                    CASE WHEN ISNULL(JBILL.DISTANCE,0) > 0 THEN JBILL.DISTANCE ELSE ISNULL(PMAS.KMS,0) END AS KMS,
+                    CASE WHEN LTRIM(RTRIM(JBILL.PCODE)) = LTRIM(RTRIM(JBILL.SHIPCODE)) THEN 1 ELSE 2 END AS TRANTYPE,
+                    COMPANY.NAME AS C_NAME, COMPANY.ADD1 AS C_ADD1, ISNULL(COMPANY.ADD2,'') AS C_ADD2,
+                    COMPANY.CITY AS C_CITY, COMPANY.PIN AS C_PIN,
+                    ISNULL(PMAS.GSTIN,'') AS P_GSTIN, PMAS.NAME AS P_NAME, PMAS.STATECODE AS P_STATECODE,
+                    ISNULL(SHIP.ADD1, PMAS.ADD1) AS S_ADD1, ISNULL(SHIP.ADD2, ISNULL(PMAS.ADD2,'')) AS S_ADD2,
+                    ISNULL(JBILL.SHIPCITY, PMAS.CITY) AS S_CITY, ISNULL(JBILL.SHIPPIN, PMAS.PIN) AS S_PIN,
+                    ISNULL(SHIP.STATECODE, PMAS.STATECODE) AS S_STATECODE,
+                    ISNULL(TRIM(TPT.GSTIN),'') AS T_GSTIN, ISNULL(TRIM(TPT.NAME),'') AS T_NAME
+                FROM JBILL
+                INNER JOIN PMAS    ON JBILL.PCODE    = PMAS.CODE
+                INNER JOIN COMPANY ON JBILL.FIRMCODE = COMPANY.CODE
+                LEFT  JOIN PMAS AS SHIP ON JBILL.SHIPCODE = SHIP.CODE
+                LEFT  JOIN TPT ON JBILL.TPT = TPT.CODE
+                WHERE JBILL.UNQ = @UNQ", conn))
+                    {
+                        cmd.Parameters.AddWithValue("@UNQ", unq);
+                        DataTable t = new DataTable();
+                        new SqlDataAdapter(cmd).Fill(t);
+                        if (t.Rows.Count == 0) { errs.Add("Bill data nahi mila (UNQ=" + unq + ")."); return null; }
+                        h = t.Rows[0];
+                    }
+                    using (SqlCommand cmd = new SqlCommand(@"
+                SELECT ISNULL(TRIM(DTBILL.farmaname),'FABRIC') AS DES, ISNULL(DTBILL.HSN,'') AS HSN,
+                    ISNULL(DTBILL.PER,'') AS PER, ISNULL(DTBILL.MTR,0) AS MTR, ISNULL(DTBILL.THAN,0) AS THAN,
+                    ISNULL(DTBILL.GSTRATE,0) AS GSTRATE, ISNULL(DTBILL.MTAXABLEAMT,0) AS MTAXABLEAMT
+                FROM DTBILL WHERE DTBILL.UNQ = @UNQ AND (DTBILL.MTR > 0 OR DTBILL.MVAL > 0 OR DTBILL.THAN > 0)", conn))
+                    {
+                        cmd.Parameters.AddWithValue("@UNQ", unq);
+                        new SqlDataAdapter(cmd).Fill(items);
+                    }
+                }
+
+                string billNo = Str(h["GSTBILLNO"], "");
+                string vehNo = Regex.Replace(Str(h["VEHICLENO"], "").ToUpperInvariant(), "[^A-Z0-9]", "");
+                if (string.IsNullOrWhiteSpace(billNo)) errs.Add("GST Bill No. missing hai.");
+                if (string.IsNullOrWhiteSpace(C_GLOBAL.c_gstin) || C_GLOBAL.c_gstin.Trim().Length != 15) errs.Add("Seller GSTIN invalid: '" + C_GLOBAL.c_gstin + "'");
+                if (IntPin(h["S_PIN"]) == 0) errs.Add("Delivery PIN missing/invalid hai.");
+                if (items.Rows.Count == 0) errs.Add("Bill mein koi item nahi (DTBILL empty).");
+                if (string.IsNullOrWhiteSpace(Str(h["T_GSTIN"], "")) && string.IsNullOrWhiteSpace(vehNo)) errs.Add("Transporter GSTIN ya Vehicle No. chahiye.");
+                foreach (DataRow it in items.Rows)
+                    if (string.IsNullOrWhiteSpace(Str(it["HSN"], ""))) { errs.Add("Item HSN missing."); break; }
+                if (errs.Count > 0) return null;
+
+                decimal cgst = Dec(h["TCGST"]), sgst = Dec(h["TSGST"]), igst = Dec(h["TIGST"]), taxable = Dec(h["TTAXABLEAMT"]);
+                int fromState = int.TryParse(C_GLOBAL.c_gstin.Substring(0, 2), out int fs) ? fs : 0;
+                int toState = int.TryParse(NrmState(Str(h["P_STATECODE"], "")), out int ts) ? ts : 0;
+                int actToState = int.TryParse(NrmState(Str(h["S_STATECODE"], "")), out int ats) ? ats : toState;
+                var itemList = new List<object>();
+                foreach (DataRow it in items.Rows)
+                {
+                    string per = Str(it["PER"], "").ToUpper();
+                    decimal rate = Dec(it["GSTRATE"]);
+                    itemList.Add(new
+                    {
+                        itemNo = itemList.Count + 1,
+                        productName = Str(it["DES"], "FABRIC"),
+                        productDesc = Str(it["DES"], "FABRIC"),
+                        hsnCode = IntPin(it["HSN"]),
+                        quantity = D2((per.StartsWith("P") || per == "K") ? Dec(it["THAN"]) : Dec(it["MTR"])),
+                        qtyUnit = per.StartsWith("P") ? "PCS" : per == "K" ? "KGS" : "MTR",
+                        taxableAmount = D2(Dec(it["MTAXABLEAMT"])),
+                        sgstRate = igst > 0 ? 0m : D2(rate / 2),
+                        cgstRate = igst > 0 ? 0m : D2(rate / 2),
+                        igstRate = igst > 0 ? D2(rate) : 0m,
+                        cessRate = 0,
+                        cessNonAdvol = 0
+                    });
+                }
+                return new
+                {
+                    userGstin = C_GLOBAL.c_gstin,
+                    supplyType = "O",
+                    subSupplyType = 1,
+                    subSupplyDesc = "",
+                    docType = "INV",
+                    docNo = billNo,
+                    docDate = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy"),
+                    fromGstin = C_GLOBAL.c_gstin,
+                    fromTrdName = Str(h["C_NAME"], ""),
+                    fromAddr1 = Str(h["C_ADD1"], "NA"),
+                    fromAddr2 = Str(h["C_ADD2"], ""),
+                    fromPlace = Str(h["C_CITY"], "NA"),
+                    fromPincode = IntPin(h["C_PIN"]),
+                    fromStateCode = fromState,
+                    actFromStateCode = fromState,
+                    toGstin = string.IsNullOrWhiteSpace(Str(h["P_GSTIN"], "")) ? "URP" : Str(h["P_GSTIN"], ""),
+                    toTrdName = Str(h["P_NAME"], ""),
+                    toAddr1 = Str(h["S_ADD1"], "NA"),
+                    toAddr2 = Str(h["S_ADD2"], ""),
+                    toPlace = Str(h["S_CITY"], "NA"),
+                    toPincode = IntPin(h["S_PIN"]),
+                    toStateCode = toState,
+                    actToStateCode = actToState,
+                    transactionType = Convert.ToInt32(h["TRANTYPE"]),
+                    totalValue = D2(taxable),
+                    cgstValue = D2(cgst),
+                    sgstValue = D2(sgst),
+                    igstValue = D2(igst),
+                    cessValue = 0,
+                    TotNonAdvolVal = 0,
+                    OthValue = D2(Dec(h["NEWROUND"])),
+                    totInvValue = D2(taxable + cgst + sgst + igst + Dec(h["NEWROUND"])),
+                    transMode = 1,
+                    transDistance = ((int)Math.Round(Dec(h["KMS"]), MidpointRounding.AwayFromZero)).ToString(),
+                    transporterName = Str(h["T_NAME"], ""),
+                    transporterId = Str(h["T_GSTIN"], ""),
+                    transDocNo = Str(h["LR"], ""),
+                    transDocDate = h["LRDATE"] == DBNull.Value ? "" : Convert.ToDateTime(h["LRDATE"]).ToString("dd/MM/yyyy"),
+                    vehicleNo = vehNo,
+                    vehicleType = "R",
+                    mainHsnCode = IntPin(items.Rows[0]["HSN"]),
+                    itemList
+                };
+            }
+            catch (Exception ex)
+            {
+                errs.Add("Exception: " + ex.Message);
+                return null;
+            }
+        }
 
         /// <summary>
         /// Returns null when an IRN came back and was saved. Otherwise it returns an error text.
@@ -43,12 +325,12 @@ namespace BELNEVIK
                             ackNo: message["AckNo"]?.ToString() ?? "",
                             ackDt: message["AckDt"]?.ToString() ?? "",
                             irn: irn,
-                            signedInvoice: message["SignedInvoice"]?.ToString() ?? "",
-                            signedQrCode: message["SignedQRCode"]?.ToString() ?? "",
+                            signedInv: message["SignedInvoice"]?.ToString() ?? "",
+                            signedQr: message["SignedQRCode"]?.ToString() ?? "",
                             ewbNo: message["EwbNo"]?.ToString() ?? "",
                             ewbDt: message["EwbDt"]?.ToString() ?? "",
-                            ewbValidTill: message["EwbValidTill"]?.ToString() ?? "",
-                            einvoicePdf: message["EinvoicePdf"]?.ToString() ?? ""
+                            ewbTill: message["EwbValidTill"]?.ToString() ?? "",
+                            einvPdf: message["EinvoicePdf"]?.ToString() ?? ""
                         );
                         return null;
                     }

@@ -16,15 +16,15 @@ namespace BELNEVIK
     {
         private string _accessToken = string.Empty;
 
-        // Hardcoded API credentials and endpoints
-        private const string API_USERNAME = "api-user@mail.example";
-        private const string API_PASSWORD = "<API_PASSWORD>";
-            private const string API_CLIENT_ID = "<API_CLIENT_ID>";
-            private const string API_CLIENT_SECRET = "<API_CLIENT_SECRET>";
+        // API credentials and endpoints: App.config appSettings (GspConfig); the addresses here are the defaults
+        private static string API_USERNAME => GspConfig.ApiUsername;
+        private static string API_PASSWORD => GspConfig.ApiPassword;
+            private static string API_CLIENT_ID => GspConfig.ClientId;
+            private static string API_CLIENT_SECRET => GspConfig.ClientSecret;
 
-            private const string TOKEN_URL = "https://pro.mastersindia.co/oauth/access_token";
+            private static string TOKEN_URL => GspConfig.Url("https://pro.mastersindia.co/oauth/access_token");
             // E-invoice generate endpoint
-            private const string BULK_EINV_URL = "https://pro.mastersindia.co/generateEinvoice";
+            private static string BULK_EINV_URL => GspConfig.Url("https://pro.mastersindia.co/generateEinvoice");
 
         // Shared HttpClient — one per process (best practice)
         private static readonly HttpClient _http = new HttpClient
