@@ -116,8 +116,8 @@ namespace BELNEVIK
 
                 MessageBox.Show(msg, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                // Open folder in Explorer
-                Process.Start("explorer.exe", folderPath);
+                // Open folder in Explorer (Windows only; elsewhere there is no explorer.exe)
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) Process.Start("explorer.exe", folderPath);
             }
             catch (Exception ex)
             {
@@ -559,7 +559,7 @@ namespace BELNEVIK
                 if (skippedBills.Count > 0) msg += $"\nSkipped: {skippedBills.Count} bill(s)";
 
                 MessageBox.Show(msg, "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                System.Diagnostics.Process.Start("explorer.exe", desktop);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) System.Diagnostics.Process.Start("explorer.exe", desktop);
             }
             catch (Exception ex)
             {

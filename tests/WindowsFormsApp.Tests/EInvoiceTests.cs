@@ -1,0 +1,247 @@
+// Tests of the GST jobs (issue 11): E WAY / E INVOICE GENERATE and D NOTE/C NOTE/SLS RET/O SLS EINV GEN,
+// driven through the forms against the GSP stand-in (stubs/GspService) started in-process on a free port.
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BELNEVIK;
+using GspService;
+using Newtonsoft.Json.Linq;
+using WindowsFormsApp;
+using Xunit;
+
+namespace WindowsFormsApp.Tests
+{
+    [Collection("ui")]
+    public class EInvoiceTests : IDisposable
+    {
+        private readonly GspServer _gsp;
+        private readonly SynchronizationContext _oldContext = SynchronizationContext.Current;
+
+        public EInvoiceTests()
+        {
+            TestDb.Fresh();
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            GspConfig.BaseUrl = "http://localhost:" + port;
+            _gsp = new GspServer(GspConfig.BaseUrl, GspConfig.ApiUsername, GspConfig.ApiPassword, GspConfig.ClientId, GspConfig.ClientSecret);
+            _gsp.Start();
+            // The forms' awaits come back through the WinForms message loop, which Pump runs.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
+            TestDb.Exec("UPDATE COMPANY SET PIN='395002', PHONEA='9800000000', ewayusername='demo_ewb', ewaypassword='demo_pass' WHERE CODE='01'");
+            TestDb.Exec("INSERT INTO PMAS (CODE,NAME,ADD1,CITY,STATE,PIN,STATECODE,GSTIN,KMS) VALUES ('P001','SHREE FABRICS','MG ROAD','MUMBAI','MAHARASHTRA','400001','27','27AAPFU0939F1ZV',300)");
+            TestDb.Exec("INSERT INTO PMAS (CODE,NAME,ADD1,CITY,STATE,PIN,STATECODE,GSTIN,KMS) VALUES ('P002','RAMESH KUMAR','STATION ROAD','VAPI','GUJARAT','396191','24','',120)");
+            TestDb.Exec("INSERT INTO TPT (CODE,NAME,GSTIN) VALUES ('T001','FAST ROADWAYS','24ABCDE1234F1Z6')");
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+            SynchronizationContext.SetSynchronizationContext(_oldContext);
+            _gsp.Dispose();
+        }
+
+        private static void SeedBill(string unq, int billNo, string party)
+        {
+            TestDb.Exec(@"INSERT INTO JBILL (UNQ,FIRMCODE,BILLNO,GSTBILLNO,DATE,SLSTYPE,BILLFORM,PCODE,SHIPCODE,DEST,TPT,LR,LRDATE,STATECODE,
+                TTAXABLEAMT,TCGST,TSGST,TIGST,NEWROUND,DISTANCE) VALUES (@U,'01',@B,@G,'2026-04-05 00:00:00','SALES1','SLS_A',@P,@P,'MUMBAI','T001',
+                'LR' || @B,'2026-04-05 00:00:00','27',1000,0,0,50,0,450)", ("@U", unq), ("@B", billNo), ("@G", billNo.ToString("00") + "/26-27"), ("@P", party));
+            TestDb.Exec(@"INSERT INTO DTBILL (UNQ,FARMANAME,HSN,PER,THAN,MTR,RATE,MVAL,GSTRATE,MTAXABLEAMT,DIGST)
+                VALUES (@U,'COTTON POPLIN','5208','M',2,100,10,1000,5,1000,50)", ("@U", unq));
+        }
+
+        private static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
+
+        private static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+            Assert.True(done(), "job did not finish");
+        }
+
+        // Clicks an async button and pumps until its handler has re-enabled it.
+        private static void ClickAndWait(Form f, string button)
+        {
+            var b = Ctl<Button>(f, button);
+            b.PerformClick();
+            Pump(() => b.Enabled);
+        }
+
+        private static EWAY_EINVOICE_GEN OpenEwayForm(string from, string to, bool token = true)
+        {
+            var f = new EWAY_EINVOICE_GEN();
+            FormOpener.OpenForm(null, f);
+            Application.DoEvents();
+            Ctl<TextBox>(f, "TXTFBILNO").Text = from;
+            Ctl<TextBox>(f, "TXTTBILLNO").Text = to;
+            if (token) ClickAndWait(f, "button4");
+            Ctl<Button>(f, "buttonOK").PerformClick();
+            return f;
+        }
+
+        private static string Irn(string gstin, string type, string docNo) =>
+            BitConverter.ToString(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(gstin + type + docNo + "2026-27"))).Replace("-", "").ToLowerInvariant();
+
+        [Fact]
+        public void IrnAckAndEwayBillAreStoredForSavedBill()
+        {
+            SeedBill("U1", 1, "P001");
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                var f = OpenEwayForm("1", "1");
+                ClickAndWait(f, "buttonEINVOICE");
+                Assert.Equal(Irn("24AAAAA0000A1Z5", "INV", "01/26-27"), TestDb.Scalar("SELECT IRN FROM EINVOICE_RESPONSE WHERE DOCNO='01/26-27' AND BILLUNQ='U1'"));
+                Assert.True(Convert.ToInt64(TestDb.Scalar("SELECT ACKNO FROM EINVOICE_RESPONSE WHERE DOCNO='01/26-27'")) > 0);
+
+                ClickAndWait(f, "buttonEWAYGEN");
+                Assert.Contains("Success : 1", Ctl<RichTextBox>(f, "richTextRESPONSE").Text);
+                Assert.Matches("^[0-9]{12}$", Convert.ToString(TestDb.Scalar("SELECT EWBNO FROM EWAYRESPONSE WHERE DOCNO='01/26-27'")));
+                // 450 km: three days of validity
+                Assert.Equal(DateTime.Today.AddDays(3), Convert.ToDateTime(TestDb.Scalar("SELECT VALIDTILL FROM EWAYRESPONSE WHERE DOCNO='01/26-27'")).Date);
+            }
+        }
+
+        [Fact]
+        public void UrpEwayBillIsGeneratedForUnregisteredBuyer()
+        {
+            SeedBill("U2", 2, "P002");
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                var f = OpenEwayForm("2", "2", token: false);
+                ClickAndWait(f, "button5_URP_EWAY_GENERATE");
+                Assert.Contains("Success : 1", Ctl<RichTextBox>(f, "richTextRESPONSE").Text);
+                Assert.Matches("^[0-9]{12}$", Convert.ToString(TestDb.Scalar("SELECT EWBNO FROM EWAYRESPONSE WHERE DOCNO='02/26-27'")));
+            }
+        }
+
+        [Fact]
+        public void BusinessRegisterChecksCompanyGstin()
+        {
+            TestDb.Exec("UPDATE COMPANY SET GSTIN='24AAAAA0000A1Z8' WHERE CODE='01'");
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                var f = OpenEwayForm("1", "1");
+                var label = Ctl<Label>(f, "label_BUSINESS_REGISTER");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
+                Pump(() => label.Enabled);
+                string text = Ctl<RichTextBox>(f, "richTextRESPONSE").Text;
+                Assert.Contains("\"status\": \"Registered\"", text);
+                Assert.Contains("\"pan\": \"AAAAA0000A\"", text);
+            }
+        }
+
+        [Fact]
+        public void EwayJsonIsExportedUnderTheNameGiven()
+        {
+            SeedBill("U1", 1, "P001");
+            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            bool made = !Directory.Exists(desktop);
+            Directory.CreateDirectory(desktop);
+            string name = "EwayTest_" + Guid.NewGuid().ToString("N");
+            var dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            dialogTimer.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<EInvFileNameDialog>().FirstOrDefault();
+                if (d == null) return;
+                d.Controls.Find("txtFileName", true)[0].Text = name;
+                d.DialogResult = DialogResult.OK;
+            };
+            try
+            {
+                using (var boxes = new MessageBoxAnswerer())
+                {
+                    var f = OpenEwayForm("1", "1", token: false);
+                    dialogTimer.Start();
+                    Ctl<Button>(f, "buttonEWAYJSON").PerformClick();
+                    var json = JObject.Parse(File.ReadAllText(Path.Combine(desktop, name + ".json")));
+                    Assert.Equal("01/26-27", (string)json["BillList"][0]["docNo"]);
+                    Assert.Equal("450", (string)json["BillList"][0]["transDistance"]);
+                    Assert.Equal(5208, (int)json["BillList"][0]["itemList"][0]["hsnCode"]);
+                }
+            }
+            finally
+            {
+                dialogTimer.Dispose();
+                File.Delete(Path.Combine(desktop, name + ".json"));
+                if (made) Directory.Delete(desktop);
+            }
+        }
+
+        [Fact]
+        public void CreditNoteIrnIsStored()
+        {
+            TestDb.Exec(@"INSERT INTO GSTDNOTE (UNQ,FIRMCODE,TYPE,VTYPE,VN,VNYEAR,GSTBILLNO,DATE,CRCODE,HSN,NOTEA,GSTRATE,TAXABLEAMT,IGST,AMT)
+                VALUES ('N1','01','C','S',1,'26-27','CN/01/26-27','2026-04-10 00:00:00','P001','5208','RATE DIFFERENCE',5,100,5,105)");
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                var f = new debit_note_creditnote_einvoicegen();
+                FormOpener.OpenForm(null, f);
+                Application.DoEvents();
+                Ctl<RadioButton>(f, "radioButton1CREDITNOTE").Checked = true;
+                Ctl<TextBox>(f, "TXTFBILNO").Text = "1";
+                Ctl<TextBox>(f, "TXTTBILLNO").Text = "1";
+                ClickAndWait(f, "button4");
+                Ctl<Button>(f, "buttonOK").PerformClick();
+                ClickAndWait(f, "buttonEINVOICE");
+                Assert.Equal(Irn("24AAAAA0000A1Z5", "CRN", "CN/01/26-27"), TestDb.Scalar("SELECT IRN FROM EINVOICE_RES_DNCN WHERE DOCNO='CN/01/26-27' AND BILLUNQ='N1'"));
+            }
+        }
+
+        [Fact]
+        public void RefusedTokenSavesNothing()
+        {
+            SeedBill("U1", 1, "P001");
+            TestDb.Exec("INSERT INTO APP_SETTINGS (SETTINGKEY,SETTINGVALUE) VALUES ('EINVOICE_TOKEN','token-of-an-earlier-session')");
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                var f = OpenEwayForm("1", "1", token: false);
+                ClickAndWait(f, "buttonEINVOICE");
+                Assert.Contains("Invalid access token", Ctl<RichTextBox>(f, "richTextRESPONSE").Text);
+                Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM EINVOICE_RESPONSE"));
+            }
+        }
+
+        [Fact]
+        public void ServiceErrorIsShownForDocumentAlreadyHavingIrn()
+        {
+            SeedBill("U1", 1, "P001");
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                var f = OpenEwayForm("1", "1");
+                ClickAndWait(f, "buttonEINVOICE");
+                // The response row is lost here; the service still holds the IRN of the document.
+                TestDb.Exec("DELETE FROM EINVOICE_RESPONSE");
+                Ctl<Button>(f, "buttonOK").PerformClick();
+                ClickAndWait(f, "buttonEINVOICE");
+                Assert.Contains("2150: Duplicate IRN", Ctl<RichTextBox>(f, "richTextRESPONSE").Text);
+                Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM EINVOICE_RESPONSE"));
+            }
+        }
+
+        [Fact]
+        public void AlreadyGeneratedEwayBill4026IsSavedFromTheError()
+        {
+            SeedBill("U1", 1, "P001");
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                var f = OpenEwayForm("1", "1");
+                ClickAndWait(f, "buttonEINVOICE");
+                ClickAndWait(f, "buttonEWAYGEN");
+                string ewb = Convert.ToString(TestDb.Scalar("SELECT EWBNO FROM EWAYRESPONSE"));
+                TestDb.Exec("DELETE FROM EWAYRESPONSE");
+                Ctl<Button>(f, "buttonOK").PerformClick();
+                ClickAndWait(f, "buttonEWAYGEN");
+                Assert.Equal(ewb, Convert.ToString(TestDb.Scalar("SELECT EWBNO FROM EWAYRESPONSE WHERE DOCNO='01/26-27'")));
+                Assert.StartsWith("Duplicate (portal): 4026", Convert.ToString(TestDb.Scalar("SELECT ALERTS FROM EWAYRESPONSE")));
+            }
+        }
+    }
+}
