@@ -11,7 +11,7 @@ namespace BELNEVIK
     public class BANK_RECONCILATION : WindowsFormsApp.BaseForm { }
     public class bankstatementimport : WindowsFormsApp.BaseForm { }
     public class banner_upload : WindowsFormsApp.BaseForm { }
-    public class BILLPRINTING : WindowsFormsApp.BaseForm { }
+    public class BILLPRINTING : WindowsFormsApp.BaseForm { public string FromBillNo { get; set; } public string ToBillNo { get; set; } }
     public class bily_print_party : WindowsFormsApp.BaseForm { }
     public class BROKERAGE : WindowsFormsApp.BaseForm { }
     public class CHQPRINTING : WindowsFormsApp.BaseForm { }

@@ -31,7 +31,7 @@ namespace WindowsFormsApp
     public class PMTADJ : WindowsFormsApp.BaseForm { }
     public class PURCOTHER : WindowsFormsApp.BaseForm { }
     public class PURCRETURN : WindowsFormsApp.BaseForm { }
-    public class SALESORDER : WindowsFormsApp.BaseForm { }
+    public class SALESORDER : WindowsFormsApp.BaseForm { public void ShowOrderByUnq(string unq) { } }
     public class STAMPINGMAS : WindowsFormsApp.BaseForm { }
     public class TDSENT : WindowsFormsApp.BaseForm { }
     public class TPTMAS : WindowsFormsApp.BaseForm { }

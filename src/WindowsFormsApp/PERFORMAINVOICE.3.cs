@@ -1805,8 +1805,17 @@ namespace WindowsFormsApp
         private Button BTNEDIT;
         private Button BTNADD;
         private DataGridView dataGridView1;
+        private DataGridViewTextBoxColumn baleno;
+        private DataGridViewTextBoxColumn bales;
         private DataGridViewTextBoxColumn farmaname;
         private DataGridViewTextBoxColumn qdes;
+        private DataGridViewTextBoxColumn foldtype;
+        private DataGridViewTextBoxColumn fold;
+        private DataGridViewTextBoxColumn per;
+        private DataGridViewTextBoxColumn rate;
+        private DataGridViewTextBoxColumn amt;
+        private DataGridViewTextBoxColumn fcode;
+        private DataGridViewTextBoxColumn gstrate;
         private DataGridViewTextBoxColumn hsncode;
         private DataGridViewTextBoxColumn pcs;
         private DataGridViewTextBoxColumn qty;
@@ -1837,6 +1846,7 @@ namespace WindowsFormsApp
         private Label label1;
         private Label label21;
         private CheckBox insuredyn;
+        private TextBox freight;
         private TextBox SHIPGSTIN;
         private TextBox biltydate;
         private TextBox txtdest;
@@ -1845,6 +1855,7 @@ namespace WindowsFormsApp
         private Label label4;
         private TextBox dttxtdate;
         private Label label11;
+        private TextBox weight;
         private TextBox SHIPSTATE;
         private Label label14;
         private TextBox txtlr;
@@ -1914,8 +1925,6 @@ namespace WindowsFormsApp
         private Label label9;
         private Label label20;
         private FavouriteLabel favouriteLabel1;
-        private SizeF AutoScaleDimensions;
-        private Size ClientSize;
         private System.ComponentModel.IContainer components = null;
     }
 }

@@ -1,0 +1,189 @@
+// What PERFORMAINVOICE and SALESBILLORD share and this source lacks for them: numbers read from
+// cells and boxes, the party/agent/transport lookups, the GST split of the bill lines, the quality
+// pick for a line and the ENTER walk through the line grid. Both grids name their columns alike
+// (the COL_* names of the forms).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using YourAppNamespace;
+
+namespace WindowsFormsApp
+{
+    internal static class SalesBillCommon
+    {
+        internal static decimal ToDecObj(object val)
+        {
+            if (val == null || val == DBNull.Value) return 0m;
+            return decimal.TryParse(Convert.ToString(val).Trim(), out decimal d) ? d : 0m;
+        }
+
+        internal static decimal ToDecStr(string s) => ToDecObj(s);
+
+        internal static decimal Round2(decimal v) => Math.Round(v, 2, MidpointRounding.AwayFromZero);
+
+        /// <summary>
+        /// The party is within the company's state when both state codes are given and equal, leading
+        /// zeros left aside ("024" = "24"); a blank code on either side counts as across states.
+        /// </summary>
+        internal static bool IsIntraState(string partyStateCode)
+        {
+            string c = StateDigits(C_GLOBAL.c_statecode), p = StateDigits(partyStateCode);
+            return c != "" && c == p;
+        }
+
+        private static string StateDigits(string s) => new string((s ?? "").Where(char.IsDigit).ToArray()).TrimStart('0');
+
+        /// <summary>
+        /// Enter on an empty box opens the search and hands the chosen code on; Enter on a filled
+        /// box moves on. Empty boxes are read-only, so a name only comes from the search.
+        /// </summary>
+        internal static void LookupKeyDown(TextBox box, KeyEventArgs e, Func<SearchDialog> dialog, Action<string> chosen)
+        {
+            if (e.KeyCode != Keys.Return) return;
+            if (string.IsNullOrWhiteSpace(box.Text))
+            {
+                using (var frm = dialog())
+                {
+                    frm.PassedCode = "";
+                    if (frm.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(frm.SelectedCode))
+                    {
+                        chosen(frm.SelectedCode);
+                        box.ReadOnly = false;
+                    }
+                }
+            }
+            else
+                box.FindForm()?.SelectNextControl(box, true, true, true, true);
+            e.SuppressKeyPress = e.Handled = true;
+        }
+
+        /// <summary>The NAME of a code in a master table (AGT, TPT); blank when not found.</summary>
+        internal static string NameOf(string table, string code)
+        {
+            using (var conn = DatabaseHelper.OpenConnection())
+            using (var cmd = new SqlCommand("SELECT NAME FROM " + table + " WHERE CODE = @CODE", conn))
+            {
+                cmd.Parameters.AddWithValue("@CODE", code);
+                return Convert.ToString(cmd.ExecuteScalar()).Trim();
+            }
+        }
+
+        /// <summary>The bill lines: every grid row but the blank entry row.</summary>
+        internal static List<DataGridViewRow> Lines(DataGridView g) => g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+
+        /// <summary>Sets each line's amount to quantity × rate and returns the pieces, quantity, bales and gross.</summary>
+        internal static (decimal pcs, decimal qty, decimal bales, decimal gross) LineTotals(DataGridView g)
+        {
+            decimal pcs = 0m, qty = 0m, bales = 0m, gross = 0m;
+            foreach (var r in Lines(g))
+            {
+                decimal q = ToDecObj(r.Cells["qty"].Value);
+                decimal amt = Round2(q * ToDecObj(r.Cells["rate"].Value));
+                r.Cells["amt"].Value = amt;
+                pcs += ToDecObj(r.Cells["pcs"].Value);
+                qty += q;
+                bales += ToDecObj(r.Cells["bales"].Value);
+                gross += amt;
+            }
+            return (pcs, qty, bales, gross);
+        }
+
+        /// <summary>
+        /// Spreads the footer's add − less over the lines by their amounts (the rounding rest on the
+        /// last line), then taxes each line at its GST rate: half CGST and half SGST within the state,
+        /// all IGST across states. Where the grid has the per-line columns (otheraddless, MTAXABLEAMT,
+        /// DCGST, DSGST, DIGST) they are filled. Example: lines 1000 and 500 at 5 %, add 30, within
+        /// the state: taxable 1020 + 510, CGST = SGST = 25.50 + 12.75.
+        /// </summary>
+        internal static (decimal taxable, decimal cgst, decimal sgst, decimal igst) TaxLines(DataGridView g, decimal addLess, bool intra)
+        {
+            var rows = Lines(g);
+            decimal gross = rows.Sum(r => ToDecObj(r.Cells["amt"].Value));
+            decimal spread = 0m, taxable = 0m, cgst = 0m, igst = 0m;
+            for (int i = 0; i < rows.Count; i++)
+            {
+                var r = rows[i];
+                decimal amt = ToDecObj(r.Cells["amt"].Value);
+                decimal share = gross == 0m ? 0m : i == rows.Count - 1 ? Round2(addLess) - spread : Round2(addLess * amt / gross);
+                spread += share;
+                decimal lineTaxable = amt + share, rate = ToDecObj(r.Cells["gstrate"].Value);
+                decimal half = intra ? Round2(lineTaxable * rate / 2m / 100m) : 0m;
+                decimal ig = intra ? 0m : Round2(lineTaxable * rate / 100m);
+                SetIfPresent(r, "otheraddless", share);
+                SetIfPresent(r, "MTAXABLEAMT", lineTaxable);
+                SetIfPresent(r, "DCGST", half);
+                SetIfPresent(r, "DSGST", half);
+                SetIfPresent(r, "DIGST", ig);
+                taxable += lineTaxable; cgst += half; igst += ig;
+            }
+            return (taxable, cgst, cgst, igst);
+        }
+
+        private static void SetIfPresent(DataGridViewRow r, string col, decimal v)
+        {
+            if (r.DataGridView.Columns.Contains(col)) r.Cells[col].Value = v;
+        }
+
+        /// <summary>
+        /// Opens the quality search for a line; the chosen quality fills its code, name, HSN, unit,
+        /// rate and GST rate from FPROD.
+        /// </summary>
+        internal static void PickQuality(DataGridView g, int rowIndex)
+        {
+            using (var frm = new QLTSEARCH())
+            {
+                frm.PassedCode = "";
+                if (frm.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(frm.SelectedCode)) return;
+                using (var conn = DatabaseHelper.OpenConnection())
+                using (var cmd = new SqlCommand("SELECT CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE FROM FPROD WHERE CODE = @code", conn))
+                {
+                    cmd.Parameters.AddWithValue("@code", frm.SelectedCode);
+                    using (var rd = cmd.ExecuteReader())
+                    {
+                        if (!rd.Read()) return;
+                        var row = g.Rows[rowIndex];
+                        row.Cells["farmacode"].Value = Convert.ToString(rd["CODE"]).Trim();
+                        row.Cells["farmaname"].Value = Convert.ToString(rd["NAME"]).Trim();
+                        row.Cells["hsn"].Value = Convert.ToString(rd["HSNCODE"]).Trim();
+                        row.Cells["per"].Value = Convert.ToString(rd["UNIT"]).Trim();
+                        row.Cells["rate"].Value = ToDecObj(rd["RATE"]);
+                        row.Cells["gstrate"].Value = ToDecObj(rd["GSTRATE"]);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// ENTER in the line grid: on the quality column it opens the quality search first; then it
+        /// moves to the next entry column, from the last one to the next line, adding a line after
+        /// the last. Returns false when the grid is not being worked in.
+        /// </summary>
+        internal static bool GridEnter(DataGridView g)
+        {
+            if (!g.Enabled || g.ReadOnly || !(g.Focused || g.IsCurrentCellInEditMode)) return false;
+            if (g.IsCurrentCellInEditMode) g.EndEdit();
+            if (g.Rows.Count == 0) g.Rows.Add();
+            var cell = g.CurrentCell ?? g.Rows[0].Cells[NextEntryColumn(g, 0)];
+            int row = cell.RowIndex;
+            if (g.Columns[cell.ColumnIndex].Name == "farmaname") PickQuality(g, row);
+            int col = NextEntryColumn(g, cell.ColumnIndex + 1);
+            if (col < 0)
+            {
+                col = NextEntryColumn(g, 0);
+                if (row == g.Rows.Count - 1) g.Rows.Add();
+                row++;
+            }
+            g.CurrentCell = g.Rows[row].Cells[col];
+            g.BeginEdit(true);
+            return true;
+        }
+
+        private static int NextEntryColumn(DataGridView g, int from)
+        {
+            for (int i = from; i < g.ColumnCount; i++)
+                if (g.Columns[i].Visible && !g.Columns[i].ReadOnly) return i;
+            return -1;
+        }
+    }
+}
