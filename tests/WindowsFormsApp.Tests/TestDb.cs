@@ -76,7 +76,9 @@ namespace WindowsFormsApp.Tests
                 {
                     if (f.GetType().FullName.Contains("MessageBox"))
                     {
-                        Texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        // Mono draws the message itself (field msgbox_text); its controls are the buttons.
+                        object msg = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
+                        Texts.Add(msg + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                         f.DialogResult = answer;
                         f.Close();
                     }
