@@ -94,7 +94,10 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal(10980m, Box(f, "nunetamt"));
 
                 using (var mb = new MessageBoxAnswerer())
+                {
                     Click(f, "BTNSAVE");
+                    Assert.Contains("सेव हो गया", Assert.Single(mb.Texts));
+                }
 
                 var b = ("@F", (object)"01");
                 Assert.Equal(1, TestDb.Scalar("SELECT COUNT(*) FROM PJBILL WHERE FIRMCODE=@F AND PCODE='P1' AND AGT='A1' AND TPT='T1' AND BILLNO=1 AND GSTBILLNO='01/26-27'", b));
@@ -130,7 +133,7 @@ namespace WindowsFormsApp.Tests
         }
 
         [Fact]
-        public void SalesBillOrd_TwoLinesAcrossStates_SavedWithIgst_EditedAndFound()
+        public void SalesBillOrd_TwoLinesAcrossStates_SavedWithIgst_EditedFoundAndDeleted()
         {
             SeedMasters();
             var f = new SALESBILLORD();
@@ -150,8 +153,11 @@ namespace WindowsFormsApp.Tests
                     TypeLine(f, 1, "B2", 40m, 125m);   // 5000 at 12 %
                 }
                 Ctl<TextBox>(f, "nutxtlessb").Text = "110.00"; // 55 off each line
-                using (new MessageBoxAnswerer())
+                using (var mb = new MessageBoxAnswerer())
+                {
                     Click(f, "BTNSAVE");
+                    Assert.Contains("सेव हो गया", Assert.Single(mb.Texts));
+                }
 
                 Assert.Equal(1, TestDb.Scalar("SELECT COUNT(*) FROM JBILL WHERE PCODE='P2' AND AGT='A1' AND TPT='T1' AND SLSTYPE='SALES1' AND BILLFORM='SLS_ORD' AND BILLNO=1"));
                 Assert.Equal(9890m, Dec("SELECT TTAXABLEAMT FROM JBILL"));
@@ -177,12 +183,18 @@ namespace WindowsFormsApp.Tests
             try
             {
                 Ctl<TextBox>(g2, "txtbillno").Text = "2";
-                using (new MessageBoxAnswerer())
+                using (var mb = new MessageBoxAnswerer())
+                {
                     Click(g2, "BTNPREV");
+                    Assert.Empty(mb.Texts);
+                }
                 Assert.Equal("BETA TRADERS", Ctl<TextBox>(g2, "chtxtName").Text);
                 Assert.Equal("FAST ROADWAYS", Ctl<TextBox>(g2, "txttpt").Text);
                 Assert.Equal(Dec("SELECT TIGST FROM JBILL"), Box(g2, "TIGST"));
                 Assert.Equal(Dec("SELECT AMT FROM JBILL"), Box(g2, "nunetamt"));
+                using (new MessageBoxAnswerer(DialogResult.Yes))
+                    Click(g2, "BTNDELETE");
+                Assert.Equal(0, TestDb.Scalar("SELECT (SELECT COUNT(*) FROM JBILL) + (SELECT COUNT(*) FROM DTBILL)"));
             }
             finally { g2.Close(); }
         }
