@@ -265,6 +265,27 @@ ORDER BY date;
 
                 using (SqlConnection conn = DatabaseHelper.OpenConnection())
                 {
+                    if (conn.Provider == DbProviderKind.Sqlite)
+                    {
+                        // SQLite has no STRING_AGG ... WITHIN GROUP, OUTER APPLY or CONCAT: the bill
+                        // numbers and the bill items are joined by group_concat over rows taken in
+                        // the same order, the items per bill from a subquery grouped on UNQ.
+                        DNOTEQRY = System.Text.RegularExpressions.Regex.Replace(DNOTEQRY,
+                            @"STRING_AGG\((.*?)\)\s*WITHIN GROUP \(ORDER BY [^)]*\)", "group_concat($1)")
+                            .Replace("INNER JOIN DDNOTE ", "INNER JOIN (SELECT * FROM DDNOTE ORDER BY BILLNO) DDNOTE ");
+                        BILLQRY = BILLQRY.Substring(0, BILLQRY.IndexOf("OUTER APPLY")) + @"LEFT JOIN
+(
+    SELECT UNQ, group_concat(ITEM, ' , ') AS ITEMDETAIL
+    FROM (SELECT d.UNQ, LTRIM(RTRIM(COALESCE(d.des, ''))) || ' ' || LTRIM(RTRIM(COALESCE(d.foldtype, ''))) || '  '
+                 || COALESCE(CAST(d.than AS varchar(20)), '') || ' ' || COALESCE(CAST(d.mtr AS varchar(30)), '')
+                 || ' Rate: ' || COALESCE(CAST(d.rate AS varchar(30)), '') AS ITEM
+          FROM dtbill d ORDER BY d.UNQ, d.BALENO)
+    GROUP BY UNQ
+) dtbillx ON dtbillx.UNQ = jbill.UNQ
+
+" + BILLQRY.Substring(BILLQRY.IndexOf("WHERE jbill.pcode"));
+                    }
+
                     using (SqlCommand cmd = new SqlCommand(BILLQRY, conn))
                     {
                         cmd.Parameters.AddWithValue("@PCODE", PCODE1);

@@ -170,7 +170,8 @@ namespace WindowsFormsApp
 
     public class PACKTYPESEARCH : SearchDialog
     {
-        public PACKTYPESEARCH() : base("Packing Type", "SELECT TOP 500 NAME, CODE FROM PACKTYPE WHERE NAME LIKE @T ORDER BY NAME") { }
+        // packing_wages_entry passes the bale's packing type CODE as PassedCode, so the code finds its row too.
+        public PACKTYPESEARCH() : base("Packing Type", "SELECT TOP 500 NAME, CODE FROM PACKTYPE WHERE NAME LIKE @T OR CODE LIKE @T ORDER BY NAME") { }
     }
 
     public class PURCSEARCH : SearchDialog

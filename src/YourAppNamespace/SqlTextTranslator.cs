@@ -28,6 +28,8 @@ namespace YourAppNamespace
             s = Regex.Replace(s, @"\bLEN\s*\(", "LENGTH(", RegexOptions.IgnoreCase);
             s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
 
+            s = JoinStringLiterals(s);
+
             // T-SQL uses `+` for string concat; `@param + '%'` → `@param || '%'`, `'%' + @param` → `'%' || @param`
             s = Regex.Replace(s, @"'%'\s*\+\s*(@[A-Za-z0-9_]+)", "'%' || $1");
             // Only a `+` with a parameter on one side and the literal '%' on the other is
@@ -124,6 +126,25 @@ namespace YourAppNamespace
             s = ReplaceFunctionCalls(s, "DAY", args => "CAST(strftime('%d', " + args[0] + ") AS INTEGER)");
 
             return s;
+        }
+
+        /// <summary>
+        /// T-SQL string literals: N'..' is a plain literal in SQLite, and a `+` beside a literal
+        /// joins text, which SQLite writes `||` (its `+` would add numbers). E.g.
+        /// N'BANK ' + CAST(x AS varchar(20)) becomes 'BANK ' || CAST(x AS varchar(20)). Only the
+        /// text between literals is changed (Split keeps the literals at the odd places).
+        /// </summary>
+        private static string JoinStringLiterals(string s)
+        {
+            string[] parts = Regex.Split(s, "('(?:[^']|'')*')");
+            for (int i = 0; i < parts.Length; i += 2)
+            {
+                if (i + 1 < parts.Length)
+                    parts[i] = Regex.Replace(Regex.Replace(parts[i], @"(?<![\w@#$])N$", ""), @"\+(\s*)$", "||$1");
+                if (i > 0)
+                    parts[i] = Regex.Replace(parts[i], @"^(\s*)\+", "$1||");
+            }
+            return string.Concat(parts);
         }
 
         /// <summary>
