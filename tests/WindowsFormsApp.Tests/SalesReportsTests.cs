@@ -91,12 +91,13 @@ INSERT INTO PMTADJ (ENTUNQ, BILLUNQ, RECDAMT, TADDLESS) VALUES ('C1', 'U1', 4000
         private static System.Windows.Forms.Timer Pick(string name)
         {
             var t = new System.Windows.Forms.Timer { Interval = 50 };
+            int ticks = 0;
             t.Tick += (s, e) =>
             {
                 var dlg = Application.OpenForms.OfType<SearchDialog>().FirstOrDefault();
                 var grid = (DataGridView)dlg?.Controls["grid"];
                 var row = grid?.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[0].Value) == name);
-                if (row == null) return;
+                if (row == null) { if (++ticks > 100) dlg?.Close(); return; }   // not listed: cancel, not hang
                 grid.CurrentCell = row.Cells[0];
                 typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);
                 t.Stop();
