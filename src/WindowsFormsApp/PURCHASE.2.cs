@@ -234,10 +234,9 @@ namespace WindowsFormsApp
         {
             if (tb == null) return null;
 
-            // This parse uses the current culture with no fixed format. Unparsable or empty text
-            // gives null, which is saved as a NULL date. Only the date part is kept; any time is
-            // dropped.
-            if (DateTime.TryParse(tb.Text, out DateTime dt))
+            // The boxes hold dd/MM/yyyy, whatever the machine's culture. Unparsable or empty text
+            // gives null, which is saved as a NULL date.
+            if (DateTime.TryParseExact(tb.Text.Trim(), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dt))
                 return dt.Date; // store as date
             return null;
         }
@@ -303,7 +302,7 @@ WHERE unq=@unq";
             // Each fallback name is tried only when the first name is not found. A missing box
             // yields null, which ReadStr turns into "" and ReadDec turns into 0.
             var balesTB = FindCtrl<TextBox>("txtbale") ?? FindCtrl<TextBox>("bales");
-            var confTB = FindCtrl<TextBox>("TXTCONF");
+            var confTB = FindCtrl<TextBox>("TXTCONFNO");
 
             var dateTB = FindCtrl<TextBox>("dttxtdate1");
             var lrdateTB = FindCtrl<TextBox>("dtTXTLRDATE");
@@ -413,16 +412,15 @@ WHERE unq=@unq";
 
                 // Non-DataGrid Fields
                 cmd.Parameters.AddWithValue("@amt", ReadDec(amtTB));
-                cmd.Parameters.AddWithValue("@hdcode", "");
+                cmd.Parameters.AddWithValue("@hdcode", DbValueOrNull(_hdcode));
 
                 cmd.Parameters.AddWithValue("@lr", ReadStr(lrTB));
                 cmd.Parameters.AddWithValue("@unq", unq);
-                // Every bill saved from this form is stamped with purchase type PUR, whatever
-                // COMBO_PURCTYPE shows.
-                cmd.Parameters.AddWithValue("@purtype", "PUR");
-                cmd.Parameters.AddWithValue("@itc_eligibility", EffectiveItc.ToString());
-                // The supply type is the combo's display text, not its index or value.
-                cmd.Parameters.AddWithValue("@supply_type", COMBO_SUPPLYTYPE.Text);
+                // Every bill saved from this form is stamped with purchase type PURC, whatever
+                // COMBO_PURCTYPE shows; the two combos are stored as their codes (index + 1).
+                cmd.Parameters.AddWithValue("@purtype", "PURC");
+                cmd.Parameters.AddWithValue("@itc_eligibility", DbValueOrNull(GetPurcTypeCode()));
+                cmd.Parameters.AddWithValue("@supply_type", DbValueOrNull(GetSupplyTypeCode()));
             }
         }
         private SqlCommand BuildDpurcInsert(SqlConnection conn, SqlTransaction tx)
@@ -739,7 +737,7 @@ INSERT INTO dpurc (
         private void dttxtdate1_Leave(object sender, EventArgs e)
         {
             // DL और LR तब खाली हों तो Date से भर दो
-            if (string.IsNullOrWhiteSpace(dtTXTDLDATE.Text) || !DateTime.TryParse(dtTXTDLDATE.Text, out _))
+            if (string.IsNullOrWhiteSpace(dtTXTDLDATE.Text) || !DateTime.TryParse(dtTXTDLDATE.Text, out var _))
             {
                 dtTXTDLDATE.Text = dttxtdate1.Text;
                 dtTXTLRDATE.Text = dttxtdate1.Text;
