@@ -663,7 +663,7 @@ namespace WindowsFormsApp
             BTNADD.Location = new System.Drawing.Point(10, 606);
             BTNADD.Name = "BTNADD";
             BTNADD.Size = new System.Drawing.Size(90, 32);
-            BTNADD.TabIndex = 91;
+            BTNADD.TabIndex = 0;
             BTNADD.Text = "ADD";
             BTNADD.Click += BTNADD_Click;
             // BTNEDIT

@@ -1,0 +1,134 @@
+// Tests of PURCHASE > GREY PURCHASE BILL ENTRY (PURCHASE, its pickers GREYPURC_CHILD, QLTSEARCH,
+// PMASSEARCH, PURCSEARCH) on a fresh SQLite database.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsApp.Tests
+{
+    [Collection("ui")]
+    public class PurchaseTests
+    {
+        static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
+
+        // A key as the user presses it: raised through the control's own KeyDown.
+        static void Key(Control c, Keys k) =>
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new KeyEventArgs(k) });
+
+        // When a dialog of type D opens, picks the row whose first column starts with text (Enter).
+        static Timer PickWhenOpen<D>(string text) where D : Form
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<D>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                t.Stop();
+                var grid = (DataGridView)d.Controls.Find("grid", true)[0];
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value).StartsWith(text));
+                grid.CurrentCell = row.Cells[0];
+                if (d is SearchDialog)
+                    typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, null);
+                else
+                    Key(d.Controls.Find("txtFind", true)[0], Keys.Return);
+            };
+            t.Start();
+            return t;
+        }
+
+        // Types a value into a grid cell as the user does, so CellEndEdit recalculates the row.
+        static void TypeCell(DataGridView g, int row, string col, string value)
+        {
+            g.CurrentCell = g.Rows[row].Cells[col];
+            g.BeginEdit(true);
+            g.EditingControl.Text = value;
+            g.EndEdit();
+        }
+
+        // What the message boxes said (caption and text), as MessageBoxAnswerer closes them.
+        static readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
+        static Timer Listen()
+        {
+            Said.Clear();
+            var t = new Timer { Interval = 40 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().FullName.Contains("MessageBox")).ToList())
+                {
+                    var fld = m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string line = m.Text + ": " + fld?.GetValue(m);
+                    if (!Said.Contains(line)) Said.Add(line);
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        static void Seed(string grpcode)
+        {
+            TestDb.Exec("INSERT INTO PMAS (CODE, NAME, CITY, STATECODE, GSTIN, GRPCODE) VALUES ('P001', 'SHREE MILLS', 'SURAT', '24', '24BBBBB1111B1Z5', @g)", ("@g", grpcode));
+            TestDb.Exec("INSERT INTO TPT (CODE, NAME) VALUES ('T001', 'FAST ROADWAYS')");
+            TestDb.Exec("INSERT INTO FPROD (CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE, ITEMTYPE) VALUES ('Q001', 'GREY 60X60', '5208', 'MTR', 40, 5, 'GREY')");
+            TestDb.Exec("INSERT INTO FPROD (CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE, ITEMTYPE) VALUES ('Q002', 'GREY CAMBRIC', '5208', 'PCS', 150, 5, 'GREY')");
+            TestDb.Exec("INSERT INTO GREYORD (UNQ, CONFNO, DATE, PCODE, FIRMCODE, USERGROUP) VALUES ('GO1', 'C-7', '2026-05-01 00:00:00', 'P001', '01', 'ADMIN')");
+            TestDb.Exec("INSERT INTO DGREYORD (UNQ, LINEUNQ, QCODE, TOKEN, QTY, RATE) VALUES ('GO1', 'GL1', 'Q001', 'TK-9', 5000, 42.5)");
+        }
+
+        [Fact]
+        public void GreyPurchaseBill_EnteredThroughConfirmationPicker_SavesHeaderLinesAndTax()
+        {
+            TestDb.Fresh();
+            Seed("G01");
+            var f = new PURCHASE();
+            f.Show();
+            Application.DoEvents();
+            using (Listen())
+            using (var mb = new MessageBoxAnswerer())
+            {
+                Ctl<Button>(f, "BTNADD").PerformClick();
+                Ctl<TextBox>(f, "TXTBILLNO").Text = "G-101";
+                Ctl<TextBox>(f, "dttxtdate1").Text = "15/05/2026";
+                using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
+                using (PickWhenOpen<TPTSEARCH>("FAST")) Key(Ctl<TextBox>(f, "chtxttpt"), Keys.Return);
+                Ctl<RadioButton>(f, "type1").Checked = true;
+                Ctl<ComboBox>(f, "COMBO_PURCTYPE").SelectedIndex = 0;
+                Ctl<ComboBox>(f, "COMBO_SUPPLYTYPE").SelectedIndex = 0;
+
+                // Line 1 from the grey order confirmation, line 2 from the quality finder.
+                var g = Ctl<DataGridView>(f, "dataGridView1");
+                g.CurrentCell = g.Rows[0].Cells["chln"];
+                using (PickWhenOpen<BELNEVIK.GREYPURC_CHILD>("C-7")) Key(Ctl<TextBox>(f, "TXTCONFNO"), Keys.Return);
+                TypeCell(g, 0, "nag", "4");
+                TypeCell(g, 0, "gqty", "400.5");
+                Ctl<Button>(f, "BTNADDROW").PerformClick();
+                using (PickWhenOpen<QLTSEARCH>("GREY CAMBRIC"))
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns["qdes"].Index, 1) });
+                TypeCell(g, 1, "nag", "10");
+                TypeCell(g, 1, "rate", "150");
+
+                Ctl<Button>(f, "BTNSAVE").PerformClick();
+                Assert.Empty(Said);
+            }
+
+            Assert.Equal("C-7", TestDb.Scalar("SELECT CONFNO FROM PURC WHERE BILLNO = 'G-101'"));
+            Assert.Equal("P001|T001|GRYPUR|PURC|1|1", TestDb.Scalar("SELECT PCODE || '|' || TPTCODE || '|' || HDCODE || '|' || PURTYPE || '|' || ITC_ELIGIBILITY || '|' || SUPPLY_TYPE FROM PURC"));
+            Assert.Equal("2026-05-15", TestDb.Scalar("SELECT substr(DATE, 1, 10) FROM PURC"));
+            // 400.5 m x 42.50 + 10 pcs x 150 = 18521.25; CGST = SGST = 2.5% (same state) = 463.03 each.
+            Assert.Equal(18521.25, Convert.ToDouble(TestDb.Scalar("SELECT TTAXABLEAMT FROM PURC")));
+            Assert.Equal(463.03, Convert.ToDouble(TestDb.Scalar("SELECT TCGST FROM PURC")));
+            Assert.Equal(463.03, Convert.ToDouble(TestDb.Scalar("SELECT TSGST FROM PURC")));
+            Assert.Equal(0.0, Convert.ToDouble(TestDb.Scalar("SELECT TIGST FROM PURC")));
+            Assert.Equal(-0.31, Convert.ToDouble(TestDb.Scalar("SELECT NEWROUND FROM PURC")));
+            Assert.Equal(19447.0, Convert.ToDouble(TestDb.Scalar("SELECT AMT FROM PURC")));
+            Assert.Equal("GREY 60X60|Q001|TK-9|GL1|4.0|400.5|400.5|42.5|17021.25", TestDb.Scalar(
+                "SELECT QDES || '|' || QCODE || '|' || TOKEN || '|' || LINEUNQ || '|' || NAG || '|' || GQTY || '|' || QTY || '|' || RATE || '|' || AMT FROM DPURC WHERE QCODE = 'Q001'"));
+            Assert.Equal("GREY CAMBRIC|PCS|10.0|150|1500", TestDb.Scalar(
+                "SELECT QDES || '|' || PER || '|' || NAG || '|' || RATE || '|' || AMT FROM DPURC WHERE QCODE = 'Q002'"));
+            f.Close();
+        }
+    }
+}
