@@ -175,7 +175,7 @@ namespace WindowsFormsApp
 
     public class PURCSEARCH : SearchDialog
     {
-        public PURCSEARCH() : base("Grey Purchase", "SELECT TOP 500 P.NAME, C.BILLNO, C.DATE, C.UNQ FROM PURC C JOIN PMAS P ON P.CODE = C.PCODE WHERE C.FIRMCODE = @FIRM AND P.NAME LIKE @T ORDER BY C.DATE DESC", "UNQ") { }
+        public PURCSEARCH() : base("Grey Purchase", "SELECT TOP 500 P.NAME, C.BILLNO, C.DATE, C.UNQ FROM PURC C JOIN PMAS P ON P.CODE = C.PCODE WHERE C.FIRMCODE = @FIRM AND C.PURTYPE = 'PURC' AND P.NAME LIKE @T ORDER BY C.DATE DESC", "UNQ") { }
     }
 
     public class NONGSTCNOTESEARCH : SearchDialog

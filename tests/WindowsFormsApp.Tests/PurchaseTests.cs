@@ -48,9 +48,11 @@ namespace WindowsFormsApp.Tests
             g.EndEdit();
         }
 
-        // What the message boxes said (caption and text), as MessageBoxAnswerer closes them.
+        // Opens PURCHASE as the menu does and runs the job on it; every message box is answered and
+        // what it said (caption: text) is kept in Said. The form is closed while boxes are still
+        // answered, as closing validates the focused box.
         static readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
-        static Timer Listen()
+        static void OnForm(Action<PURCHASE> job, DialogResult answer = DialogResult.OK)
         {
             Said.Clear();
             var t = new Timer { Interval = 40 };
@@ -58,13 +60,25 @@ namespace WindowsFormsApp.Tests
             {
                 foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().FullName.Contains("MessageBox")).ToList())
                 {
-                    var fld = m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    string line = m.Text + ": " + fld?.GetValue(m);
-                    if (!Said.Contains(line)) Said.Add(line);
+                    Said.Add(m.Text + ": " + m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(m));
+                    m.DialogResult = answer;
+                    m.Close();
                 }
             };
+            var f = new PURCHASE();
             t.Start();
-            return t;
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                job(f);
+            }
+            finally
+            {
+                f.Close();
+                t.Stop();
+                t.Dispose();
+            }
         }
 
         static void Seed(string grpcode)
@@ -82,11 +96,7 @@ namespace WindowsFormsApp.Tests
         {
             TestDb.Fresh();
             Seed("G01");
-            var f = new PURCHASE();
-            f.Show();
-            Application.DoEvents();
-            using (Listen())
-            using (var mb = new MessageBoxAnswerer())
+            OnForm(f =>
             {
                 Ctl<Button>(f, "BTNADD").PerformClick();
                 Ctl<TextBox>(f, "TXTBILLNO").Text = "G-101";
@@ -112,23 +122,102 @@ namespace WindowsFormsApp.Tests
 
                 Ctl<Button>(f, "BTNSAVE").PerformClick();
                 Assert.Empty(Said);
-            }
+            });
 
             Assert.Equal("C-7", TestDb.Scalar("SELECT CONFNO FROM PURC WHERE BILLNO = 'G-101'"));
             Assert.Equal("P001|T001|GRYPUR|PURC|1|1", TestDb.Scalar("SELECT PCODE || '|' || TPTCODE || '|' || HDCODE || '|' || PURTYPE || '|' || ITC_ELIGIBILITY || '|' || SUPPLY_TYPE FROM PURC"));
             Assert.Equal("2026-05-15", TestDb.Scalar("SELECT substr(DATE, 1, 10) FROM PURC"));
             // 400.5 m x 42.50 + 10 pcs x 150 = 18521.25; CGST = SGST = 2.5% (same state) = 463.03 each.
-            Assert.Equal(18521.25, Convert.ToDouble(TestDb.Scalar("SELECT TTAXABLEAMT FROM PURC")));
-            Assert.Equal(463.03, Convert.ToDouble(TestDb.Scalar("SELECT TCGST FROM PURC")));
-            Assert.Equal(463.03, Convert.ToDouble(TestDb.Scalar("SELECT TSGST FROM PURC")));
-            Assert.Equal(0.0, Convert.ToDouble(TestDb.Scalar("SELECT TIGST FROM PURC")));
-            Assert.Equal(-0.31, Convert.ToDouble(TestDb.Scalar("SELECT NEWROUND FROM PURC")));
-            Assert.Equal(19447.0, Convert.ToDouble(TestDb.Scalar("SELECT AMT FROM PURC")));
+            Assert.Equal("18521.25|463.03|463.03|0|-0.31|19447", TestDb.Scalar(
+                "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || TIGST || '|' || NEWROUND || '|' || AMT FROM PURC"));
             Assert.Equal("GREY 60X60|Q001|TK-9|GL1|4.0|400.5|400.5|42.5|17021.25", TestDb.Scalar(
                 "SELECT QDES || '|' || QCODE || '|' || TOKEN || '|' || LINEUNQ || '|' || NAG || '|' || GQTY || '|' || QTY || '|' || RATE || '|' || AMT FROM DPURC WHERE QCODE = 'Q001'"));
             Assert.Equal("GREY CAMBRIC|PCS|10.0|150|1500", TestDb.Scalar(
                 "SELECT QDES || '|' || PER || '|' || NAG || '|' || RATE || '|' || AMT FROM DPURC WHERE QCODE = 'Q002'"));
-            f.Close();
+        }
+
+        static void SeedBill()
+        {
+            TestDb.Exec(@"INSERT INTO PURC (UNQ, BILLNO, DATE, PCODE, TPTCODE, FIRMCODE, HDCODE, PURTYPE, ITC_ELIGIBILITY, SUPPLY_TYPE, BALES, LR, LRDATE, DLDATE,
+                TTAXABLEAMT, TCGST, TSGST, TIGST, NEWROUND, AMT, MANUGST)
+                VALUES ('U000000001', 'G-102', '2026-06-10 00:00:00', 'P001', 'T001', '01', 'GRYPUR', 'PURC', 1, 1, 2, 'LR-55', '2026-06-10 00:00:00', '2026-06-10 00:00:00',
+                4000, 100, 100, 0, 0, 4200, 0)");
+            TestDb.Exec(@"INSERT INTO DPURC (UNQ, QCODE, QDES, HSN, PER, NAG, GQTY, FOLD, QTY, RATE, AMT, GSTRATE, LINEUNQ)
+                VALUES ('U000000001', 'Q001', 'GREY 60X60', '5208', 'MTR', 2, 100, 0, 100, 40, 4000, 5, 'GL1')");
+        }
+
+        [Fact]
+        public void SavedBill_FoundWithPurcSearch_EditedPrintedAndDeleted()
+        {
+            TestDb.Fresh();
+            Seed("G01");
+            SeedBill();
+            OnForm(f =>
+            {
+                using (PickWhenOpen<PURCSEARCH>("SHREE")) Ctl<Button>(f, "BTNSEARCH").PerformClick();
+                Assert.Equal("G-102", Ctl<TextBox>(f, "TXTBILLNO").Text);
+                Assert.Equal("SHREE MILLS", Ctl<TextBox>(f, "chTXTNAME").Text);
+                Assert.Equal("4,200.00", Ctl<TextBox>(f, "nunetamount").Text);
+
+                Ctl<Button>(f, "BTNEDIT").PerformClick();
+                TypeCell(Ctl<DataGridView>(f, "dataGridView1"), 0, "gqty", "120");
+                Ctl<Button>(f, "BTNSAVE").PerformClick();
+                // 120 m x 40 = 4800; CGST = SGST = 120.00; net 5040.
+                Assert.Equal("4800|120|120|5040|1", TestDb.Scalar(
+                    "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || AMT || '|' || (SELECT COUNT(*) FROM DPURC WHERE UNQ = 'U000000001' AND GQTY = 120 AND AMT = 4800) FROM PURC"));
+
+                Ctl<Button>(f, "BTNTPTCHALLAN").PerformClick();
+                Application.DoEvents();
+                var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "CustomPreviewForm");
+                Assert.NotNull(preview);
+                preview.Close();
+                Assert.Empty(Said);
+
+                Ctl<Button>(f, "BTNDELETE").PerformClick();
+            }, DialogResult.Yes);
+            Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM PURC"));
+            Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM DPURC"));
+        }
+
+        [Fact]
+        public void PartyWithoutGroupCode_IsRefusedAtTheConfirmationPicker()
+        {
+            TestDb.Fresh();
+            Seed("");
+            OnForm(f =>
+            {
+                Ctl<Button>(f, "BTNADD").PerformClick();
+                using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
+                Key(Ctl<TextBox>(f, "TXTCONFNO"), Keys.Return);
+                Assert.Equal(new[] { "Validation: पार्टी का Group Code नहीं मिला। पहले पार्टी सेलेक्ट करें।" }, Said);
+                Assert.Equal("", Ctl<TextBox>(f, "TXTCONFNO").Text);
+
+                // The picker itself refuses a blank group too.
+                using (var child = new BELNEVIK.GREYPURC_CHILD { PassedGrpCode = "", PassedUserGroup = "ADMIN" })
+                    Assert.Equal(DialogResult.Cancel, child.ShowDialog());
+                Assert.Equal(2, Said.Count);
+            });
+        }
+
+        [Fact]
+        public void SameBillNoOfTheSamePartyInTheYear_IsNotSavedTwice()
+        {
+            TestDb.Fresh();
+            Seed("G01");
+            SeedBill();
+            OnForm(f =>
+            {
+                Ctl<Button>(f, "BTNADD").PerformClick();
+                Ctl<TextBox>(f, "TXTBILLNO").Text = "G-102";
+                Ctl<TextBox>(f, "dttxtdate1").Text = "20/06/2026";
+                using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
+                Ctl<ComboBox>(f, "COMBO_PURCTYPE").SelectedIndex = 0;
+                Ctl<ComboBox>(f, "COMBO_SUPPLYTYPE").SelectedIndex = 0;
+                Ctl<Button>(f, "BTNSAVE").PerformClick();
+                Assert.Single(Said);
+                Assert.Contains("Duplicate", Said[0]);
+            });
+            Assert.Equal(1, TestDb.Scalar("SELECT COUNT(*) FROM PURC"));
         }
     }
 }
