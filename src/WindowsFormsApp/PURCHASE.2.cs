@@ -737,7 +737,7 @@ INSERT INTO dpurc (
         private void dttxtdate1_Leave(object sender, EventArgs e)
         {
             // DL और LR तब खाली हों तो Date से भर दो
-            if (string.IsNullOrWhiteSpace(dtTXTDLDATE.Text) || !DateTime.TryParse(dtTXTDLDATE.Text, out var _))
+            if (string.IsNullOrWhiteSpace(dtTXTDLDATE.Text) || TryParseDdMMyyyy(dtTXTDLDATE.Text) == null)
             {
                 dtTXTDLDATE.Text = dttxtdate1.Text;
                 dtTXTLRDATE.Text = dttxtdate1.Text;

@@ -8,6 +8,12 @@ namespace WindowsFormsApp
     {
         private void InitializeComponent()
         {
+            label3 = new System.Windows.Forms.Label();
+            chTXTNAME = new System.Windows.Forms.TextBox();
+            label4 = new System.Windows.Forms.Label();
+            GSTIN = new System.Windows.Forms.TextBox();
+            label5 = new System.Windows.Forms.Label();
+            STATECODE = new System.Windows.Forms.TextBox();
             label1 = new System.Windows.Forms.Label();
             TXTBILLNO = new System.Windows.Forms.TextBox();
             label2 = new System.Windows.Forms.Label();
@@ -18,12 +24,6 @@ namespace WindowsFormsApp
             dtTXTODATE = new System.Windows.Forms.TextBox();
             label15 = new System.Windows.Forms.Label();
             TXTCONFNO = new System.Windows.Forms.TextBox();
-            label3 = new System.Windows.Forms.Label();
-            chTXTNAME = new System.Windows.Forms.TextBox();
-            label4 = new System.Windows.Forms.Label();
-            GSTIN = new System.Windows.Forms.TextBox();
-            label5 = new System.Windows.Forms.Label();
-            STATECODE = new System.Windows.Forms.TextBox();
             label35 = new System.Windows.Forms.Label();
             chtxttpt = new System.Windows.Forms.TextBox();
             label39 = new System.Windows.Forms.Label();
@@ -127,100 +127,102 @@ namespace WindowsFormsApp
             LINEUNQ = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)dataGridView1).BeginInit();
             SuspendLayout();
-            // label1
-            label1.AutoSize = true;
-            label1.Location = new System.Drawing.Point(10, 12);
-            label1.Name = "label1";
-            label1.Text = "BILL NO";
-            // TXTBILLNO
-            TXTBILLNO.Location = new System.Drawing.Point(100, 9);
-            TXTBILLNO.Name = "TXTBILLNO";
-            TXTBILLNO.Size = new System.Drawing.Size(100, 23);
-            TXTBILLNO.TabIndex = 1;
-            TXTBILLNO.Validating += TXTBILLNO_Validating;
-            // label2
-            label2.AutoSize = true;
-            label2.Location = new System.Drawing.Point(210, 12);
-            label2.Name = "label2";
-            label2.Text = "DATE";
-            label2.Click += label2_Click;
-            // dttxtdate1
-            dttxtdate1.Location = new System.Drawing.Point(260, 9);
-            dttxtdate1.Name = "dttxtdate1";
-            dttxtdate1.Size = new System.Drawing.Size(95, 23);
-            dttxtdate1.TabIndex = 3;
-            dttxtdate1.Leave += dttxtdate1_Leave;
-            // label12
-            label12.AutoSize = true;
-            label12.Location = new System.Drawing.Point(365, 12);
-            label12.Name = "label12";
-            label12.Text = "ORDER NO";
-            // TXTORDER
-            TXTORDER.Location = new System.Drawing.Point(440, 9);
-            TXTORDER.Name = "TXTORDER";
-            TXTORDER.Size = new System.Drawing.Size(90, 23);
-            TXTORDER.TabIndex = 5;
-            TXTORDER.TextChanged += txtorder_TextChanged;
-            // label20
-            label20.AutoSize = true;
-            label20.Location = new System.Drawing.Point(540, 12);
-            label20.Name = "label20";
-            label20.Text = "ORDER DT";
-            // dtTXTODATE
-            dtTXTODATE.Location = new System.Drawing.Point(615, 9);
-            dtTXTODATE.Name = "dtTXTODATE";
-            dtTXTODATE.Size = new System.Drawing.Size(95, 23);
-            dtTXTODATE.TabIndex = 7;
-            // label15
-            label15.AutoSize = true;
-            label15.Location = new System.Drawing.Point(720, 12);
-            label15.Name = "label15";
-            label15.Text = "CONF NO";
-            label15.Click += label15_Click;
-            // TXTCONFNO
-            TXTCONFNO.Location = new System.Drawing.Point(790, 9);
-            TXTCONFNO.Name = "TXTCONFNO";
-            TXTCONFNO.Size = new System.Drawing.Size(90, 23);
-            TXTCONFNO.TabIndex = 9;
-            TXTCONFNO.TextChanged += TXTCONFNO_TextChanged;
-            TXTCONFNO.KeyDown += TXTCONFNO_KeyDown;
             // label3
             label3.AutoSize = true;
-            label3.Location = new System.Drawing.Point(10, 42);
+            label3.Location = new System.Drawing.Point(10, 12);
             label3.Name = "label3";
             label3.Text = "PARTY";
             // chTXTNAME
-            chTXTNAME.Location = new System.Drawing.Point(100, 39);
+            chTXTNAME.Location = new System.Drawing.Point(100, 9);
             chTXTNAME.Name = "chTXTNAME";
             chTXTNAME.Size = new System.Drawing.Size(300, 23);
-            chTXTNAME.TabIndex = 11;
+            chTXTNAME.TabIndex = 1;
             chTXTNAME.TextChanged += chTXTNAME_TextChanged;
             chTXTNAME.Enter += chTXTNAME_Enter;
             chTXTNAME.KeyDown += chTXTNAME_KeyDown;
             // label4
             label4.AutoSize = true;
-            label4.Location = new System.Drawing.Point(410, 42);
+            label4.Location = new System.Drawing.Point(410, 12);
             label4.Name = "label4";
             label4.Text = "GSTIN";
             // GSTIN
             GSTIN.ReadOnly = true;
-            GSTIN.Location = new System.Drawing.Point(465, 39);
+            GSTIN.TabStop = false;
+            GSTIN.Location = new System.Drawing.Point(465, 9);
             GSTIN.Name = "GSTIN";
             GSTIN.Size = new System.Drawing.Size(150, 23);
-            GSTIN.TabIndex = 13;
+            GSTIN.TabIndex = 3;
             GSTIN.TextChanged += GSTIN_TextChanged;
             // label5
             label5.AutoSize = true;
-            label5.Location = new System.Drawing.Point(625, 42);
+            label5.Location = new System.Drawing.Point(625, 12);
             label5.Name = "label5";
             label5.Text = "STATE";
             // STATECODE
             STATECODE.ReadOnly = true;
-            STATECODE.Location = new System.Drawing.Point(680, 39);
+            STATECODE.TabStop = false;
+            STATECODE.Location = new System.Drawing.Point(680, 9);
             STATECODE.Name = "STATECODE";
             STATECODE.Size = new System.Drawing.Size(40, 23);
-            STATECODE.TabIndex = 15;
+            STATECODE.TabIndex = 5;
             STATECODE.TextChanged += STATECODE_TextChanged;
+            // label1
+            label1.AutoSize = true;
+            label1.Location = new System.Drawing.Point(10, 42);
+            label1.Name = "label1";
+            label1.Text = "BILL NO";
+            // TXTBILLNO
+            TXTBILLNO.Location = new System.Drawing.Point(100, 39);
+            TXTBILLNO.Name = "TXTBILLNO";
+            TXTBILLNO.Size = new System.Drawing.Size(100, 23);
+            TXTBILLNO.TabIndex = 7;
+            TXTBILLNO.Validating += TXTBILLNO_Validating;
+            // label2
+            label2.AutoSize = true;
+            label2.Location = new System.Drawing.Point(210, 42);
+            label2.Name = "label2";
+            label2.Text = "DATE";
+            label2.Click += label2_Click;
+            // dttxtdate1
+            dttxtdate1.Location = new System.Drawing.Point(260, 39);
+            dttxtdate1.Name = "dttxtdate1";
+            dttxtdate1.Size = new System.Drawing.Size(95, 23);
+            dttxtdate1.TabIndex = 9;
+            dttxtdate1.Leave += dttxtdate1_Leave;
+            // label12
+            label12.AutoSize = true;
+            label12.Location = new System.Drawing.Point(365, 42);
+            label12.Name = "label12";
+            label12.Text = "ORDER NO";
+            // TXTORDER
+            TXTORDER.Location = new System.Drawing.Point(440, 39);
+            TXTORDER.Name = "TXTORDER";
+            TXTORDER.Size = new System.Drawing.Size(90, 23);
+            TXTORDER.TabIndex = 11;
+            TXTORDER.TextChanged += txtorder_TextChanged;
+            // label20
+            label20.AutoSize = true;
+            label20.Location = new System.Drawing.Point(540, 42);
+            label20.Name = "label20";
+            label20.Text = "ORDER DT";
+            // dtTXTODATE
+            dtTXTODATE.Location = new System.Drawing.Point(615, 39);
+            dtTXTODATE.Name = "dtTXTODATE";
+            dtTXTODATE.Size = new System.Drawing.Size(95, 23);
+            dtTXTODATE.TabIndex = 13;
+            // label15
+            label15.AutoSize = true;
+            label15.Location = new System.Drawing.Point(720, 42);
+            label15.Name = "label15";
+            label15.Text = "CONF NO";
+            label15.Click += label15_Click;
+            // TXTCONFNO
+            TXTCONFNO.Location = new System.Drawing.Point(790, 39);
+            TXTCONFNO.Name = "TXTCONFNO";
+            TXTCONFNO.Size = new System.Drawing.Size(90, 23);
+            TXTCONFNO.TabIndex = 15;
+            TXTCONFNO.TextChanged += TXTCONFNO_TextChanged;
+            TXTCONFNO.KeyDown += TXTCONFNO_KeyDown;
             // label35
             label35.AutoSize = true;
             label35.Location = new System.Drawing.Point(10, 72);
@@ -309,14 +311,14 @@ namespace WindowsFormsApp
             COMBO_SUPPLYTYPE.Leave += COMBO_SUPPLYTYPE_Leave;
             COMBO_SUPPLYTYPE.Validating += COMBO_SUPPLYTYPE_Validating;
             // type1
-            type1.Location = new System.Drawing.Point(900, 9);
+            type1.Location = new System.Drawing.Point(900, 38);
             type1.Name = "type1";
             type1.Size = new System.Drawing.Size(150, 22);
             type1.TabIndex = 30;
             type1.Text = "GREY PURCHASE";
             type1.CheckedChanged += type1_CheckedChanged;
             // type2
-            type2.Location = new System.Drawing.Point(900, 35);
+            type2.Location = new System.Drawing.Point(900, 64);
             type2.Name = "type2";
             type2.Size = new System.Drawing.Size(150, 22);
             type2.TabIndex = 31;
@@ -324,7 +326,7 @@ namespace WindowsFormsApp
             type2.CheckedChanged += type2_CheckedChanged;
             // favouriteLabel1
             favouriteLabel1.AutoSize = true;
-            favouriteLabel1.Location = new System.Drawing.Point(880, 72);
+            favouriteLabel1.Location = new System.Drawing.Point(880, 12);
             favouriteLabel1.Name = "favouriteLabel1";
             favouriteLabel1.Text = "SEND TO MY FAVOURITE";
             // dataGridView1
@@ -812,7 +814,7 @@ namespace WindowsFormsApp
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(1100, 650);
-            Controls.AddRange(new System.Windows.Forms.Control[] { label1, TXTBILLNO, label2, dttxtdate1, label12, TXTORDER, label20, dtTXTODATE, label15, TXTCONFNO, label3, chTXTNAME, label4, GSTIN, label5, STATECODE, label35, chtxttpt, label39, txtlr, label37, dtTXTLRDATE, label38, dtTXTDLDATE, label36, txtprocessname, label34, COMBO_PURCTYPE, label40, COMBO_SUPPLYTYPE, type1, type2, favouriteLabel1, dataGridView1, BTNADDROW, label6, txtbale, label19, totalnag, label21, totalmtr, label22, totalqty, label14, nuTOTALMVAL, label28, nutxtfl, label23, nutxtlessa, label24, nutxtlessb, label25, nutxtlessc, label26, nutxtlessd, label16, nutxtlesse, label18, nutxtlessf, label7, nutotalless, label29, nutxtadda, label30, nutxtaddb, label31, nutxtaddc, label32, nutxtaddd, label33, nutxtadde, label11, nutxtaddf, label8, nutotaladd, label10, nutaxableamt, manualgst, label27, nuTCGST, label42, nuTSGST, label43, nuTIGST, label17, nuTGST, label41, nunewround, nutxtround1, label9, nunetamount, BTNADD, BTNEDIT, BTNSAVE, BTNCANCEL, BTNDELETE, BTNPREV, BTNNEXT, BTNSEARCH, BTNTPTCHALLAN, BTNPRINT, BTNEXIT });
+            Controls.AddRange(new System.Windows.Forms.Control[] { label3, chTXTNAME, label4, GSTIN, label5, STATECODE, label1, TXTBILLNO, label2, dttxtdate1, label12, TXTORDER, label20, dtTXTODATE, label15, TXTCONFNO, label35, chtxttpt, label39, txtlr, label37, dtTXTLRDATE, label38, dtTXTDLDATE, label36, txtprocessname, label34, COMBO_PURCTYPE, label40, COMBO_SUPPLYTYPE, type1, type2, favouriteLabel1, dataGridView1, BTNADDROW, label6, txtbale, label19, totalnag, label21, totalmtr, label22, totalqty, label14, nuTOTALMVAL, label28, nutxtfl, label23, nutxtlessa, label24, nutxtlessb, label25, nutxtlessc, label26, nutxtlessd, label16, nutxtlesse, label18, nutxtlessf, label7, nutotalless, label29, nutxtadda, label30, nutxtaddb, label31, nutxtaddc, label32, nutxtaddd, label33, nutxtadde, label11, nutxtaddf, label8, nutotaladd, label10, nutaxableamt, manualgst, label27, nuTCGST, label42, nuTSGST, label43, nuTIGST, label17, nuTGST, label41, nunewround, nutxtround1, label9, nunetamount, BTNADD, BTNEDIT, BTNSAVE, BTNCANCEL, BTNDELETE, BTNPREV, BTNNEXT, BTNSEARCH, BTNTPTCHALLAN, BTNPRINT, BTNEXIT });
             Font = new System.Drawing.Font("Segoe UI", 9F);
             Name = "PURCHASE";
             Text = "GREY PURCHASE BILL ENTRY";

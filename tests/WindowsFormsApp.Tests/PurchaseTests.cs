@@ -13,10 +13,10 @@ namespace WindowsFormsApp.Tests
     {
         static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
-        // A key as the user presses it: raised through the control's own KeyDown.
-        static void Key(Control c, Keys k) =>
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new KeyEventArgs(k) });
+        // A key or a focus change as the user makes it: raised through the control's own event.
+        static void Raise(Control c, string on, EventArgs e) =>
+            c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+        static void Key(Control c, Keys k) => Raise(c, "OnKeyDown", new KeyEventArgs(k));
 
         // When a dialog of type D opens, picks the row whose first column starts with text (Enter).
         static Timer PickWhenOpen<D>(string text) where D : Form
@@ -101,6 +101,7 @@ namespace WindowsFormsApp.Tests
                 Ctl<Button>(f, "BTNADD").PerformClick();
                 Ctl<TextBox>(f, "TXTBILLNO").Text = "G-101";
                 Ctl<TextBox>(f, "dttxtdate1").Text = "15/05/2026";
+                Raise(Ctl<TextBox>(f, "dttxtdate1"), "OnLeave", EventArgs.Empty);
                 using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
                 using (PickWhenOpen<TPTSEARCH>("FAST")) Key(Ctl<TextBox>(f, "chtxttpt"), Keys.Return);
                 Ctl<RadioButton>(f, "type1").Checked = true;
@@ -126,7 +127,8 @@ namespace WindowsFormsApp.Tests
 
             Assert.Equal("C-7", TestDb.Scalar("SELECT CONFNO FROM PURC WHERE BILLNO = 'G-101'"));
             Assert.Equal("P001|T001|GRYPUR|PURC|1|1", TestDb.Scalar("SELECT PCODE || '|' || TPTCODE || '|' || HDCODE || '|' || PURTYPE || '|' || ITC_ELIGIBILITY || '|' || SUPPLY_TYPE FROM PURC"));
-            Assert.Equal("2026-05-15", TestDb.Scalar("SELECT substr(DATE, 1, 10) FROM PURC"));
+            // The LR and delivery dates were blank, so leaving the bill date filled them.
+            Assert.Equal("2026-05-15 00:00:00|2026-05-15 00:00:00|2026-05-15 00:00:00", TestDb.Scalar("SELECT DATE || '|' || LRDATE || '|' || DLDATE FROM PURC"));
             // 400.5 m x 42.50 + 10 pcs x 150 = 18521.25; CGST = SGST = 2.5% (same state) = 463.03 each.
             Assert.Equal("18521.25|463.03|463.03|0|-0.31|19447", TestDb.Scalar(
                 "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || TIGST || '|' || NEWROUND || '|' || AMT FROM PURC"));
