@@ -22,12 +22,14 @@ namespace WindowsFormsApp.Tests
         static Timer PickWhenOpen<D>(string text) where D : Form
         {
             var t = new Timer { Interval = 50 };
+            int waited = 0;
             t.Tick += (s, e) =>
             {
                 var d = Application.OpenForms.OfType<D>().FirstOrDefault(x => x.Visible);
                 if (d == null) return;
-                t.Stop();
                 var grid = (DataGridView)d.Controls.Find("grid", true)[0];
+                if (grid.Rows.Count == 0 && ++waited < 40) return; // its list loads when it shows
+                t.Stop();
                 var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value).StartsWith(text));
                 grid.CurrentCell = row.Cells[0];
                 if (d is SearchDialog)
