@@ -1,0 +1,227 @@
+// Tests of PURCHASE > GREY PURCHASE BILL ENTRY (PURCHASE, its pickers GREYPURC_CHILD, QLTSEARCH,
+// PMASSEARCH, PURCSEARCH) on a fresh SQLite database.
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsApp.Tests
+{
+    [Collection("ui")]
+    public class PurchaseTests
+    {
+        static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
+
+        // A key or a focus change as the user makes it: raised through the control's own event.
+        static void Raise(Control c, string on, EventArgs e) =>
+            c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+        static void Key(Control c, Keys k) => Raise(c, "OnKeyDown", new KeyEventArgs(k));
+
+        // When a dialog of type D opens, picks the row whose first column starts with text (Enter).
+        static Timer PickWhenOpen<D>(string text) where D : Form
+        {
+            var t = new Timer { Interval = 50 };
+            int waited = 0;
+            t.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<D>().FirstOrDefault(x => x.Visible);
+                if (d == null) return;
+                var grid = (DataGridView)d.Controls.Find("grid", true)[0];
+                if (grid.Rows.Count == 0 && ++waited < 40) return; // its list loads when it shows
+                t.Stop();
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value).StartsWith(text));
+                grid.CurrentCell = row.Cells[0];
+                if (d is SearchDialog)
+                    typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, null);
+                else
+                    Key(d.Controls.Find("txtFind", true)[0], Keys.Return);
+            };
+            t.Start();
+            return t;
+        }
+
+        // Types a value into a grid cell as the user does, so CellEndEdit recalculates the row.
+        static void TypeCell(DataGridView g, int row, string col, string value)
+        {
+            g.CurrentCell = g.Rows[row].Cells[col];
+            g.BeginEdit(true);
+            g.EditingControl.Text = value;
+            g.EndEdit();
+        }
+
+        // Opens PURCHASE as the menu does and runs the job on it; every message box is answered and
+        // what it said (caption: text) is kept in Said. The form is closed while boxes are still
+        // answered, as closing validates the focused box.
+        static readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
+        static void OnForm(Action<PURCHASE> job, DialogResult answer = DialogResult.OK)
+        {
+            Said.Clear();
+            var t = new Timer { Interval = 40 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().FullName.Contains("MessageBox")).ToList())
+                {
+                    Said.Add(m.Text + ": " + m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(m));
+                    m.DialogResult = answer;
+                    m.Close();
+                }
+            };
+            var f = new PURCHASE();
+            t.Start();
+            try
+            {
+                f.Show();
+                Application.DoEvents();
+                job(f);
+            }
+            finally
+            {
+                f.Close();
+                t.Stop();
+                t.Dispose();
+            }
+        }
+
+        static void Seed(string grpcode)
+        {
+            TestDb.Exec("INSERT INTO PMAS (CODE, NAME, CITY, STATECODE, GSTIN, GRPCODE) VALUES ('P001', 'SHREE MILLS', 'SURAT', '24', '24BBBBB1111B1Z5', @g)", ("@g", grpcode));
+            TestDb.Exec("INSERT INTO TPT (CODE, NAME) VALUES ('T001', 'FAST ROADWAYS')");
+            TestDb.Exec("INSERT INTO FPROD (CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE, ITEMTYPE) VALUES ('Q001', 'GREY 60X60', '5208', 'MTR', 40, 5, 'GREY')");
+            TestDb.Exec("INSERT INTO FPROD (CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE, ITEMTYPE) VALUES ('Q002', 'GREY CAMBRIC', '5208', 'PCS', 150, 5, 'GREY')");
+            TestDb.Exec("INSERT INTO GREYORD (UNQ, CONFNO, DATE, PCODE, FIRMCODE, USERGROUP) VALUES ('GO1', 'C-7', '2026-05-01 00:00:00', 'P001', '01', 'ADMIN')");
+            TestDb.Exec("INSERT INTO DGREYORD (UNQ, LINEUNQ, QCODE, TOKEN, QTY, RATE) VALUES ('GO1', 'GL1', 'Q001', 'TK-9', 5000, 42.5)");
+        }
+
+        [Fact]
+        public void GreyPurchaseBill_EnteredThroughConfirmationPicker_SavesHeaderLinesAndTax()
+        {
+            TestDb.Fresh();
+            Seed("G01");
+            OnForm(f =>
+            {
+                Ctl<Button>(f, "BTNADD").PerformClick();
+                Ctl<TextBox>(f, "TXTBILLNO").Text = "G-101";
+                Ctl<TextBox>(f, "dttxtdate1").Text = "15/05/2026";
+                Raise(Ctl<TextBox>(f, "dttxtdate1"), "OnLeave", EventArgs.Empty);
+                using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
+                using (PickWhenOpen<TPTSEARCH>("FAST")) Key(Ctl<TextBox>(f, "chtxttpt"), Keys.Return);
+                Ctl<RadioButton>(f, "type1").Checked = true;
+                Ctl<ComboBox>(f, "COMBO_PURCTYPE").SelectedIndex = 0;
+                Ctl<ComboBox>(f, "COMBO_SUPPLYTYPE").SelectedIndex = 0;
+
+                // Line 1 from the grey order confirmation, line 2 from the quality finder.
+                var g = Ctl<DataGridView>(f, "dataGridView1");
+                g.CurrentCell = g.Rows[0].Cells["chln"];
+                using (PickWhenOpen<BELNEVIK.GREYPURC_CHILD>("C-7")) Key(Ctl<TextBox>(f, "TXTCONFNO"), Keys.Return);
+                TypeCell(g, 0, "nag", "4");
+                TypeCell(g, 0, "gqty", "400.5");
+                Ctl<Button>(f, "BTNADDROW").PerformClick();
+                using (PickWhenOpen<QLTSEARCH>("GREY CAMBRIC"))
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns["qdes"].Index, 1) });
+                TypeCell(g, 1, "nag", "10");
+                TypeCell(g, 1, "rate", "150");
+
+                Ctl<Button>(f, "BTNSAVE").PerformClick();
+                Assert.Empty(Said);
+            });
+
+            Assert.Equal("C-7", TestDb.Scalar("SELECT CONFNO FROM PURC WHERE BILLNO = 'G-101'"));
+            Assert.Equal("P001|T001|GRYPUR|PURC|1|1", TestDb.Scalar("SELECT PCODE || '|' || TPTCODE || '|' || HDCODE || '|' || PURTYPE || '|' || ITC_ELIGIBILITY || '|' || SUPPLY_TYPE FROM PURC"));
+            // The LR and delivery dates were blank, so leaving the bill date filled them.
+            Assert.Equal("2026-05-15 00:00:00|2026-05-15 00:00:00|2026-05-15 00:00:00", TestDb.Scalar("SELECT DATE || '|' || LRDATE || '|' || DLDATE FROM PURC"));
+            // 400.5 m x 42.50 + 10 pcs x 150 = 18521.25; CGST = SGST = 2.5% (same state) = 463.03 each.
+            Assert.Equal("18521.25|463.03|463.03|0|-0.31|19447", TestDb.Scalar(
+                "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || TIGST || '|' || NEWROUND || '|' || AMT FROM PURC"));
+            Assert.Equal("GREY 60X60|Q001|TK-9|GL1|4.0|400.5|400.5|42.5|17021.25", TestDb.Scalar(
+                "SELECT QDES || '|' || QCODE || '|' || TOKEN || '|' || LINEUNQ || '|' || NAG || '|' || GQTY || '|' || QTY || '|' || RATE || '|' || AMT FROM DPURC WHERE QCODE = 'Q001'"));
+            Assert.Equal("GREY CAMBRIC|PCS|10.0|150|1500", TestDb.Scalar(
+                "SELECT QDES || '|' || PER || '|' || NAG || '|' || RATE || '|' || AMT FROM DPURC WHERE QCODE = 'Q002'"));
+        }
+
+        static void SeedBill()
+        {
+            TestDb.Exec(@"INSERT INTO PURC (UNQ, BILLNO, DATE, PCODE, TPTCODE, FIRMCODE, HDCODE, PURTYPE, ITC_ELIGIBILITY, SUPPLY_TYPE, BALES, LR, LRDATE, DLDATE,
+                TTAXABLEAMT, TCGST, TSGST, TIGST, NEWROUND, AMT, MANUGST)
+                VALUES ('U000000001', 'G-102', '2026-06-10 00:00:00', 'P001', 'T001', '01', 'GRYPUR', 'PURC', 1, 1, 2, 'LR-55', '2026-06-10 00:00:00', '2026-06-10 00:00:00',
+                4000, 100, 100, 0, 0, 4200, 0)");
+            TestDb.Exec(@"INSERT INTO DPURC (UNQ, QCODE, QDES, HSN, PER, NAG, GQTY, FOLD, QTY, RATE, AMT, GSTRATE, LINEUNQ)
+                VALUES ('U000000001', 'Q001', 'GREY 60X60', '5208', 'MTR', 2, 100, 0, 100, 40, 4000, 5, 'GL1')");
+        }
+
+        [Fact]
+        public void SavedBill_FoundWithPurcSearch_EditedPrintedAndDeleted()
+        {
+            TestDb.Fresh();
+            Seed("G01");
+            SeedBill();
+            OnForm(f =>
+            {
+                using (PickWhenOpen<PURCSEARCH>("SHREE")) Ctl<Button>(f, "BTNSEARCH").PerformClick();
+                Assert.Equal("G-102", Ctl<TextBox>(f, "TXTBILLNO").Text);
+                Assert.Equal("SHREE MILLS", Ctl<TextBox>(f, "chTXTNAME").Text);
+                Assert.Equal("4,200.00", Ctl<TextBox>(f, "nunetamount").Text);
+
+                Ctl<Button>(f, "BTNEDIT").PerformClick();
+                TypeCell(Ctl<DataGridView>(f, "dataGridView1"), 0, "gqty", "120");
+                Ctl<Button>(f, "BTNSAVE").PerformClick();
+                // 120 m x 40 = 4800; CGST = SGST = 120.00; net 5040.
+                Assert.Equal("4800|120|120|5040|1", TestDb.Scalar(
+                    "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || AMT || '|' || (SELECT COUNT(*) FROM DPURC WHERE UNQ = 'U000000001' AND GQTY = 120 AND AMT = 4800) FROM PURC"));
+
+                Ctl<Button>(f, "BTNTPTCHALLAN").PerformClick();
+                Application.DoEvents();
+                var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "CustomPreviewForm");
+                Assert.NotNull(preview);
+                preview.Close();
+                Assert.Empty(Said);
+
+                Ctl<Button>(f, "BTNDELETE").PerformClick();
+            }, DialogResult.Yes);
+            Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM PURC"));
+            Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM DPURC"));
+        }
+
+        [Fact]
+        public void PartyWithoutGroupCode_IsRefusedAtTheConfirmationPicker()
+        {
+            TestDb.Fresh();
+            Seed("");
+            OnForm(f =>
+            {
+                Ctl<Button>(f, "BTNADD").PerformClick();
+                using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
+                Key(Ctl<TextBox>(f, "TXTCONFNO"), Keys.Return);
+                Assert.Equal(new[] { "Validation: पार्टी का Group Code नहीं मिला। पहले पार्टी सेलेक्ट करें।" }, Said);
+                Assert.Equal("", Ctl<TextBox>(f, "TXTCONFNO").Text);
+
+                // The picker itself refuses a blank group too.
+                using (var child = new BELNEVIK.GREYPURC_CHILD { PassedGrpCode = "", PassedUserGroup = "ADMIN" })
+                    Assert.Equal(DialogResult.Cancel, child.ShowDialog());
+                Assert.Equal(2, Said.Count);
+            });
+        }
+
+        [Fact]
+        public void SameBillNoOfTheSamePartyInTheYear_IsNotSavedTwice()
+        {
+            TestDb.Fresh();
+            Seed("G01");
+            SeedBill();
+            OnForm(f =>
+            {
+                Ctl<Button>(f, "BTNADD").PerformClick();
+                Ctl<TextBox>(f, "TXTBILLNO").Text = "G-102";
+                Ctl<TextBox>(f, "dttxtdate1").Text = "20/06/2026";
+                using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
+                Ctl<ComboBox>(f, "COMBO_PURCTYPE").SelectedIndex = 0;
+                Ctl<ComboBox>(f, "COMBO_SUPPLYTYPE").SelectedIndex = 0;
+                Ctl<Button>(f, "BTNSAVE").PerformClick();
+                Assert.Single(Said);
+                Assert.Contains("Duplicate", Said[0]);
+            });
+            Assert.Equal(1, TestDb.Scalar("SELECT COUNT(*) FROM PURC"));
+        }
+    }
+}
