@@ -35,8 +35,6 @@ namespace YourAppNamespace
             // Only a `+` with a parameter on one side and the literal '%' on the other is
             // rewritten. Any other `+` stays as arithmetic.
             s = Regex.Replace(s, @"(@[A-Za-z0-9_]+)\s*\+\s*'%'", "$1 || '%'");
-            // Any other `+` with a string literal on either side joins text too: `a + ' ' + b` → `a || ' ' || b`.
-            s = LiteralPlusToConcat(s);
 
             // Temporary `#xyz` tables → SQLite temp tables named `xyz`.
             s = Regex.Replace(s, @"\bCREATE\s+TABLE\s+#([A-Za-z_][A-Za-z0-9_]*)", "CREATE TEMP TABLE $1", RegexOptions.IgnoreCase);
@@ -230,29 +228,6 @@ namespace YourAppNamespace
                 string replacement = builder(args);
                 sb.Append(replacement);
                 lastPos = i;
-            }
-            return sb.ToString();
-        }
-
-        /// <summary>
-        /// Outside quotes, a `+` whose nearest non-blank neighbour is a quote (the end of a literal
-        /// before it, or the start of one after it) becomes `||`.
-        /// </summary>
-        private static string LiteralPlusToConcat(string s)
-        {
-            var sb = new System.Text.StringBuilder(s.Length);
-            bool inQuote = false;
-            for (int i = 0; i < s.Length; i++)
-            {
-                char c = s[i];
-                if (c == '\'') inQuote = !inQuote;
-                if (c == '+' && !inQuote)
-                {
-                    int b = i - 1; while (b >= 0 && char.IsWhiteSpace(s[b])) b--;
-                    int a = i + 1; while (a < s.Length && char.IsWhiteSpace(s[a])) a++;
-                    if ((b >= 0 && s[b] == '\'') || (a < s.Length && s[a] == '\'')) { sb.Append("||"); continue; }
-                }
-                sb.Append(c);
             }
             return sb.ToString();
         }
