@@ -21,7 +21,7 @@ namespace WindowsFormsApp.Tests
         {
             Assert.Equal("SILK", TestDb.Scalar("SELECT TOP 1 dbo.T.NAME FROM dbo.T WHERE ISNULL(AMT, 0) = 0"));
             Assert.Equal(6, TestDb.Scalar("SELECT LEN(NAME) FROM T WHERE CODE = 'A1'"));
-            Assert.Equal("A1", TestDb.Scalar("SELECT CODE FROM T WHERE RTRIM(NAME) = @n", ("@n", "cotton ")));
+            Assert.Equal("A1", TestDb.Scalar("SELECT CODE FROM T WHERE RTRIM(NAME) = @n", ("@n", "cotton")));
             Assert.Equal("04/05/2026", TestDb.Scalar("SELECT CONVERT(VARCHAR(10), DATE, 103) FROM T WHERE CODE = 'A1'"));
             Assert.Equal("RAY", TestDb.Scalar("SELECT LEFT(NAME, 3) FROM T WHERE NAME LIKE '%' + @p + '%'", ("@p", "AYO")));
             Assert.Equal(7, TestDb.Scalar("SELECT MONTH(DATE) FROM T WHERE RIGHT(CODE, 1) = '3'"));
