@@ -46,6 +46,8 @@ namespace WindowsFormsApp
             listCompany.DisplayMember = "NAME";
             listYear.DataSource = _years;
             listYear.DisplayMember = "YEARDESC";
+            if (_companies.Rows.Count > 0) listCompany.SelectedIndex = 0;
+            if (_years.Rows.Count > 0) listYear.SelectedIndex = 0;
         }
 
         private static string Str(DataRow r, string col) => r.Table.Columns.Contains(col) ? r[col]?.ToString().Trim() ?? "" : "";
