@@ -60,7 +60,7 @@ INSERT INTO PMTADJ (ENTUNQ, BILLUNQ, RECDAMT, TADDLESS) VALUES ('C1', 'U1', 4000
                 Assert.Contains("पार्ट जमा", text);   // 10000 less 7000 received less 500
                 Assert.Contains("बिल बाकि", text);    // nothing received on 102
                 Assert.Contains("BANK ENTRY 10000", text);   // 3000 of the receipt still unadjusted
-                Assert.Contains("SAREE BOOK  10 100 Rate: 50 , DUPATTA ROLL  5 50 Rate: 100", text.Replace("\n", ""));   // the page wraps long lines
+                Assert.Contains("SAREE BOOK  10 100 Rate: 50 , DUPATTA ROLL  5 50 Rate: 100", text.Replace("\r", "").Replace("\n", ""));   // the page wraps long lines
             }
         }
 
