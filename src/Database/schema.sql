@@ -721,7 +721,7 @@ CREATE TABLE FOLD (
 -- ===== Rows a new install needs to sign in =====
 INSERT INTO usertable (code, username, pass_word, usergroup, SHOW_ICON_PANEL) VALUES ('ADMIN00001', 'ADMIN', 'admin', 'ADMIN', 0);
 INSERT INTO COMPANY (CODE, NAME, ADD1, CITY, STATE, STATECODE, GSTIN, USERGROUP)
-    VALUES ('01', 'DEMO TEXTILES', 'MAIN ROAD', 'SURAT', 'GUJARAT', '24', '24AAAAA0000A1Z5', 'ADMIN');
+    VALUES ('01', 'DEMO TEXTILES', 'MAIN ROAD', 'SURAT', 'GUJARAT', '24', '24AAAAA0000A1Z8', 'ADMIN');
 -- The first user may use the screens that check rights (user master 7, account group 114, manual sales bill 304).
 INSERT INTO userright (usercode, usergroup, menuno, ynmenushow, ynadd, ynedit, yndelete) VALUES
     ('ADMIN00001', 'ADMIN', 7, 1, 1, 1, 1), ('ADMIN00001', 'ADMIN', 114, 1, 1, 1, 1), ('ADMIN00001', 'ADMIN', 304, 1, 1, 1, 1);

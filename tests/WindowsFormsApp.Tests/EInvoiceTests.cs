@@ -98,7 +98,7 @@ namespace WindowsFormsApp.Tests
             {
                 var f = OpenEwayForm("1", "1");
                 ClickAndWait(f, "buttonEINVOICE");
-                Assert.Equal(Irn("24AAAAA0000A1Z5", "INV", "01/26-27"), TestDb.Scalar("SELECT IRN FROM EINVOICE_RESPONSE WHERE DOCNO='01/26-27' AND BILLUNQ='U1'"));
+                Assert.Equal(Irn("24AAAAA0000A1Z8", "INV", "01/26-27"), TestDb.Scalar("SELECT IRN FROM EINVOICE_RESPONSE WHERE DOCNO='01/26-27' AND BILLUNQ='U1'"));
                 Assert.True(Convert.ToInt64(TestDb.Scalar("SELECT ACKNO FROM EINVOICE_RESPONSE WHERE DOCNO='01/26-27'")) > 0);
 
                 ClickAndWait(f, "buttonEWAYGEN");
@@ -125,7 +125,6 @@ namespace WindowsFormsApp.Tests
         [Fact]
         public void BusinessRegisterChecksCompanyGstin()
         {
-            TestDb.Exec("UPDATE COMPANY SET GSTIN='24AAAAA0000A1Z8' WHERE CODE='01'");
             using (var boxes = new MessageBoxAnswerer())
             {
                 var f = OpenEwayForm("1", "1");
@@ -191,7 +190,7 @@ namespace WindowsFormsApp.Tests
                 ClickAndWait(f, "button4");
                 Ctl<Button>(f, "buttonOK").PerformClick();
                 ClickAndWait(f, "buttonEINVOICE");
-                Assert.Equal(Irn("24AAAAA0000A1Z5", "CRN", "CN/01/26-27"), TestDb.Scalar("SELECT IRN FROM EINVOICE_RES_DNCN WHERE DOCNO='CN/01/26-27' AND BILLUNQ='N1'"));
+                Assert.Equal(Irn("24AAAAA0000A1Z8", "CRN", "CN/01/26-27"), TestDb.Scalar("SELECT IRN FROM EINVOICE_RES_DNCN WHERE DOCNO='CN/01/26-27' AND BILLUNQ='N1'"));
             }
         }
 

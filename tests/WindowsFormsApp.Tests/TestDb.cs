@@ -29,7 +29,7 @@ namespace WindowsFormsApp.Tests
             C_GLOBAL.c_city = "SURAT";
             C_GLOBAL.c_state = "GUJARAT";
             C_GLOBAL.c_statecode = "24";
-            C_GLOBAL.c_gstin = "24AAAAA0000A1Z5";
+            C_GLOBAL.c_gstin = "24AAAAA0000A1Z8";
             C_GLOBAL.c_usergroup = "ADMIN";
             COMPSELECT.YEARDESC1 = "2026-2027";
             COMPSELECT.shortydesc1 = vpublic.c_fyear = "26-27";
