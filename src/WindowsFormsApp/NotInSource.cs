@@ -20,7 +20,7 @@ namespace WindowsFormsApp
     public class JNLENT : WindowsFormsApp.BaseForm { }
     public class JOBPURC : WindowsFormsApp.BaseForm { }
     public class ledgersingle : WindowsFormsApp.BaseForm { }
-    public class NONGSTDNCNPRINT : WindowsFormsApp.BaseForm { }
+    public class NONGSTDNCNPRINT : WindowsFormsApp.BaseForm { public void SetupForm(string type, string vno) { } }
     public class NONGSTDNOTE : WindowsFormsApp.BaseForm { }
     public class OPBALENTcs : WindowsFormsApp.BaseForm { }
     public class OTHERSALESINVOICE : WindowsFormsApp.BaseForm { }
@@ -31,7 +31,7 @@ namespace WindowsFormsApp
     public class PMTADJ : WindowsFormsApp.BaseForm { }
     public class PURCOTHER : WindowsFormsApp.BaseForm { }
     public class PURCRETURN : WindowsFormsApp.BaseForm { public void OpenByUNQ(string unq) { } }
-    public class SALESORDER : WindowsFormsApp.BaseForm { }
+    public class SALESORDER : WindowsFormsApp.BaseForm { public void ShowOrderByUnq(string unq) { } }
     public class STAMPINGMAS : WindowsFormsApp.BaseForm { }
     public class TDSENT : WindowsFormsApp.BaseForm { }
     public class TPTMAS : WindowsFormsApp.BaseForm { }

@@ -149,18 +149,18 @@ namespace WindowsFormsApp
 
     public class HSNSEARCH : SearchDialog
     {
-        public HSNSEARCH() : base("HSN Code", "SELECT TOP 500 HSNCODE, DESCRIPTION, GSTRATE FROM HSNMAS WHERE HSNCODE LIKE @T ORDER BY HSNCODE", "HSNCODE") { }
+        public HSNSEARCH() : base("HSN Code", "SELECT TOP 500 HSNCODE AS HSN, DESCRIPTION, GSTRATE, HSNCODE FROM HSNMAS WHERE HSNCODE LIKE @T ORDER BY HSNCODE", "HSNCODE") { }
         public string SelectedHSNCODE => SelectedCode;
     }
 
     public class GRPSEARCH : SearchDialog
     {
-        public GRPSEARCH() : base("Account Group", "SELECT TOP 500 NAME, CODE FROM GROUPMAS WHERE NAME LIKE @T ORDER BY NAME") { }
+        public GRPSEARCH() : base("Account Group", "SELECT TOP 500 NAME, CITY, CODE FROM GROUPMAS WHERE NAME LIKE @T ORDER BY NAME") { }
     }
 
     public class MARKASEARCH : SearchDialog
     {
-        public MARKASEARCH() : base("Marka", "SELECT TOP 500 NAME, CODE FROM MARKAMAS WHERE NAME LIKE @T ORDER BY NAME") { }
+        public MARKASEARCH() : base("Marka", "SELECT TOP 500 M.MARKA AS MARK, F.NAME AS QUALITY, M.MARKA FROM MARKAMAS M LEFT JOIN FPROD F ON F.CODE = M.QCODE WHERE M.MARKA LIKE @T ORDER BY M.MARKA", "MARKA") { }
     }
 
     public class PACKCONTSEARCH : SearchDialog
@@ -170,17 +170,18 @@ namespace WindowsFormsApp
 
     public class PACKTYPESEARCH : SearchDialog
     {
-        public PACKTYPESEARCH() : base("Packing Type", "SELECT TOP 500 NAME, CODE FROM PACKTYPE WHERE NAME LIKE @T ORDER BY NAME") { }
+        // packing_wages_entry passes the bale's packing type CODE as PassedCode, so the code finds its row too.
+        public PACKTYPESEARCH() : base("Packing Type", "SELECT TOP 500 NAME, CODE FROM PACKTYPE WHERE NAME LIKE @T OR CODE LIKE @T ORDER BY NAME") { }
     }
 
     public class PURCSEARCH : SearchDialog
     {
-        public PURCSEARCH() : base("Grey Purchase", "SELECT TOP 500 P.NAME, C.BILLNO, C.DATE, C.UNQ FROM PURC C JOIN PMAS P ON P.CODE = C.PCODE WHERE C.FIRMCODE = @FIRM AND P.NAME LIKE @T ORDER BY C.DATE DESC", "UNQ") { }
+        public PURCSEARCH() : base("Grey Purchase", "SELECT TOP 500 P.NAME, C.BILLNO, C.DATE, C.UNQ FROM PURC C JOIN PMAS P ON P.CODE = C.PCODE WHERE C.FIRMCODE = @FIRM AND C.PURTYPE = 'PURC' AND P.NAME LIKE @T ORDER BY C.DATE DESC", "UNQ") { }
     }
 
     public class NONGSTCNOTESEARCH : SearchDialog
     {
-        public NONGSTCNOTESEARCH() : base("Discount Credit Note", "SELECT TOP 500 P.NAME, N.VN, N.DATE, N.UNQ FROM NONGSTDNOTE N JOIN PMAS P ON P.CODE = N.CRCODE WHERE N.FIRMCODE = @FIRM AND P.NAME LIKE @T ORDER BY N.VN DESC", "UNQ") { }
+        public NONGSTCNOTESEARCH() : base("Discount Credit Note", "SELECT TOP 500 P.NAME, N.VN, N.DATE, N.UNQ FROM NONGSTDNOTE N JOIN PMAS P ON P.CODE = N.CRCODE WHERE N.FIRMCODE = @FIRM AND N.[TYPE] = 'C' AND ISNULL(N.DELETED, 0) = 0 AND P.NAME LIKE @T ORDER BY N.DATE DESC, N.VN DESC", "UNQ") { }
     }
 
     public class PERFORMASEARCH : SearchDialog
