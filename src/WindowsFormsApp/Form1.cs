@@ -36,7 +36,7 @@ namespace WindowsFormsApp
             {
                 using (SqlConnection conn = DatabaseHelper.OpenConnection())
                 using (SqlCommand cmd = new SqlCommand(
-                    "SELECT code, usergroup, pass_word FROM usertable WHERE RTRIM(username) = @u", conn))
+                    "SELECT code, usergroup, pass_word, username FROM usertable WHERE RTRIM(username) = @u", conn))
                 {
                     cmd.Parameters.AddWithValue("@u", user);
                     using (SqlDataReader rd = cmd.ExecuteReader())
@@ -48,10 +48,10 @@ namespace WindowsFormsApp
                             textBox2.Focus();
                             return;
                         }
-                        username1 = user;
+                        username1 = rd["username"].ToString().Trim();
                         USERSESSION.UserCode = rd["code"].ToString().Trim();
                         USERSESSION.UserGroup = rd["usergroup"].ToString().Trim();
-                        USERSESSION.Username = user;
+                        USERSESSION.Username = username1;
                         vpublic.c_groupcode = USERSESSION.UserGroup;
                     }
                 }
