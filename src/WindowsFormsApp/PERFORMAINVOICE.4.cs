@@ -196,42 +196,10 @@ namespace WindowsFormsApp
         /// <summary>Fills the party box, GSTIN, address and state; the state decides the GST split.</summary>
         private void PARTYDISPLAY(string pcode)
         {
-            using (var conn = DatabaseHelper.OpenConnection())
-            using (var cmd = new SqlCommand("SELECT NAME, GSTIN, ADD1, ADD2, CITY, STATE, STATECODE FROM PMAS WHERE CODE = @PCODE", conn))
-            {
-                cmd.Parameters.AddWithValue("@PCODE", pcode);
-                using (var r = cmd.ExecuteReader())
-                {
-                    if (!r.Read()) return;
-                    chtxtName.Text = r["NAME"].ToString().Trim();
-                    TXTGSTIN.Text = r["GSTIN"].ToString().Trim();
-                    txtAdd1.Text = r["ADD1"].ToString().Trim();
-                    txtAdd2.Text = r["ADD2"].ToString().Trim();
-                    chtxtcity.Text = r["CITY"].ToString().Trim();
-                    txtstate.Text = r["STATE"].ToString().Trim();
-                    txtstatecode.Text = r["STATECODE"].ToString().Trim();
-                }
-            }
-            Recalc();
+            if (SalesBillCommon.ShowParty(this, pcode)) Recalc();
         }
 
-        private void SHIPDISPLAY(string pcode)
-        {
-            using (var conn = DatabaseHelper.OpenConnection())
-            using (var cmd = new SqlCommand("SELECT NAME, GSTIN, ADD1, CITY, STATE FROM PMAS WHERE CODE = @PCODE", conn))
-            {
-                cmd.Parameters.AddWithValue("@PCODE", pcode);
-                using (var r = cmd.ExecuteReader())
-                {
-                    if (!r.Read()) return;
-                    chtxtshipname.Text = r["NAME"].ToString().Trim();
-                    SHIPGSTIN.Text = r["GSTIN"].ToString().Trim();
-                    SHIPADD1.Text = r["ADD1"].ToString().Trim();
-                    SHIPCITY.Text = r["CITY"].ToString().Trim();
-                    SHIPSTATE.Text = r["STATE"].ToString().Trim();
-                }
-            }
-        }
+        private void SHIPDISPLAY(string pcode) => SalesBillCommon.ShowShip(this, pcode);
 
         private void AGENTDISPLAY(string code) => chtxtagent.Text = SalesBillCommon.NameOf("AGT", code);
 

@@ -115,52 +115,10 @@ namespace WindowsFormsApp
         private static decimal ToDec(object v) =>
             v == null || v == DBNull.Value || !decimal.TryParse(Convert.ToString(v), out decimal d) ? 0m : d;
 
-        private void AGENTDISPLAY(string AGTCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM AGT WHERE CODE = @AGTCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@AGTCODE1", AGTCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.AGTCODE1 = dr["CODE"].ToString();
-                            chtxtagent.Text = dr["NAME"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void AGENTDISPLAY(string AGTCODE1) =>
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM AGT WHERE CODE = @AGTCODE1", "@AGTCODE1", AGTCODE1, new[] { ("chtxtagent", "NAME") }, c => this.AGTCODE1 = c);
 
-        private void TPTDISPLAY(string TPTCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM TPT WHERE CODE = @TPTCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@TPTCODE1", TPTCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.TPTCODE1 = dr["CODE"].ToString();
-                            txttpt.Text = dr["NAME"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void TPTDISPLAY(string TPTCODE1) =>
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM TPT WHERE CODE = @TPTCODE1", "@TPTCODE1", TPTCODE1, new[] { ("txttpt", "NAME") }, c => this.TPTCODE1 = c);
     }
 }

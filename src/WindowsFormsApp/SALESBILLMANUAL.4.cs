@@ -267,111 +267,17 @@ namespace WindowsFormsApp
             drv.EndEdit();
         }
 
-        private void PARTYDISPLAY(string PCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM PMAS WHERE CODE = @PCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@PCODE1", PCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.PCODE1 = dr["CODE"].ToString();
-                            chtxtName.Text = dr["NAME"].ToString().Trim();
-                            TXTGSTIN.Text = dr["GSTIN"].ToString().Trim();
-                            txtAdd1.Text = dr["ADD1"].ToString().Trim();
-                            txtAdd2.Text = dr["ADD2"].ToString().Trim();
-                            chtxtcity.Text = dr["CITY"].ToString().Trim();
-                            txtstate.Text = dr["STATE"].ToString().Trim();
-                            // Setting the state code re-splits the GST (txtstatecode_TextChanged).
-                            txtstatecode.Text = dr["STATECODE"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void PARTYDISPLAY(string PCODE1) =>
+            // Setting the state code re-splits the GST (txtstatecode_TextChanged).
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM PMAS WHERE CODE = @PCODE1", "@PCODE1", PCODE1, SalesBillCommon.PartyBoxes, c => this.PCODE1 = c);
 
-        private void SHIPDISPLAY(string SHIPPCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM PMAS WHERE CODE = @SHIPPCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@SHIPPCODE1", SHIPPCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.SHIPPCODE1 = dr["CODE"].ToString();
-                            chtxtshipname.Text = dr["NAME"].ToString().Trim();
-                            SHIPGSTIN.Text = dr["GSTIN"].ToString().Trim();
-                            SHIPADD1.Text = dr["ADD1"].ToString().Trim();
-                            SHIPCITY.Text = dr["CITY"].ToString().Trim();
-                            SHIPSTATE.Text = dr["STATE"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void SHIPDISPLAY(string SHIPPCODE1) =>
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM PMAS WHERE CODE = @SHIPPCODE1", "@SHIPPCODE1", SHIPPCODE1, SalesBillCommon.ShipBoxes, c => this.SHIPPCODE1 = c);
 
-        private void AGENTDISPLAY(string AGENTCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM AGT WHERE CODE = @AGENTCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@AGENTCODE1", AGENTCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.AGENTCODE1 = dr["CODE"].ToString();
-                            chtxtagent.Text = dr["NAME"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void AGENTDISPLAY(string AGENTCODE1) =>
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM AGT WHERE CODE = @AGENTCODE1", "@AGENTCODE1", AGENTCODE1, new[] { ("chtxtagent", "NAME") }, c => this.AGENTCODE1 = c);
 
-        private void TPTDISPLAY(string TPTCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM TPT WHERE CODE = @TPTCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@TPTCODE1", TPTCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.TPTCODE1 = dr["CODE"].ToString();
-                            chtxttpt.Text = dr["NAME"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void TPTDISPLAY(string TPTCODE1) =>
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM TPT WHERE CODE = @TPTCODE1", "@TPTCODE1", TPTCODE1, new[] { ("chtxttpt", "NAME") }, c => this.TPTCODE1 = c);
     }
 }

@@ -4,6 +4,7 @@
 // (the COL_* names of the forms).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using YourAppNamespace;
@@ -67,6 +68,103 @@ namespace WindowsFormsApp
                 cmd.Parameters.AddWithValue("@CODE", code);
                 return Convert.ToString(cmd.ExecuteScalar()).Trim();
             }
+        }
+
+        /// <summary>
+        /// The party boxes of the sales bill forms and the PMAS columns they show, in the order they
+        /// are filled: the state code last, as setting it re-splits the GST.
+        /// </summary>
+        internal static readonly (string box, string col)[] PartyBoxes =
+        {
+            ("chtxtName", "NAME"), ("TXTGSTIN", "GSTIN"), ("txtAdd1", "ADD1"), ("txtAdd2", "ADD2"),
+            ("chtxtcity", "CITY"), ("txtstate", "STATE"), ("txtstatecode", "STATECODE"),
+        };
+
+        /// <summary>The ship-to boxes and the PMAS columns they show.</summary>
+        internal static readonly (string box, string col)[] ShipBoxes =
+        {
+            ("chtxtshipname", "NAME"), ("SHIPGSTIN", "GSTIN"), ("SHIPADD1", "ADD1"), ("SHIPCITY", "CITY"), ("SHIPSTATE", "STATE"),
+        };
+
+        /// <summary>A box of the form by its name.</summary>
+        private static Control Box(Control form, string name) => form.Controls.Find(name, true)[0];
+
+        /// <summary>
+        /// Reads the row of a code in PMAS, AGT or TPT with sql (its code parameter named param):
+        /// found, when given, gets the row's CODE, then each box of the form gets its column,
+        /// trimmed. False when the code is not found.
+        /// </summary>
+        internal static bool ShowRow(Control form, string sql, string param, string code, (string box, string col)[] boxes, Action<string> found = null)
+        {
+            using (var conn = DatabaseHelper.OpenConnection())
+            using (var cmd = new SqlCommand(sql, conn))
+            {
+                cmd.Parameters.AddWithValue(param, code);
+                using (var r = cmd.ExecuteReader())
+                {
+                    if (!r.Read()) return false;
+                    found?.Invoke(r["CODE"].ToString());
+                    foreach (var (box, col) in boxes) Box(form, box).Text = r[col].ToString().Trim();
+                    return true;
+                }
+            }
+        }
+
+        /// <summary>ShowRow for the screens that tell of a failed read ("Error loading record: ...") and go on.</summary>
+        internal static void ShowRecord(Control form, string sql, string param, string code, (string box, string col)[] boxes, Action<string> found)
+        {
+            try { ShowRow(form, sql, param, code, boxes, found); }
+            catch (Exception ex) { MessageBox.Show("Error loading record: " + ex.Message); }
+        }
+
+        /// <summary>Fills the party boxes (PartyBoxes) from PMAS; false when the code is not found.</summary>
+        internal static bool ShowParty(Control form, string pcode) =>
+            ShowRow(form, "SELECT NAME, GSTIN, ADD1, ADD2, CITY, STATE, STATECODE FROM PMAS WHERE CODE = @PCODE", "@PCODE", pcode, PartyBoxes);
+
+        /// <summary>Fills the ship-to boxes (ShipBoxes) from PMAS.</summary>
+        internal static bool ShowShip(Control form, string pcode) =>
+            ShowRow(form, "SELECT NAME, GSTIN, ADD1, CITY, STATE FROM PMAS WHERE CODE = @PCODE", "@PCODE", pcode, ShipBoxes);
+
+        /// <summary>
+        /// The first save checks of a sales bill: a bill number other than blank or "0", then a
+        /// party name. The box at fault is told of and focused, and false returned.
+        /// </summary>
+        internal static bool BillNoAndPartyGiven(TextBox txtbillno, TextBox chtxtName)
+        {
+            if (string.IsNullOrWhiteSpace(txtbillno.Text) || txtbillno.Text.Trim() == "0")
+            {
+                MessageBox.Show("बिल नंबर जीरो सेव कर रहे हो।  सेव नहीं होगा। ");
+                txtbillno.Focus();
+                return false;
+            }
+            if (string.IsNullOrWhiteSpace(chtxtName.Text))
+            {
+                MessageBox.Show("पार्टी का नाम खाली छोड़ रहे हो। बिना नाम का बिल सेव नहीं करेंगे। ");
+                chtxtName.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The save check of the bill date: dd/MM/yyyy and within the financial year (both ends
+        /// inclusive). A bad date is told of and focused, and false returned.
+        /// </summary>
+        internal static bool BillDateInYear(TextBox dttxtdate)
+        {
+            if (!DateTime.TryParseExact(dttxtdate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime billDate))
+            {
+                MessageBox.Show("Invalid Bill Date.");
+                dttxtdate.Focus();
+                return false;
+            }
+            if (billDate < BaseForm.FYSDATE1 || billDate > BaseForm.FYEDATE1)
+            {
+                MessageBox.Show("बिल की तारीख फाइनेंसियल वर्ष से बाहर की लग रही हे।");
+                dttxtdate.Focus();
+                return false;
+            }
+            return true;
         }
 
         /// <summary>The bill lines: every grid row but the blank entry row.</summary>
