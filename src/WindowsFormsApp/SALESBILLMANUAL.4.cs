@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.Windows.Forms;
 using YourAppNamespace;
 using FastReport;
@@ -45,7 +44,7 @@ namespace WindowsFormsApp
             ENTUNQ1 = GENCODE.Generate(10);
             PCODE1 = AGENTCODE1 = TPTCODE1 = SHIPPCODE1 = string.Empty;
             insuredyn.Checked = false;
-            txtbillno.Text = PeekNextBillNo().ToString();
+            txtbillno.Text = SALESBILLORD.PeekNextBillNo("SLS_M").ToString();
             dttxtdate.Text = DateTime.Today.ToString("dd/MM/yyyy");
 
             dataGridView1.Enabled = true;
@@ -101,36 +100,13 @@ namespace WindowsFormsApp
 
         private void BTNSAVE_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(txtbillno.Text) || txtbillno.Text.Trim() == "0")
-            {
-                MessageBox.Show("बिल नंबर जीरो सेव कर रहे हो।  सेव नहीं होगा। ");
-                txtbillno.Focus();
-                return;
-            }
-            if (string.IsNullOrWhiteSpace(chtxtName.Text))
-            {
-                MessageBox.Show("पार्टी का नाम खाली छोड़ रहे हो। बिना नाम का बिल सेव नहीं करेंगे। ");
-                chtxtName.Focus();
-                return;
-            }
+            if (!SalesBillCommon.BillNoAndPartyGiven(txtbillno, chtxtName)) return;
             if (ToDecStr(nunetamt.Text) <= 0)
             { MessageBox.Show("बिल की वैल्यू जीरो हे।  जीरो वैल्यू का बिल सेव नहीं करेंगे। "); return; }
             if (dataGridView1.Rows.Count == 0)
             { MessageBox.Show("बिल में कुछ तो भरो।"); return; }
 
-            if (!DateTime.TryParseExact(dttxtdate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture,
-                     DateTimeStyles.None, out DateTime k1))
-            {
-                MessageBox.Show("Invalid Bill Date.");
-                dttxtdate.Focus();
-                return;
-            }
-            if (k1 < FYSDATE1 || k1 > FYEDATE1)
-            {
-                MessageBox.Show("बिल की तारीख फाइनेंसियल वर्ष से बाहर की लग रही हे।");
-                dttxtdate.Focus();
-                return;
-            }
+            if (!SalesBillCommon.BillDateInYear(dttxtdate)) return;
 
             try
             {
@@ -160,40 +136,6 @@ namespace WindowsFormsApp
                 UpsertJbill(conn, tx, ENTUNQ1);
                 UpsertDtbill(conn, tx, ENTUNQ1);
                 tx.Commit();
-            }
-        }
-
-        /// <summary>
-        /// The number the next SLS_M bill of the financial year would get (highest + 1), not
-        /// reserved; 0 when the database cannot be read.
-        /// </summary>
-        private int PeekNextBillNo()
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand(@"
-        SELECT ISNULL(MAX(BILLNO), 0) + 1 
-        FROM JBILL
-        WHERE FIRMCODE = @FirmCode 
-          AND DATE >= @FYSDate 
-          AND DATE <= @FYEDate 
-          AND SLSTYPE = @SlsType 
-          AND BILLFORM = @BillForm", conn))
-                {
-                    cmd.Parameters.AddWithValue("@FirmCode", C_GLOBAL.c_code);
-                    cmd.Parameters.AddWithValue("@FYSDate", BaseForm.FYSDATE1);
-                    cmd.Parameters.AddWithValue("@FYEDate", BaseForm.FYEDATE1);
-                    cmd.Parameters.AddWithValue("@SlsType", "SALES1");
-                    cmd.Parameters.AddWithValue("@BillForm", "SLS_M");
-
-                    object result = cmd.ExecuteScalar();
-                    return (result != null && result != DBNull.Value) ? Convert.ToInt32(result) : 1;
-                }
-            }
-            catch
-            {
-                return 0;
             }
         }
 

@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Windows.Forms;
 using YourAppNamespace;
 
@@ -194,30 +193,7 @@ namespace WindowsFormsApp
 
         private void BTNSAVE_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(txtbillno.Text) || txtbillno.Text.Trim() == "0")
-            {
-                MessageBox.Show("बिल नंबर जीरो सेव कर रहे हो।  सेव नहीं होगा। ");
-                txtbillno.Focus();
-                return;
-            }
-            if (string.IsNullOrWhiteSpace(chtxtName.Text))
-            {
-                MessageBox.Show("पार्टी का नाम खाली छोड़ रहे हो। बिना नाम का बिल सेव नहीं करेंगे। ");
-                chtxtName.Focus();
-                return;
-            }
-            if (!DateTime.TryParseExact(dttxtdate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime billDate))
-            {
-                MessageBox.Show("Invalid Bill Date.");
-                dttxtdate.Focus();
-                return;
-            }
-            if (billDate < FYSDATE1 || billDate > FYEDATE1)
-            {
-                MessageBox.Show("बिल की तारीख फाइनेंसियल वर्ष से बाहर की लग रही हे।");
-                dttxtdate.Focus();
-                return;
-            }
+            if (!SalesBillCommon.BillNoAndPartyGiven(txtbillno, chtxtName) || !SalesBillCommon.BillDateInYear(dttxtdate)) return;
             RecalcTotals();
             if (ToDecStr(nunetamt.Text) <= 0)
             {

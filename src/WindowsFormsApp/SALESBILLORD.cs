@@ -7,12 +7,12 @@ namespace WindowsFormsApp
     public partial class SALESBILLORD : BaseForm
     {
         /// <summary>
-        /// Returns the number the next SLS_ORD bill of type SALES1 would get in the current
-        /// financial year, without reserving it. Example: highest such bill is 41, so 42 is
-        /// returned. Nothing is locked, so another user may take the same number before this one is
-        /// saved.
+        /// Returns the number the next billForm bill (SLS_ORD, or SLS_M for SALESBILLMANUAL) of type
+        /// SALES1 would get in the current financial year, without reserving it. Example: highest
+        /// such bill is 41, so 42 is returned. Nothing is locked, so another user may take the same
+        /// number before this one is saved.
         /// </summary>
-        private int PeekNextBillNo()
+        internal static int PeekNextBillNo(string billForm = "SLS_ORD")
         {
             try
             {
@@ -30,7 +30,7 @@ namespace WindowsFormsApp
                     cmd.Parameters.AddWithValue("@FYSDate", BaseForm.FYSDATE1);
                     cmd.Parameters.AddWithValue("@FYEDate", BaseForm.FYEDATE1);
                     cmd.Parameters.AddWithValue("@SlsType", "SALES1");
-                    cmd.Parameters.AddWithValue("@BillForm", "SLS_ORD");
+                    cmd.Parameters.AddWithValue("@BillForm", billForm);
 
                     object result = cmd.ExecuteScalar();
                     // MAX over no rows still yields one row, so ISNULL turns it into 0 + 1 and the
