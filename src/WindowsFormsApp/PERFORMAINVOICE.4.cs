@@ -35,16 +35,7 @@ namespace WindowsFormsApp
         public PERFORMAINVOICE()
         {
             InitializeComponent();
-            // Lines are typed in these columns; the rest come from the quality or are computed.
-            foreach (string c in new[] { COL_BALE_NO, COL_BALES, COL_FARMANAME, COL_QDES, COL_FOLDTYPE, "pcs", COL_QTY, COL_RATE })
-                dataGridView1.Columns[c].ReadOnly = false;
-            dataGridView1.AllowUserToAddRows = false;
-            dataGridView1.CellValueChanged += (s, e) =>
-            {
-                string col = e.ColumnIndex < 0 ? "" : dataGridView1.Columns[e.ColumnIndex].Name;
-                if (col == COL_QTY || col == COL_RATE || col == COL_GSTRATE || col == "pcs" || col == COL_BALES) Recalc();
-            };
-            dataGridView1.RowsRemoved += (s, e) => Recalc();
+            SalesBillCommon.SetUpLineGrid(dataGridView1, Recalc);
         }
 
         private static decimal ToDecObj(object v) => SalesBillCommon.ToDecObj(v);
@@ -72,18 +63,7 @@ namespace WindowsFormsApp
         {
             bool was = _inRecalc;
             _inRecalc = true;
-            try
-            {
-                var t = SalesBillCommon.LineTotals(dataGridView1);
-                totalpcs.Text = t.pcs.ToString("0.##");
-                totalmtr.Text = t.qty.ToString("0.##");
-                tbales.Text = t.bales.ToString("0.##");
-                nugrossamt.Text = t.gross.ToString("0.00");
-                if (ToDecStr(nutxtfa.Text) != 0m) nutxtadda.Text = SalesBillCommon.Round2(t.gross * ToDecStr(nutxtfa.Text) / 100m).ToString("0.00");
-                if (ToDecStr(nutxtfl.Text) != 0m) nutxtlessa.Text = SalesBillCommon.Round2(t.gross * ToDecStr(nutxtfl.Text) / 100m).ToString("0.00");
-                nutotaladd.Text = (ToDecStr(nutxtadda.Text) + ToDecStr(nutxtaddb.Text) + ToDecStr(nutxtaddc.Text) + ToDecStr(nutxtaddd.Text)).ToString("0.00");
-                nutotalless.Text = (ToDecStr(nutxtlessa.Text) + ToDecStr(nutxtlessb.Text) + ToDecStr(nutxtlessc.Text) + ToDecStr(nutxtlessd.Text)).ToString("0.00");
-            }
+            try { SalesBillCommon.ShowLineTotals(this, dataGridView1); }
             finally { _inRecalc = was; }
         }
 
@@ -91,21 +71,8 @@ namespace WindowsFormsApp
         /// Taxable value and GST of the lines (CGST+SGST within the state, IGST across), then the
         /// invoice amount rounded to the rupee and its round-off.
         /// </summary>
-        private void RecalcGST()
-        {
-            var t = SalesBillCommon.TaxLines(dataGridView1, ToDecStr(nutotaladd.Text) - ToDecStr(nutotalless.Text),
-                SalesBillCommon.IsIntraState(txtstatecode.Text));
-            TCGST.Text = t.cgst.ToString("0.00");
-            TSGST.Text = t.sgst.ToString("0.00");
-            TIGST.Text = t.igst.ToString("0.00");
-            decimal gst = t.cgst + t.sgst + t.igst;
-            nutgst.Text = gst.ToString("0.00");
-            nutaxableamt.Text = t.taxable.ToString("0.00");
-            decimal invoice = Math.Round(t.taxable + gst, 2);
-            decimal rounded = Math.Round(invoice, 0);
-            nunewround.Text = (rounded - invoice).ToString("0.00");
-            nunetamt.Text = rounded.ToString("0.00");
-        }
+        private void RecalcGST() =>
+            SalesBillCommon.ShowGst(this, dataGridView1, ToDecStr(nutotaladd.Text) - ToDecStr(nutotalless.Text));
 
         /// <summary>
         /// Only while a bill is entered (Save enabled); a bill being loaded is recalculated once at

@@ -167,6 +167,67 @@ namespace WindowsFormsApp
             return true;
         }
 
+        /// <summary>
+        /// The line grid of PERFORMAINVOICE and SALESBILLORD: lines are typed in the bale, quality,
+        /// description, fold type, pieces, quantity and rate columns (the rest come from the quality
+        /// or are computed); no blank entry row; a changed quantity, rate, GST rate, pieces or bales,
+        /// or a removed line, calls recalc.
+        /// </summary>
+        internal static void SetUpLineGrid(DataGridView g, Action recalc)
+        {
+            foreach (string c in new[] { "baleno", "bales", "farmaname", "qdes", "foldtype", "pcs", "qty", "rate" })
+                g.Columns[c].ReadOnly = false;
+            g.AllowUserToAddRows = false;
+            g.CellValueChanged += (s, e) =>
+            {
+                string col = e.ColumnIndex < 0 ? "" : g.Columns[e.ColumnIndex].Name;
+                if (col == "qty" || col == "rate" || col == "gstrate" || col == "pcs" || col == "bales") recalc();
+            };
+            g.RowsRemoved += (s, e) => recalc();
+        }
+
+        /// <summary>
+        /// The footer of PERFORMAINVOICE and SALESBILLORD (boxes found by name): line amounts and the
+        /// pieces, quantity, bale and gross totals; add 1 and less 1 follow their percentages of the
+        /// gross (nutxtfa, nutxtfl) where one is given; add and less totals. Returns add − less.
+        /// </summary>
+        internal static decimal ShowLineTotals(Control form, DataGridView g)
+        {
+            Func<string, decimal> dec = name => ToDecStr(Box(form, name).Text);
+            var t = LineTotals(g);
+            Box(form, "totalpcs").Text = t.pcs.ToString("0.##");
+            Box(form, "totalmtr").Text = t.qty.ToString("0.##");
+            Box(form, "tbales").Text = t.bales.ToString("0.##");
+            Box(form, "nugrossamt").Text = t.gross.ToString("0.00");
+            if (dec("nutxtfa") != 0m) Box(form, "nutxtadda").Text = Round2(t.gross * dec("nutxtfa") / 100m).ToString("0.00");
+            if (dec("nutxtfl") != 0m) Box(form, "nutxtlessa").Text = Round2(t.gross * dec("nutxtfl") / 100m).ToString("0.00");
+            decimal add = dec("nutxtadda") + dec("nutxtaddb") + dec("nutxtaddc") + dec("nutxtaddd");
+            decimal less = dec("nutxtlessa") + dec("nutxtlessb") + dec("nutxtlessc") + dec("nutxtlessd");
+            Box(form, "nutotaladd").Text = add.ToString("0.00");
+            Box(form, "nutotalless").Text = less.ToString("0.00");
+            return add - less;
+        }
+
+        /// <summary>
+        /// The GST footer of the same forms: the lines taxed on addLess (TaxLines; within the state
+        /// by txtstatecode), the CGST, SGST and IGST, their total and the taxable value, then the
+        /// invoice amount rounded to the rupee and its round-off.
+        /// </summary>
+        internal static void ShowGst(Control form, DataGridView g, decimal addLess)
+        {
+            var t = TaxLines(g, addLess, IsIntraState(Box(form, "txtstatecode").Text));
+            Box(form, "TCGST").Text = t.cgst.ToString("0.00");
+            Box(form, "TSGST").Text = t.sgst.ToString("0.00");
+            Box(form, "TIGST").Text = t.igst.ToString("0.00");
+            decimal gst = t.cgst + t.sgst + t.igst;
+            Box(form, "nutgst").Text = gst.ToString("0.00");
+            Box(form, "nutaxableamt").Text = t.taxable.ToString("0.00");
+            decimal invoice = Math.Round(t.taxable + gst, 2);
+            decimal rounded = Math.Round(invoice, 0);
+            Box(form, "nunewround").Text = (rounded - invoice).ToString("0.00");
+            Box(form, "nunetamt").Text = rounded.ToString("0.00");
+        }
+
         /// <summary>The bill lines: every grid row but the blank entry row.</summary>
         internal static List<DataGridViewRow> Lines(DataGridView g) => g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
 
