@@ -159,29 +159,15 @@ namespace WindowsFormsApp
             DataRowView drv = dataGridView1.Rows[rowIndex].DataBoundItem as DataRowView;
             if (drv == null) return;
 
-            string code;
-            using (var frm = new QLTSEARCH())
+            if (!SalesBillCommon.PickQualityRow(Convert.ToString(drv[COL_FARMANAME]).Trim(), r =>
             {
-                frm.PassedCode = Convert.ToString(drv[COL_FARMANAME]).Trim();
-                if (frm.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(frm.SelectedCode)) return;
-                code = frm.SelectedCode;
-            }
-
-            using (SqlConnection conn = DatabaseHelper.OpenConnection())
-            using (SqlCommand cmd = new SqlCommand("SELECT CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE FROM FPROD WHERE CODE = @code", conn))
-            {
-                cmd.Parameters.AddWithValue("@code", code);
-                using (SqlDataReader r = cmd.ExecuteReader())
-                {
-                    if (!r.Read()) return;
-                    drv[COL_FARMA_CODE] = r["CODE"].ToString().Trim();
-                    drv[COL_FARMANAME] = r["NAME"].ToString().Trim();
-                    drv[COL_HSN] = r["HSNCODE"].ToString().Trim();
-                    drv[COL_PER] = r["UNIT"].ToString().Trim();
-                    drv[COL_GSTRATE] = ToDecObj(r["GSTRATE"]);
-                    if (ToDecObj(drv[COL_RATE]) == 0m) drv[COL_RATE] = ToDecObj(r["RATE"]);
-                }
-            }
+                drv[COL_FARMA_CODE] = r["CODE"].ToString().Trim();
+                drv[COL_FARMANAME] = r["NAME"].ToString().Trim();
+                drv[COL_HSN] = r["HSNCODE"].ToString().Trim();
+                drv[COL_PER] = r["UNIT"].ToString().Trim();
+                drv[COL_GSTRATE] = ToDecObj(r["GSTRATE"]);
+                if (ToDecObj(drv[COL_RATE]) == 0m) drv[COL_RATE] = ToDecObj(r["RATE"]);
+            })) return;
             drv.EndEdit();
             RecalcLine(rowIndex);
             DistributeFooterAddLessToGrid();

@@ -285,33 +285,46 @@ namespace WindowsFormsApp
         }
 
         /// <summary>
-        /// Opens the quality search for a line; the chosen quality fills its code, name, HSN, unit,
-        /// rate and GST rate from FPROD.
+        /// Opens the quality search (QLTSEARCH, starting from passed) and hands the chosen quality's
+        /// FPROD row (CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE) to fill; false when none is chosen
+        /// or found.
         /// </summary>
-        internal static void PickQuality(DataGridView g, int rowIndex)
+        internal static bool PickQualityRow(string passed, Action<SqlDataReader> fill)
         {
+            string code;
             using (var frm = new QLTSEARCH())
             {
-                frm.PassedCode = "";
-                if (frm.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(frm.SelectedCode)) return;
-                using (var conn = DatabaseHelper.OpenConnection())
-                using (var cmd = new SqlCommand("SELECT CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE FROM FPROD WHERE CODE = @code", conn))
+                frm.PassedCode = passed;
+                if (frm.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(frm.SelectedCode)) return false;
+                code = frm.SelectedCode;
+            }
+            using (var conn = DatabaseHelper.OpenConnection())
+            using (var cmd = new SqlCommand("SELECT CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE FROM FPROD WHERE CODE = @code", conn))
+            {
+                cmd.Parameters.AddWithValue("@code", code);
+                using (var rd = cmd.ExecuteReader())
                 {
-                    cmd.Parameters.AddWithValue("@code", frm.SelectedCode);
-                    using (var rd = cmd.ExecuteReader())
-                    {
-                        if (!rd.Read()) return;
-                        var row = g.Rows[rowIndex];
-                        row.Cells["farmacode"].Value = Convert.ToString(rd["CODE"]).Trim();
-                        row.Cells["farmaname"].Value = Convert.ToString(rd["NAME"]).Trim();
-                        row.Cells["hsn"].Value = Convert.ToString(rd["HSNCODE"]).Trim();
-                        row.Cells["per"].Value = Convert.ToString(rd["UNIT"]).Trim();
-                        row.Cells["rate"].Value = ToDecObj(rd["RATE"]);
-                        row.Cells["gstrate"].Value = ToDecObj(rd["GSTRATE"]);
-                    }
+                    if (!rd.Read()) return false;
+                    fill(rd);
+                    return true;
                 }
             }
         }
+
+        /// <summary>
+        /// Opens the quality search for a line; the chosen quality fills its code, name, HSN, unit,
+        /// rate and GST rate from FPROD.
+        /// </summary>
+        internal static void PickQuality(DataGridView g, int rowIndex) => PickQualityRow("", rd =>
+        {
+            var row = g.Rows[rowIndex];
+            row.Cells["farmacode"].Value = Convert.ToString(rd["CODE"]).Trim();
+            row.Cells["farmaname"].Value = Convert.ToString(rd["NAME"]).Trim();
+            row.Cells["hsn"].Value = Convert.ToString(rd["HSNCODE"]).Trim();
+            row.Cells["per"].Value = Convert.ToString(rd["UNIT"]).Trim();
+            row.Cells["rate"].Value = ToDecObj(rd["RATE"]);
+            row.Cells["gstrate"].Value = ToDecObj(rd["GSTRATE"]);
+        });
 
         /// <summary>
         /// ENTER in the line grid: on the quality column it opens the quality search first; then it
