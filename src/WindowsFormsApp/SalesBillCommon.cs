@@ -1,7 +1,9 @@
 // What PERFORMAINVOICE and SALESBILLORD share and this source lacks for them: numbers read from
 // cells and boxes, the party/agent/transport lookups, the GST split of the bill lines, the quality
 // pick for a line and the ENTER walk through the line grid. Both grids name their columns alike
-// (the COL_* names of the forms).
+// (the COL_* names of the forms), and the sales bill forms name their boxes alike: SALESBILLMANUAL
+// also takes the party/agent/transport display, the save checks and the quality search from here,
+// SALESBILL the agent/transport display.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
