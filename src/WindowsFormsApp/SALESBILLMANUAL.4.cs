@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.Windows.Forms;
 using YourAppNamespace;
 using FastReport;
@@ -45,7 +44,7 @@ namespace WindowsFormsApp
             ENTUNQ1 = GENCODE.Generate(10);
             PCODE1 = AGENTCODE1 = TPTCODE1 = SHIPPCODE1 = string.Empty;
             insuredyn.Checked = false;
-            txtbillno.Text = PeekNextBillNo().ToString();
+            txtbillno.Text = SALESBILLORD.PeekNextBillNo("SLS_M").ToString();
             dttxtdate.Text = DateTime.Today.ToString("dd/MM/yyyy");
 
             dataGridView1.Enabled = true;
@@ -101,36 +100,13 @@ namespace WindowsFormsApp
 
         private void BTNSAVE_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(txtbillno.Text) || txtbillno.Text.Trim() == "0")
-            {
-                MessageBox.Show("बिल नंबर जीरो सेव कर रहे हो।  सेव नहीं होगा। ");
-                txtbillno.Focus();
-                return;
-            }
-            if (string.IsNullOrWhiteSpace(chtxtName.Text))
-            {
-                MessageBox.Show("पार्टी का नाम खाली छोड़ रहे हो। बिना नाम का बिल सेव नहीं करेंगे। ");
-                chtxtName.Focus();
-                return;
-            }
+            if (!SalesBillCommon.BillNoAndPartyGiven(txtbillno, chtxtName)) return;
             if (ToDecStr(nunetamt.Text) <= 0)
             { MessageBox.Show("बिल की वैल्यू जीरो हे।  जीरो वैल्यू का बिल सेव नहीं करेंगे। "); return; }
             if (dataGridView1.Rows.Count == 0)
             { MessageBox.Show("बिल में कुछ तो भरो।"); return; }
 
-            if (!DateTime.TryParseExact(dttxtdate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture,
-                     DateTimeStyles.None, out DateTime k1))
-            {
-                MessageBox.Show("Invalid Bill Date.");
-                dttxtdate.Focus();
-                return;
-            }
-            if (k1 < FYSDATE1 || k1 > FYEDATE1)
-            {
-                MessageBox.Show("बिल की तारीख फाइनेंसियल वर्ष से बाहर की लग रही हे।");
-                dttxtdate.Focus();
-                return;
-            }
+            if (!SalesBillCommon.BillDateInYear(dttxtdate)) return;
 
             try
             {
@@ -163,40 +139,6 @@ namespace WindowsFormsApp
             }
         }
 
-        /// <summary>
-        /// The number the next SLS_M bill of the financial year would get (highest + 1), not
-        /// reserved; 0 when the database cannot be read.
-        /// </summary>
-        private int PeekNextBillNo()
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand(@"
-        SELECT ISNULL(MAX(BILLNO), 0) + 1 
-        FROM JBILL
-        WHERE FIRMCODE = @FirmCode 
-          AND DATE >= @FYSDate 
-          AND DATE <= @FYEDate 
-          AND SLSTYPE = @SlsType 
-          AND BILLFORM = @BillForm", conn))
-                {
-                    cmd.Parameters.AddWithValue("@FirmCode", C_GLOBAL.c_code);
-                    cmd.Parameters.AddWithValue("@FYSDate", BaseForm.FYSDATE1);
-                    cmd.Parameters.AddWithValue("@FYEDate", BaseForm.FYEDATE1);
-                    cmd.Parameters.AddWithValue("@SlsType", "SALES1");
-                    cmd.Parameters.AddWithValue("@BillForm", "SLS_M");
-
-                    object result = cmd.ExecuteScalar();
-                    return (result != null && result != DBNull.Value) ? Convert.ToInt32(result) : 1;
-                }
-            }
-            catch
-            {
-                return 0;
-            }
-        }
-
         // A blank line at the end of the grid, with the cursor in its first entry cell.
         private void AddNewGridRow()
         {
@@ -217,29 +159,15 @@ namespace WindowsFormsApp
             DataRowView drv = dataGridView1.Rows[rowIndex].DataBoundItem as DataRowView;
             if (drv == null) return;
 
-            string code;
-            using (var frm = new QLTSEARCH())
+            if (!SalesBillCommon.PickQualityRow(Convert.ToString(drv[COL_FARMANAME]).Trim(), r =>
             {
-                frm.PassedCode = Convert.ToString(drv[COL_FARMANAME]).Trim();
-                if (frm.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(frm.SelectedCode)) return;
-                code = frm.SelectedCode;
-            }
-
-            using (SqlConnection conn = DatabaseHelper.OpenConnection())
-            using (SqlCommand cmd = new SqlCommand("SELECT CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE FROM FPROD WHERE CODE = @code", conn))
-            {
-                cmd.Parameters.AddWithValue("@code", code);
-                using (SqlDataReader r = cmd.ExecuteReader())
-                {
-                    if (!r.Read()) return;
-                    drv[COL_FARMA_CODE] = r["CODE"].ToString().Trim();
-                    drv[COL_FARMANAME] = r["NAME"].ToString().Trim();
-                    drv[COL_HSN] = r["HSNCODE"].ToString().Trim();
-                    drv[COL_PER] = r["UNIT"].ToString().Trim();
-                    drv[COL_GSTRATE] = ToDecObj(r["GSTRATE"]);
-                    if (ToDecObj(drv[COL_RATE]) == 0m) drv[COL_RATE] = ToDecObj(r["RATE"]);
-                }
-            }
+                drv[COL_FARMA_CODE] = r["CODE"].ToString().Trim();
+                drv[COL_FARMANAME] = r["NAME"].ToString().Trim();
+                drv[COL_HSN] = r["HSNCODE"].ToString().Trim();
+                drv[COL_PER] = r["UNIT"].ToString().Trim();
+                drv[COL_GSTRATE] = ToDecObj(r["GSTRATE"]);
+                if (ToDecObj(drv[COL_RATE]) == 0m) drv[COL_RATE] = ToDecObj(r["RATE"]);
+            })) return;
             drv.EndEdit();
             RecalcLine(rowIndex);
             DistributeFooterAddLessToGrid();
@@ -267,111 +195,17 @@ namespace WindowsFormsApp
             drv.EndEdit();
         }
 
-        private void PARTYDISPLAY(string PCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM PMAS WHERE CODE = @PCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@PCODE1", PCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.PCODE1 = dr["CODE"].ToString();
-                            chtxtName.Text = dr["NAME"].ToString().Trim();
-                            TXTGSTIN.Text = dr["GSTIN"].ToString().Trim();
-                            txtAdd1.Text = dr["ADD1"].ToString().Trim();
-                            txtAdd2.Text = dr["ADD2"].ToString().Trim();
-                            chtxtcity.Text = dr["CITY"].ToString().Trim();
-                            txtstate.Text = dr["STATE"].ToString().Trim();
-                            // Setting the state code re-splits the GST (txtstatecode_TextChanged).
-                            txtstatecode.Text = dr["STATECODE"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void PARTYDISPLAY(string PCODE1) =>
+            // Setting the state code re-splits the GST (txtstatecode_TextChanged).
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM PMAS WHERE CODE = @PCODE1", "@PCODE1", PCODE1, SalesBillCommon.PartyBoxes, c => this.PCODE1 = c);
 
-        private void SHIPDISPLAY(string SHIPPCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM PMAS WHERE CODE = @SHIPPCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@SHIPPCODE1", SHIPPCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.SHIPPCODE1 = dr["CODE"].ToString();
-                            chtxtshipname.Text = dr["NAME"].ToString().Trim();
-                            SHIPGSTIN.Text = dr["GSTIN"].ToString().Trim();
-                            SHIPADD1.Text = dr["ADD1"].ToString().Trim();
-                            SHIPCITY.Text = dr["CITY"].ToString().Trim();
-                            SHIPSTATE.Text = dr["STATE"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void SHIPDISPLAY(string SHIPPCODE1) =>
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM PMAS WHERE CODE = @SHIPPCODE1", "@SHIPPCODE1", SHIPPCODE1, SalesBillCommon.ShipBoxes, c => this.SHIPPCODE1 = c);
 
-        private void AGENTDISPLAY(string AGENTCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM AGT WHERE CODE = @AGENTCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@AGENTCODE1", AGENTCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.AGENTCODE1 = dr["CODE"].ToString();
-                            chtxtagent.Text = dr["NAME"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void AGENTDISPLAY(string AGENTCODE1) =>
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM AGT WHERE CODE = @AGENTCODE1", "@AGENTCODE1", AGENTCODE1, new[] { ("chtxtagent", "NAME") }, c => this.AGENTCODE1 = c);
 
-        private void TPTDISPLAY(string TPTCODE1)
-        {
-            try
-            {
-                using (SqlConnection conn = DatabaseHelper.OpenConnection())
-                using (SqlCommand cmd = new SqlCommand("SELECT * FROM TPT WHERE CODE = @TPTCODE1", conn))
-                {
-                    cmd.Parameters.AddWithValue("@TPTCODE1", TPTCODE1);
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        if (dr.Read())
-                        {
-                            this.TPTCODE1 = dr["CODE"].ToString();
-                            chtxttpt.Text = dr["NAME"].ToString().Trim();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error loading record: " + ex.Message);
-            }
-        }
+        private void TPTDISPLAY(string TPTCODE1) =>
+            SalesBillCommon.ShowRecord(this, "SELECT * FROM TPT WHERE CODE = @TPTCODE1", "@TPTCODE1", TPTCODE1, new[] { ("chtxttpt", "NAME") }, c => this.TPTCODE1 = c);
     }
 }

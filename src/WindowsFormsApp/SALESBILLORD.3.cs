@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Windows.Forms;
 using YourAppNamespace;
 
@@ -48,16 +47,7 @@ namespace WindowsFormsApp
         public SALESBILLORD()
         {
             InitializeComponent();
-            // Lines are typed in these columns; the rest come from the quality or are computed.
-            foreach (string c in new[] { COL_BALE_NO, COL_BALES, COL_FARMANAME, COL_QDES, COL_FOLDTYPE, "pcs", COL_QTY, COL_RATE })
-                dataGridView1.Columns[c].ReadOnly = false;
-            dataGridView1.AllowUserToAddRows = false;
-            dataGridView1.CellValueChanged += (s, e) =>
-            {
-                string col = e.ColumnIndex < 0 ? "" : dataGridView1.Columns[e.ColumnIndex].Name;
-                if (col == COL_QTY || col == COL_RATE || col == COL_GSTRATE || col == "pcs" || col == COL_BALES) Recalc();
-            };
-            dataGridView1.RowsRemoved += (s, e) => Recalc();
+            SalesBillCommon.SetUpLineGrid(dataGridView1, Recalc);
         }
 
         private static decimal ToDecObj(object v) => SalesBillCommon.ToDecObj(v);
@@ -100,32 +90,7 @@ namespace WindowsFormsApp
         {
             bool was = _inRecalc;
             _inRecalc = true;
-            try
-            {
-                var t = SalesBillCommon.LineTotals(dataGridView1);
-                totalpcs.Text = t.pcs.ToString("0.##");
-                totalmtr.Text = t.qty.ToString("0.##");
-                tbales.Text = t.bales.ToString("0.##");
-                nugrossamt.Text = t.gross.ToString("0.00");
-                if (ToDecStr(nutxtfa.Text) != 0m) nutxtadda.Text = SalesBillCommon.Round2(t.gross * ToDecStr(nutxtfa.Text) / 100m).ToString("0.00");
-                if (ToDecStr(nutxtfl.Text) != 0m) nutxtlessa.Text = SalesBillCommon.Round2(t.gross * ToDecStr(nutxtfl.Text) / 100m).ToString("0.00");
-                decimal add = ToDecStr(nutxtadda.Text) + ToDecStr(nutxtaddb.Text) + ToDecStr(nutxtaddc.Text) + ToDecStr(nutxtaddd.Text);
-                decimal less = ToDecStr(nutxtlessa.Text) + ToDecStr(nutxtlessb.Text) + ToDecStr(nutxtlessc.Text) + ToDecStr(nutxtlessd.Text);
-                nutotaladd.Text = add.ToString("0.00");
-                nutotalless.Text = less.ToString("0.00");
-
-                var g = SalesBillCommon.TaxLines(dataGridView1, add - less, SalesBillCommon.IsIntraState(txtstatecode.Text));
-                TCGST.Text = g.cgst.ToString("0.00");
-                TSGST.Text = g.sgst.ToString("0.00");
-                TIGST.Text = g.igst.ToString("0.00");
-                decimal gst = g.cgst + g.sgst + g.igst;
-                nutgst.Text = gst.ToString("0.00");
-                nutaxableamt.Text = g.taxable.ToString("0.00");
-                decimal invoice = Math.Round(g.taxable + gst, 2);
-                decimal rounded = Math.Round(invoice, 0);
-                nunewround.Text = (rounded - invoice).ToString("0.00");
-                nunetamt.Text = rounded.ToString("0.00");
-            }
+            try { SalesBillCommon.ShowGst(this, dataGridView1, SalesBillCommon.ShowLineTotals(this, dataGridView1)); }
             finally { _inRecalc = was; }
         }
 
@@ -194,30 +159,7 @@ namespace WindowsFormsApp
 
         private void BTNSAVE_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(txtbillno.Text) || txtbillno.Text.Trim() == "0")
-            {
-                MessageBox.Show("बिल नंबर जीरो सेव कर रहे हो।  सेव नहीं होगा। ");
-                txtbillno.Focus();
-                return;
-            }
-            if (string.IsNullOrWhiteSpace(chtxtName.Text))
-            {
-                MessageBox.Show("पार्टी का नाम खाली छोड़ रहे हो। बिना नाम का बिल सेव नहीं करेंगे। ");
-                chtxtName.Focus();
-                return;
-            }
-            if (!DateTime.TryParseExact(dttxtdate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime billDate))
-            {
-                MessageBox.Show("Invalid Bill Date.");
-                dttxtdate.Focus();
-                return;
-            }
-            if (billDate < FYSDATE1 || billDate > FYEDATE1)
-            {
-                MessageBox.Show("बिल की तारीख फाइनेंसियल वर्ष से बाहर की लग रही हे।");
-                dttxtdate.Focus();
-                return;
-            }
+            if (!SalesBillCommon.BillNoAndPartyGiven(txtbillno, chtxtName) || !SalesBillCommon.BillDateInYear(dttxtdate)) return;
             RecalcTotals();
             if (ToDecStr(nunetamt.Text) <= 0)
             {
@@ -602,42 +544,10 @@ FROM DTBILL WHERE UNQ=@UNQ", cn))
         /// <summary>Fills the party box, GSTIN, address and state (which decides the GST split).</summary>
         private void PARTYDISPLAY(string pcode)
         {
-            using (var conn = DatabaseHelper.OpenConnection())
-            using (var cmd = new SqlCommand("SELECT NAME, GSTIN, ADD1, ADD2, CITY, STATE, STATECODE FROM PMAS WHERE CODE = @PCODE", conn))
-            {
-                cmd.Parameters.AddWithValue("@PCODE", pcode);
-                using (var r = cmd.ExecuteReader())
-                {
-                    if (!r.Read()) return;
-                    chtxtName.Text = r["NAME"].ToString().Trim();
-                    TXTGSTIN.Text = r["GSTIN"].ToString().Trim();
-                    txtAdd1.Text = r["ADD1"].ToString().Trim();
-                    txtAdd2.Text = r["ADD2"].ToString().Trim();
-                    chtxtcity.Text = r["CITY"].ToString().Trim();
-                    txtstate.Text = r["STATE"].ToString().Trim();
-                    txtstatecode.Text = r["STATECODE"].ToString().Trim();
-                }
-            }
-            Recalc();
+            if (SalesBillCommon.ShowParty(this, pcode)) Recalc();
         }
 
-        private void SHIPDISPLAY(string pcode)
-        {
-            using (var conn = DatabaseHelper.OpenConnection())
-            using (var cmd = new SqlCommand("SELECT NAME, GSTIN, ADD1, CITY, STATE FROM PMAS WHERE CODE = @PCODE", conn))
-            {
-                cmd.Parameters.AddWithValue("@PCODE", pcode);
-                using (var r = cmd.ExecuteReader())
-                {
-                    if (!r.Read()) return;
-                    chtxtshipname.Text = r["NAME"].ToString().Trim();
-                    SHIPGSTIN.Text = r["GSTIN"].ToString().Trim();
-                    SHIPADD1.Text = r["ADD1"].ToString().Trim();
-                    SHIPCITY.Text = r["CITY"].ToString().Trim();
-                    SHIPSTATE.Text = r["STATE"].ToString().Trim();
-                }
-            }
-        }
+        private void SHIPDISPLAY(string pcode) => SalesBillCommon.ShowShip(this, pcode);
 
         private void chtxtName_KeyDown(object sender, KeyEventArgs e) =>
             SalesBillCommon.LookupKeyDown(chtxtName, e, () => new PMASSEARCH(), c => { PCODE1 = c; PARTYDISPLAY(c); });
