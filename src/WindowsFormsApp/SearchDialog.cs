@@ -93,6 +93,12 @@ namespace WindowsFormsApp
             grid.CurrentCell = grid.Rows[i].Cells[0];
         }
 
+        /// <summary>Columns of the query that are read from SelectedRow but not shown.</summary>
+        protected string[] HiddenColumns { get; set; } = new string[0];
+
+        /// <summary>Parameters of a dialog's own query beyond @T and @FIRM.</summary>
+        protected virtual void AddParameters(SqlCommand cmd) { }
+
         /// <summary>Lists the rows whose first column starts with (or, after "*", contains) the text.</summary>
         public void LoadList()
         {
@@ -106,10 +112,13 @@ namespace WindowsFormsApp
                 {
                     cmd.Parameters.AddWithValue("@T", pattern);
                     cmd.Parameters.AddWithValue("@FIRM", C_GLOBAL.c_code ?? "");
+                    AddParameters(cmd);
                     new SqlDataAdapter(cmd).Fill(dt);
                 }
                 grid.DataSource = dt;
                 if (grid.Columns[_keyColumn] != null && dt.Columns.Count > 1) grid.Columns[_keyColumn].Visible = false;
+                foreach (string c in HiddenColumns)
+                    if (grid.Columns[c] != null) grid.Columns[c].Visible = false;
             }
             catch (Exception ex)
             {

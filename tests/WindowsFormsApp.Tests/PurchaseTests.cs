@@ -32,10 +32,7 @@ namespace WindowsFormsApp.Tests
                 t.Stop();
                 var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value).StartsWith(text));
                 grid.CurrentCell = row.Cells[0];
-                if (d is SearchDialog)
-                    typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, null);
-                else
-                    Key(d.Controls.Find("txtFind", true)[0], Keys.Return);
+                typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, null);
             };
             t.Start();
             return t;
