@@ -30,14 +30,14 @@ namespace WindowsFormsApp.Tests
         {
             var f = Ui.Open<BATCHENTRY>();
             Ui.Click(f, "BTNADD");
-            Ui.C<TextBox>(f, "dttxtdate").Text = "15/06/2026";
-            var shade = Ui.C<TextBox>(f, "SHADENO");
+            Ui.Find<TextBox>(f, "dttxtdate").Text = "15/06/2026";
+            var shade = Ui.Find<TextBox>(f, "SHADENO");
             shade.Text = "S-101";
-            Ui.Key(shade, Keys.Return);
-            foreach (DataGridViewRow r in Ui.C<DataGridView>(f, "dataGridView2").Rows) r.Cells["LOK"].Value = true;
+            Ui.Press(shade, Keys.Return);
+            foreach (DataGridViewRow r in Ui.Find<DataGridView>(f, "dataGridView2").Rows) r.Cells["LOK"].Value = true;
             Ui.Click(f, "BTNOK");
-            Ui.C<ComboBox>(f, "JETNO").SelectedItem = "Jet-3";
-            using (new Pick("SHYAM")) Ui.Key(Ui.C<TextBox>(f, "CONTNAME"), Keys.Return);
+            Ui.Find<ComboBox>(f, "JETNO").SelectedItem = "Jet-3";
+            using (new SearchPicker("SHYAM")) Ui.Press(Ui.Find<TextBox>(f, "CONTNAME"), Keys.Return);
             return f;
         }
 
@@ -48,28 +48,28 @@ namespace WindowsFormsApp.Tests
             using (new MessageBoxAnswerer(DialogResult.Yes))
             {
                 var f = NewBatch();
-                var lines = Ui.C<DataGridView>(f, "dataGridView1");
-                Assert.Equal("8", Ui.C<TextBox>(f, "TXTVN").Text);
+                var lines = Ui.Find<DataGridView>(f, "dataGridView1");
+                Assert.Equal("8", Ui.Find<TextBox>(f, "TXTVN").Text);
                 Assert.Equal(2, lines.Rows.Count);
                 Ui.TypeCell(lines, 0, "THAN", "10");
                 Ui.Click(f, "BTNSAVE");
 
                 string unq = (string)TestDb.Scalar("SELECT UNQ FROM BATCH WHERE VN = 8");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM BATCH WHERE UNQ = @u AND DATE = '2026-06-15 00:00:00' AND SHADE = 'S-101' AND SHADENAME = 'NAVY BLUE' AND MCODE = 'Jet-3' AND CCODE = 'C000000001'", ("@u", unq)));
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM DBAT WHERE UNQ = @u AND LOTNO = '101' AND THAN = 10 AND WG = 5 AND PCODE = 'P000000001' AND GREYUNQ = 'GIN0000001' AND CUNQF = 'F000000001' AND TOTALWG = 15", ("@u", unq)));
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM DBAT WHERE UNQ = @u AND LOTNO = '102' AND THAN = 20 AND WG = 10", ("@u", unq)));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM BATCH WHERE UNQ = @u AND DATE = '2026-06-15 00:00:00' AND SHADE = 'S-101' AND SHADENAME = 'NAVY BLUE' AND MCODE = 'Jet-3' AND CCODE = 'C000000001'", ("@u", unq)));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM DBAT WHERE UNQ = @u AND LOTNO = '101' AND THAN = 10 AND WG = 5 AND PCODE = 'P000000001' AND GREYUNQ = 'GIN0000001' AND CUNQF = 'F000000001' AND TOTALWG = 15", ("@u", unq)));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM DBAT WHERE UNQ = @u AND LOTNO = '102' AND THAN = 20 AND WG = 10", ("@u", unq)));
 
                 // The second batch gets 9 and only the 2 than left of lot 101.
                 f.Close();
                 f = NewBatch();
-                lines = Ui.C<DataGridView>(f, "dataGridView1");
+                lines = Ui.Find<DataGridView>(f, "dataGridView1");
                 Assert.Equal(1, lines.Rows.Count);
                 Assert.Equal(2m, Convert.ToDecimal(lines.Rows[0].Cells["THAN"].Value));
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM BATCH WHERE VN = 9 AND DATE = '2026-06-15 00:00:00'"));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM BATCH WHERE VN = 9 AND DATE = '2026-06-15 00:00:00'"));
 
-                using (new Pick("8")) Ui.Click(f, "BTNSEARCH");
-                Assert.Equal("8", Ui.C<TextBox>(f, "TXTVN").Text);
+                using (new SearchPicker("8")) Ui.Click(f, "BTNSEARCH");
+                Assert.Equal("8", Ui.Find<TextBox>(f, "TXTVN").Text);
                 Assert.Equal(2, lines.Rows.Count);
                 Ui.Click(f, "BTNEDIT");
                 Ui.TypeCell(lines, 1, "THAN", "18");
@@ -77,11 +77,11 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal(28m, Convert.ToDecimal(TestDb.Scalar("SELECT SUM(THAN) FROM DBAT WHERE UNQ = @u", ("@u", unq))));
 
                 Ui.Click(f, "BTNNEXT");
-                Assert.Equal("9", Ui.C<TextBox>(f, "TXTVN").Text);
+                Assert.Equal("9", Ui.Find<TextBox>(f, "TXTVN").Text);
                 Ui.Click(f, "BTNPREV");
                 Ui.Click(f, "BTNDELETE");
-                Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM BATCH WHERE UNQ = @u", ("@u", unq)) + Ui.Count("SELECT COUNT(*) FROM DBAT WHERE UNQ = @u", ("@u", unq)));
-                Assert.Equal("9", Ui.C<TextBox>(f, "TXTVN").Text);
+                Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM BATCH WHERE UNQ = @u", ("@u", unq)) + TestDb.Count("SELECT COUNT(*) FROM DBAT WHERE UNQ = @u", ("@u", unq)));
+                Assert.Equal("9", Ui.Find<TextBox>(f, "TXTVN").Text);
                 f.Close();
             }
         }
@@ -93,25 +93,25 @@ namespace WindowsFormsApp.Tests
             using (new MessageBoxAnswerer(DialogResult.Yes))
             {
                 var f = NewBatch();
-                var lines = Ui.C<DataGridView>(f, "dataGridView1");
-                var date = Ui.C<TextBox>(f, "dttxtdate");
+                var lines = Ui.Find<DataGridView>(f, "dataGridView1");
+                var date = Ui.Find<TextBox>(f, "dttxtdate");
 
                 Ui.TypeCell(lines, 0, "THAN", "15");
                 Assert.Equal(12m, Convert.ToDecimal(lines.Rows[0].Cells["THAN"].Value));   // the balance is put back
 
                 date.Text = "31/03/2026";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(2, Ui.Count("SELECT COUNT(*) FROM BATCH"));
+                Assert.Equal(2, TestDb.Count("SELECT COUNT(*) FROM BATCH"));
 
                 date.Text = "15/06/2026";
                 Ui.TypeCell(lines, 0, "THAN", "0");
                 Ui.TypeCell(lines, 1, "THAN", "0");
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(2, Ui.Count("SELECT COUNT(*) FROM BATCH"));
+                Assert.Equal(2, TestDb.Count("SELECT COUNT(*) FROM BATCH"));
 
                 Ui.TypeCell(lines, 1, "THAN", "20");
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM DBAT"));   // the zero-than line is left out
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM DBAT"));   // the zero-than line is left out
                 f.Close();
             }
         }

@@ -13,18 +13,18 @@ namespace WindowsFormsApp.Tests
     public class CompanyTests : IDisposable
     {
         public CompanyTests() { TestDb.Fresh(); }
-        public void Dispose() { TestDb.CloseAll(); }
+        public void Dispose() { Ui.CloseAll(); }
 
         private static MAINSCREEN OpenMain()
         {
             var main = new MAINSCREEN();
             main.Show();
-            var strip = TestDb.Get<MenuStrip>(main, "menuStrip1");
-            TestDb.WaitFor(() => strip.Visible);
+            var strip = Ui.Field<MenuStrip>(main, "menuStrip1");
+            Ui.WaitFor(() => strip.Visible);
             return main;
         }
 
-        private static ToolStripMenuItem Item(MAINSCREEN m, string name) => TestDb.Get<ToolStripMenuItem>(m, name);
+        private static ToolStripMenuItem Item(MAINSCREEN m, string name) => Ui.Field<ToolStripMenuItem>(m, name);
 
         [Fact]
         public void FirstStartSeedsMenuMasterFromTheMenu()
@@ -58,10 +58,10 @@ namespace WindowsFormsApp.Tests
             var main = OpenMain();
             Item(main, "sELECTCOMPANYToolStripMenuItem").PerformClick();
             var sel = Application.OpenForms.OfType<COMPSELECT>().Single();
-            TestDb.WaitFor(() => TestDb.Get<ListBox>(sel, "listCompany").Items.Count == 2);
-            TestDb.Get<ListBox>(sel, "listCompany").SelectedIndex = 0;   // ordered by name: ANOTHER MILLS
-            TestDb.Get<ListBox>(sel, "listYear").SelectedIndex = 1;      // newest first: 2025-2026 second
-            TestDb.Get<Button>(sel, "btnOK").PerformClick();
+            Ui.WaitFor(() => Ui.Field<ListBox>(sel, "listCompany").Items.Count == 2);
+            Ui.Field<ListBox>(sel, "listCompany").SelectedIndex = 0;   // ordered by name: ANOTHER MILLS
+            Ui.Field<ListBox>(sel, "listYear").SelectedIndex = 1;      // newest first: 2025-2026 second
+            Ui.Field<Button>(sel, "btnOK").PerformClick();
             Assert.Equal("02", C_GLOBAL.c_code);
             Assert.Equal("07", C_GLOBAL.c_statecode);
             Assert.Equal(new DateTime(2025, 4, 1), BaseForm.FYSDATE1);
@@ -71,13 +71,9 @@ namespace WindowsFormsApp.Tests
 
         private static bool CanSignIn(string user, string pass)
         {
-            USERSESSION.Clear();
-            var f = new Form1();
-            f.Show();
-            f.Controls["textBox1"].Text = user;
-            f.Controls["textBox2"].Text = pass;
+            Form1 f;
             using (new MessageBoxAnswerer())
-                ((Button)f.Controls["btnLogin"]).PerformClick();
+                f = Ui.SignIn(user, pass);
             foreach (var c in Application.OpenForms.OfType<COMPSELECT>().ToList()) c.Dispose();
             f.Dispose();
             return USERSESSION.IsLoggedIn;
@@ -89,18 +85,18 @@ namespace WindowsFormsApp.Tests
             var f = new BELNEVIK.loginmaster();
             f.Show();
             Application.DoEvents();
-            TestDb.Get<Button>(f, "BTNADD").PerformClick();
-            TestDb.Get<TextBox>(f, "textBoxUSERNAME").Text = "CLERK";
-            TestDb.Get<TextBox>(f, "textBoxPASSWORD").Text = "pw1";
-            TestDb.Get<TextBox>(f, "textBoxPASSWORDAGAIN").Text = "pw1";
-            using (new MessageBoxAnswerer()) TestDb.Get<Button>(f, "BTNSAVE").PerformClick();
+            Ui.Field<Button>(f, "BTNADD").PerformClick();
+            Ui.Field<TextBox>(f, "textBoxUSERNAME").Text = "CLERK";
+            Ui.Field<TextBox>(f, "textBoxPASSWORD").Text = "pw1";
+            Ui.Field<TextBox>(f, "textBoxPASSWORDAGAIN").Text = "pw1";
+            using (new MessageBoxAnswerer()) Ui.Field<Button>(f, "BTNSAVE").PerformClick();
             Assert.Equal("ADMIN", TestDb.Scalar("SELECT usergroup FROM usertable WHERE username = 'CLERK'"));
 
             // Password change is for the signed-in user.
-            TestDb.Get<Button>(f, "BTNEDIT").PerformClick();
-            TestDb.Get<TextBox>(f, "textBoxPASSWORD").Text = "new1";
-            TestDb.Get<TextBox>(f, "textBoxPASSWORDAGAIN").Text = "new1";
-            using (new MessageBoxAnswerer()) TestDb.Get<Button>(f, "BTNSAVE").PerformClick();
+            Ui.Field<Button>(f, "BTNEDIT").PerformClick();
+            Ui.Field<TextBox>(f, "textBoxPASSWORD").Text = "new1";
+            Ui.Field<TextBox>(f, "textBoxPASSWORDAGAIN").Text = "new1";
+            using (new MessageBoxAnswerer()) Ui.Field<Button>(f, "BTNSAVE").PerformClick();
             f.Dispose();
 
             Assert.True(CanSignIn("CLERK", "pw1"));
@@ -113,13 +109,13 @@ namespace WindowsFormsApp.Tests
         {
             var f = new BELNEVIK.loginmaster();
             f.Show();
-            TestDb.Get<Button>(f, "BTNADD").PerformClick();
-            TestDb.Get<TextBox>(f, "textBoxUSERNAME").Text = "CLERK";
-            TestDb.Get<TextBox>(f, "textBoxPASSWORD").Text = "a";
-            TestDb.Get<TextBox>(f, "textBoxPASSWORDAGAIN").Text = "b";
+            Ui.Field<Button>(f, "BTNADD").PerformClick();
+            Ui.Field<TextBox>(f, "textBoxUSERNAME").Text = "CLERK";
+            Ui.Field<TextBox>(f, "textBoxPASSWORD").Text = "a";
+            Ui.Field<TextBox>(f, "textBoxPASSWORDAGAIN").Text = "b";
             using (var answer = new MessageBoxAnswerer())
             {
-                TestDb.Get<Button>(f, "BTNSAVE").PerformClick();
+                Ui.Field<Button>(f, "BTNSAVE").PerformClick();
                 Assert.Contains(answer.Texts, t => t.Contains("same nahi"));
             }
             Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM usertable WHERE username = 'CLERK'"));
@@ -141,8 +137,8 @@ namespace WindowsFormsApp.Tests
             TestDb.Exec("INSERT INTO menu_master (headmenu, menuname, submenu, menuno) VALUES ('OLD', 'OLD', '', 1)");
             var f = new BELNEVIK.MenuUpdate();
             f.Show();
-            var path = TestDb.Get<TextBox>(f, "TXTFILEPATH");
-            var update = TestDb.Get<Button>(f, "UPDATEBUTTON");
+            var path = Ui.Field<TextBox>(f, "TXTFILEPATH");
+            var update = Ui.Field<Button>(f, "UPDATEBUTTON");
 
             using (var answer = new MessageBoxAnswerer())
             {

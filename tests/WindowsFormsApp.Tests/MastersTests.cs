@@ -1,96 +1,11 @@
 // Tests of the MASTERS and PROCESS master jobs (issue 6): account group, quality, grey quality,
 // dyeing recipe and marka, each driven through its form as the menu opens it.
 using System;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace WindowsFormsApp.Tests
 {
-    /// <summary>Form driving shared by the master and batch tests.</summary>
-    internal static class Ui
-    {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        public static T Open<T>() where T : Form, new()
-        {
-            var f = new T();
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
-
-        public static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
-
-        public static void Click(Form f, string button)
-        {
-            C<Button>(f, button).PerformClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>A key pressed in a box, as its KeyDown handlers see it.</summary>
-        public static void Key(Control c, Keys key) =>
-            typeof(Control).GetMethod("OnKeyDown", Any).Invoke(c, new object[] { new KeyEventArgs(key) });
-
-        /// <summary>Types a value into a grid cell and leaves it, so the cell's end-of-edit rules run.</summary>
-        public static void TypeCell(DataGridView g, int row, string col, string text)
-        {
-            g.CurrentCell = g.Rows[row].Cells[col];
-            g.BeginEdit(true);
-            g.EditingControl.Text = text;
-            g.EndEdit();
-        }
-
-        public static long Count(string sql, params (string, object)[] ps) => Convert.ToInt64(TestDb.Scalar(sql, ps));
-
-        public static object Member(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-                if (fi != null) return fi.GetValue(o);
-            }
-            return null;
-        }
-
-        public static void Call(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, Any | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-                if (m != null) { m.Invoke(o, null); return; }
-            }
-        }
-    }
-
-    /// <summary>
-    /// Answers the finder that a job opens (search dialogs share txtFind / grid / Choose): types the
-    /// text into its find box and picks the first row it lists.
-    /// </summary>
-    internal sealed class Pick : IDisposable
-    {
-        private readonly Timer _timer = new Timer { Interval = 50 };
-
-        public Pick(string text)
-        {
-            _timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Visible || !(Ui.Member(f, "txtFind") is TextBox find) || !(Ui.Member(f, "grid") is DataGridView grid)) continue;
-                    find.Text = text;
-                    if (grid.Rows.Count == 0) { f.DialogResult = DialogResult.Cancel; continue; }
-                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                    Ui.Call(f, "Choose");
-                }
-            };
-            _timer.Start();
-        }
-
-        public void Dispose() { _timer.Stop(); _timer.Dispose(); }
-    }
-
     [Collection("ui")]
     public class MastersTests
     {
@@ -107,23 +22,23 @@ namespace WindowsFormsApp.Tests
             using (new MessageBoxAnswerer(DialogResult.Yes))
             {
                 var f = Ui.Open<GROUPMAS>();
-                var name = Ui.C<TextBox>(f, "chtxtName");
-                var city = Ui.C<TextBox>(f, "chtxtCity");
+                var name = Ui.Find<TextBox>(f, "chtxtName");
+                var city = Ui.Find<TextBox>(f, "chtxtCity");
 
                 Ui.Click(f, "BTNADD");
                 name.Text = "   ";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM GROUPMAS"));   // blank name refused
+                Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM GROUPMAS"));   // blank name refused
 
                 name.Text = "SUNDRY DEBTORS"; city.Text = "SURAT";
                 Ui.Click(f, "BTNSAVE");
                 Ui.Click(f, "BTNADD");
                 name.Text = "CAPITAL"; city.Text = "MUMBAI";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(2, Ui.Count("SELECT COUNT(*) FROM GROUPMAS WHERE USERGROUP = 'ADMIN'"));
-                Assert.Equal(2, Ui.Count("SELECT COUNT(*) FROM masterlog WHERE action = 'ADD' AND mastertype = 'ACCOUNT GROUP MASTER'"));
+                Assert.Equal(2, TestDb.Count("SELECT COUNT(*) FROM GROUPMAS WHERE USERGROUP = 'ADMIN'"));
+                Assert.Equal(2, TestDb.Count("SELECT COUNT(*) FROM masterlog WHERE action = 'ADD' AND mastertype = 'ACCOUNT GROUP MASTER'"));
 
-                using (new Pick("SUN")) Ui.Click(f, "BTNSEARCH");
+                using (new SearchPicker("SUN")) Ui.Click(f, "BTNSEARCH");
                 Assert.Equal("SURAT", city.Text);
                 Ui.Click(f, "BTNPREV");
                 Assert.Equal("CAPITAL", name.Text);
@@ -136,7 +51,7 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal("NAVSARI", TestDb.Scalar("SELECT CITY FROM GROUPMAS WHERE NAME = 'SUNDRY DEBTORS'"));
 
                 Ui.Click(f, "BTNDELETE");
-                Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM GROUPMAS WHERE NAME = 'SUNDRY DEBTORS'"));
+                Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM GROUPMAS WHERE NAME = 'SUNDRY DEBTORS'"));
                 Assert.Equal("CAPITAL", name.Text);
                 f.Close();
             }
@@ -150,29 +65,29 @@ namespace WindowsFormsApp.Tests
             using (new MessageBoxAnswerer(DialogResult.Yes))
             {
                 var f = Ui.Open<Qmas>();
-                var name = Ui.C<TextBox>(f, "chtxtName");
-                var rate = Ui.C<TextBox>(f, "nurate");
+                var name = Ui.Find<TextBox>(f, "chtxtName");
+                var rate = Ui.Find<TextBox>(f, "nurate");
 
                 Ui.Click(f, "BTNADD");
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM FPROD"));   // blank name refused
+                Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM FPROD"));   // blank name refused
 
                 name.Text = "COTTON 60X60"; rate.Text = "125.50";
-                var hsn = Ui.C<TextBox>(f, "chhsn");
+                var hsn = Ui.Find<TextBox>(f, "chhsn");
                 f.Activate(); hsn.Focus(); Application.DoEvents();
-                using (new Pick("52"))   // ENTER in the HSN box opens the HSN search
-                    typeof(Qmas).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new Message(), Keys.Return });
-                Ui.C<TextBox>(f, "nugstrate").Text = "5";
-                Ui.C<ComboBox>(f, "chitemtype").SelectedItem = "FINISH GOODS";
-                Ui.C<CheckBox>(f, "YNSTOCK").Checked = true;
+                using (new SearchPicker("52"))   // ENTER in the HSN box opens the HSN search
+                    Ui.PressOnForm(f, Keys.Return);
+                Ui.Find<TextBox>(f, "nugstrate").Text = "5";
+                Ui.Find<ComboBox>(f, "chitemtype").SelectedItem = "FINISH GOODS";
+                Ui.Find<CheckBox>(f, "YNSTOCK").Checked = true;
                 Ui.Click(f, "BTNSAVE");
                 Ui.Click(f, "BTNADD");
                 name.Text = "RAYON";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM FPROD WHERE NAME = 'COTTON 60X60' AND RATE = 125.5 AND GSTRATE = 5 AND HSNCODE = '5208' AND UNIT = 'MTR' AND ITEMTYPE = 'FINISH GOODS' AND STOCKMAINTAIN = 1 AND USERGROUP = 'ADMIN'"));
-                Assert.Equal(2, Ui.Count("SELECT COUNT(*) FROM FPROD"));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM FPROD WHERE NAME = 'COTTON 60X60' AND RATE = 125.5 AND GSTRATE = 5 AND HSNCODE = '5208' AND UNIT = 'MTR' AND ITEMTYPE = 'FINISH GOODS' AND STOCKMAINTAIN = 1 AND USERGROUP = 'ADMIN'"));
+                Assert.Equal(2, TestDb.Count("SELECT COUNT(*) FROM FPROD"));
 
-                using (new Pick("COT")) Ui.Click(f, "BTNSEARCH");
+                using (new SearchPicker("COT")) Ui.Click(f, "BTNSEARCH");
                 Assert.Equal("125.50", rate.Text);
                 Ui.Click(f, "BTNNEXT");
                 Assert.Equal("RAYON", name.Text);
@@ -185,8 +100,8 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal(130m, Convert.ToDecimal(TestDb.Scalar("SELECT RATE FROM FPROD WHERE NAME = 'COTTON 60X60'")));
 
                 Ui.Click(f, "BTNDELETE");
-                Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM FPROD WHERE NAME = 'COTTON 60X60'"));
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM masterlog WHERE action = 'DELETE' AND mastertype = 'QUALITY MASTER'"));
+                Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM FPROD WHERE NAME = 'COTTON 60X60'"));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM masterlog WHERE action = 'DELETE' AND mastertype = 'QUALITY MASTER'"));
                 f.Close();
             }
         }
@@ -198,39 +113,39 @@ namespace WindowsFormsApp.Tests
             using (new MessageBoxAnswerer(DialogResult.Yes))
             {
                 var f = Ui.Open<GREYQLTMAS>();
-                var name = Ui.C<TextBox>(f, "TXTNAME");
-                var weight = Ui.C<TextBox>(f, "TXTWEIGHT");
+                var name = Ui.Find<TextBox>(f, "TXTNAME");
+                var weight = Ui.Find<TextBox>(f, "TXTWEIGHT");
 
                 Ui.Click(f, "BTNADD");
-                name.Text = "60X60 GREY"; weight.Text = "8.5"; Ui.C<TextBox>(f, "TXTCUT").Text = "100";
-                Ui.C<TextBox>(f, "GRATE").Text = "45"; Ui.C<TextBox>(f, "TXTHSN").Text = "5208";
+                name.Text = "60X60 GREY"; weight.Text = "8.5"; Ui.Find<TextBox>(f, "TXTCUT").Text = "100";
+                Ui.Find<TextBox>(f, "GRATE").Text = "45"; Ui.Find<TextBox>(f, "TXTHSN").Text = "5208";
                 Ui.Click(f, "BTNSAVE");
 
                 Ui.Click(f, "BTNADD");
                 name.Text = "60x60 grey";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM GMAS"));   // duplicate name refused
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM GMAS"));   // duplicate name refused
                 name.Text = "RAYON GREY"; weight.Text = "7";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM GMAS WHERE NAME = '60X60 GREY' AND WG = 8.5 AND LCUT = 100 AND RATE = 45 AND HSNCODE = 5208 AND USERGROUP = 'ADMIN'"));
-                Assert.Equal(2, Ui.Count("SELECT COUNT(*) FROM GMAS"));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM GMAS WHERE NAME = '60X60 GREY' AND WG = 8.5 AND LCUT = 100 AND RATE = 45 AND HSNCODE = 5208 AND USERGROUP = 'ADMIN'"));
+                Assert.Equal(2, TestDb.Count("SELECT COUNT(*) FROM GMAS"));
 
-                using (new Pick("60X")) Ui.Click(f, "BTNSEARCH");
+                using (new SearchPicker("60X")) Ui.Click(f, "BTNSEARCH");
                 Assert.Equal("8.500", weight.Text);
                 Ui.Click(f, "BTNEDIT");
-                Ui.C<TextBox>(f, "GRATE").Text = "50";
+                Ui.Find<TextBox>(f, "GRATE").Text = "50";
                 Ui.Click(f, "BTNSAVE");
                 Assert.Equal(50m, Convert.ToDecimal(TestDb.Scalar("SELECT RATE FROM GMAS WHERE NAME = '60X60 GREY'")));
 
                 Ui.Click(f, "BTNNEXT");
                 Assert.Equal("RAYON GREY", name.Text);
-                TestDb.Exec("INSERT INTO GIN (UNQ, LOTNO, QCODE, FIRMCODE) VALUES ('G000000001', '101', @q, '01')", ("@q", Ui.C<TextBox>(f, "TXTSN").Text));
+                TestDb.Exec("INSERT INTO GIN (UNQ, LOTNO, QCODE, FIRMCODE) VALUES ('G000000001', '101', @q, '01')", ("@q", Ui.Find<TextBox>(f, "TXTSN").Text));
                 Ui.Click(f, "BTNDELETE");
-                Assert.Equal(2, Ui.Count("SELECT COUNT(*) FROM GMAS"));   // used in grey inward: kept
+                Assert.Equal(2, TestDb.Count("SELECT COUNT(*) FROM GMAS"));   // used in grey inward: kept
 
                 Ui.Click(f, "BTNPREV");
                 Ui.Click(f, "BTNDELETE");
-                Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM GMAS WHERE NAME = '60X60 GREY'"));
+                Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM GMAS WHERE NAME = '60X60 GREY'"));
                 f.Close();
             }
         }
@@ -243,9 +158,9 @@ namespace WindowsFormsApp.Tests
             using (new MessageBoxAnswerer(DialogResult.Yes))
             {
                 var f = Ui.Open<DYEINGRECIPE>();
-                var shade = Ui.C<TextBox>(f, "SHADENO");
-                var shadeName = Ui.C<TextBox>(f, "SHADENAME");
-                var grid = Ui.C<DataGridView>(f, "dataGridView1");
+                var shade = Ui.Find<TextBox>(f, "SHADENO");
+                var shadeName = Ui.Find<TextBox>(f, "SHADENAME");
+                var grid = Ui.Find<DataGridView>(f, "dataGridView1");
                 Action<int, string, string, decimal> line = (r, code, colour, qty) =>
                 {
                     if (r >= grid.Rows.Count) grid.Rows.Add();
@@ -258,32 +173,32 @@ namespace WindowsFormsApp.Tests
                 line(0, "Q000000002", "REACTIVE BLUE", 2.5m);
                 line(1, "Q000000001", "COTTON 60X60", 1m);
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(2, Ui.Count("SELECT COUNT(*) FROM DRECP WHERE SHADE = 'S-101'"));
+                Assert.Equal(2, TestDb.Count("SELECT COUNT(*) FROM DRECP WHERE SHADE = 'S-101'"));
 
                 Ui.Click(f, "BTNADD");
                 shade.Text = "s-101"; shadeName.Text = "BLACK";
                 line(0, "Q000000002", "REACTIVE BLUE", 4m);
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM RECP"));   // duplicate shade refused
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM RECP"));   // duplicate shade refused
                 shade.Text = "S-102";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM RECP WHERE SHADE = 'S-102' AND NAME = 'BLACK' AND TYPE = 'DEEP'"));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM RECP WHERE SHADE = 'S-102' AND NAME = 'BLACK' AND TYPE = 'DEEP'"));
 
-                using (new Pick("101")) Ui.Click(f, "BTNSEARCH");
+                using (new SearchPicker("101")) Ui.Click(f, "BTNSEARCH");
                 Assert.Equal("NAVY BLUE", shadeName.Text);
                 Assert.Equal(2, grid.Rows.Count);
                 Ui.Click(f, "BTNEDIT");
                 shadeName.Text = "NAVY DARK";
                 grid.Rows[0].Cells["QTY"].Value = 3m;
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM RECP WHERE SHADE = 'S-101' AND NAME = 'NAVY DARK'"));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM RECP WHERE SHADE = 'S-101' AND NAME = 'NAVY DARK'"));
                 Assert.Equal(4m, Convert.ToDecimal(TestDb.Scalar("SELECT SUM(QTY) FROM DRECP WHERE SHADE = 'S-101'")));
 
                 Ui.Click(f, "BTNNEXT");
                 Assert.Equal("S-102", shade.Text);
                 Ui.Click(f, "BTNPREV");
                 Ui.Click(f, "BTNDELETE");
-                Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM DRECP WHERE SHADE = 'S-101'") + Ui.Count("SELECT COUNT(*) FROM RECP WHERE SHADE = 'S-101'"));
+                Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM DRECP WHERE SHADE = 'S-101'") + TestDb.Count("SELECT COUNT(*) FROM RECP WHERE SHADE = 'S-101'"));
                 Assert.Equal("S-102", shade.Text);
                 f.Close();
             }
@@ -297,27 +212,27 @@ namespace WindowsFormsApp.Tests
             using (new MessageBoxAnswerer(DialogResult.Yes))
             {
                 var f = Ui.Open<BELNEVIK.markamas>();
-                var marka = Ui.C<TextBox>(f, "chMARKA");
-                var quality = Ui.C<TextBox>(f, "chQNAME");
+                var marka = Ui.Find<TextBox>(f, "chMARKA");
+                var quality = Ui.Find<TextBox>(f, "chQNAME");
 
                 Ui.Click(f, "BTNADD");
                 marka.Text = "ABC";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM markamas"));   // no quality picked
-                using (new Pick("COTTON")) Ui.Key(quality, Keys.Return);
+                Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM markamas"));   // no quality picked
+                using (new SearchPicker("COTTON")) Ui.Press(quality, Keys.Return);
                 Assert.Equal("COTTON 60X60", quality.Text);
                 Ui.Click(f, "BTNSAVE");
 
                 Ui.Click(f, "BTNADD");
                 marka.Text = "abc";
-                using (new Pick("REACTIVE")) Ui.Key(quality, Keys.Return);
+                using (new SearchPicker("REACTIVE")) Ui.Press(quality, Keys.Return);
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM markamas"));   // duplicate marka refused
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM markamas"));   // duplicate marka refused
                 marka.Text = "XYZ";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM markamas WHERE marka = 'XYZ' AND qcode = 'Q000000002' AND usergroup = 'ADMIN'"));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM markamas WHERE marka = 'XYZ' AND qcode = 'Q000000002' AND usergroup = 'ADMIN'"));
 
-                using (new Pick("ABC")) Ui.Click(f, "BTNSEARCH");
+                using (new SearchPicker("ABC")) Ui.Click(f, "BTNSEARCH");
                 Assert.Equal("COTTON 60X60", quality.Text);
                 Ui.Click(f, "BTNNEXT");
                 Assert.Equal("XYZ", marka.Text);
@@ -326,11 +241,11 @@ namespace WindowsFormsApp.Tests
                 Ui.Click(f, "BTNEDIT");
                 marka.Text = "ABD";
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, Ui.Count("SELECT COUNT(*) FROM markamas WHERE marka = 'ABD' AND qcode = 'Q000000001'"));
-                Assert.Equal(2, Ui.Count("SELECT COUNT(*) FROM markamas"));
+                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM markamas WHERE marka = 'ABD' AND qcode = 'Q000000001'"));
+                Assert.Equal(2, TestDb.Count("SELECT COUNT(*) FROM markamas"));
 
                 Ui.Click(f, "BTNDELETE");
-                Assert.Equal(0, Ui.Count("SELECT COUNT(*) FROM markamas WHERE marka = 'ABD'"));
+                Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM markamas WHERE marka = 'ABD'"));
                 Assert.Equal("XYZ", marka.Text);
                 f.Close();
             }

@@ -2,7 +2,6 @@
 // each job driven through its form as the menu opens it, then the rules the code applies.
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using WindowsFormsApp;
 using Xunit;
@@ -12,66 +11,19 @@ namespace WindowsFormsApp.Tests
     [Collection("ui")]
     public class SalesBillTests
     {
-        /// <summary>Picks, in each search dialog that opens, the first row its text (typed in turn) lists.</summary>
-        private sealed class Picker : IDisposable
-        {
-            private readonly Timer _timer = new Timer { Interval = 50 };
-            public Picker(params string[] texts)
-            {
-                var queue = new System.Collections.Generic.Queue<string>(texts);
-                _timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f is SearchDialog d && d.Visible && queue.Count > 0)
-                        {
-                            d.Controls.Find("txtFind", false)[0].Text = queue.Dequeue();
-                            Call(d, "Choose");
-                        }
-                        else if (f is SALESBILLSEARCH b && b.Visible)
-                            Call(b, "chtxtSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
-                    }
-                };
-                _timer.Start();
-            }
-            public void Dispose() { _timer.Stop(); _timer.Dispose(); }
-        }
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (m != null) return m.Invoke(o, args);
-            }
-            throw new MissingMethodException(method);
-        }
-
-        private static T Get<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
-        private static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); Application.DoEvents(); }
-        private static void Enter(Form f, string box) => Call(f, box + "_KeyDown", Get<Control>(f, box), new KeyEventArgs(Keys.Return));
-
-        /// <summary>Types a value into a grid cell as the user does: edit, text, leave the cell.</summary>
-        private static void Cell(DataGridView g, int row, string col, object value)
-        {
-            g.CurrentCell = g.Rows[row].Cells[col];
-            g.BeginEdit(true);
-            g.EditingControl.Text = Convert.ToString(value);
-            g.EndEdit();
-        }
+        private static void Enter(Form f, string box) => Ui.Call(f, box + "_KeyDown", Ui.Find<Control>(f, box), new KeyEventArgs(Keys.Return));
 
         /// <summary>Enter on a grid cell, through the form's key handling (opens the quality picker on Quality Name).</summary>
         private static void EnterOnCell(Form f, DataGridView g, int row, string col)
         {
             g.CurrentCell = g.Rows[row].Cells[col];
             g.BeginEdit(true);
-            var msg = new Message();
-            Call(f, "ProcessCmdKey", msg, Keys.Enter);
+            Ui.PressOnForm(f, Keys.Enter);
         }
 
         private static void Seed()
         {
-            TestDb.CloseAll();
+            Ui.CloseAll();
             TestDb.Fresh();
             TestDb.Exec("INSERT INTO PMAS (CODE, NAME, ADD1, CITY, STATE, STATECODE, GSTIN) VALUES ('P1', 'RAJ FABRICS', 'RING ROAD', 'SURAT', 'GUJARAT', '24', '24BBBBB1111B1Z1')");
             TestDb.Exec("INSERT INTO PMAS (CODE, NAME, ADD1, CITY, STATE, STATECODE, GSTIN) VALUES ('P2', 'MUMBAI SAREES', 'KALBADEVI', 'MUMBAI', 'MAHARASHTRA', '27', '27CCCCC2222C1Z2')");
@@ -87,23 +39,23 @@ namespace WindowsFormsApp.Tests
             var f = new SALESBILLMANUAL();
             FormOpener.OpenForm(null, f);
             Application.DoEvents();
-            Click(f, "BTNADD");
-            Get<TextBox>(f, "dttxtdate").Text = date;
-            using (new Picker(party, "MEHTA", "SHREE", "COTTON", "RAYON"))
+            Ui.Click(f, "BTNADD");
+            Ui.Find<TextBox>(f, "dttxtdate").Text = date;
+            using (new SearchPicker(party, "MEHTA", "SHREE", "COTTON", "RAYON"))
             {
                 Enter(f, "chtxtName");
                 Enter(f, "chtxtagent");
                 Enter(f, "chtxttpt");
-                var g = Get<DataGridView>(f, "dataGridView1");
+                var g = Ui.Find<DataGridView>(f, "dataGridView1");
                 EnterOnCell(f, g, 0, "farmaname");
-                Cell(g, 0, "baleno", "B1");
-                Cell(g, 0, "qty", 100);
-                Cell(g, 0, "rate", 50);
-                Click(f, "BTNADDROW");
+                Ui.TypeCell(g, 0, "baleno", "B1");
+                Ui.TypeCell(g, 0, "qty", 100);
+                Ui.TypeCell(g, 0, "rate", 50);
+                Ui.Click(f, "BTNADDROW");
                 EnterOnCell(f, g, 1, "farmaname");
-                Cell(g, 1, "baleno", "B2");
-                Cell(g, 1, "qty", 40.5);
-                Cell(g, 1, "rate", 80);
+                Ui.TypeCell(g, 1, "baleno", "B2");
+                Ui.TypeCell(g, 1, "qty", 40.5);
+                Ui.TypeCell(g, 1, "rate", 80);
             }
             return f;
         }
@@ -115,7 +67,7 @@ namespace WindowsFormsApp.Tests
             using (var mb = new MessageBoxAnswerer(DialogResult.Yes))
             {
                 var f = NewManualBill("RAJ");
-                Click(f, "BTNSAVE");
+                Ui.Click(f, "BTNSAVE");
 
                 // 100 x 50 + 40.5 x 80 = 8240 taxable; 5% within Gujarat = 206 CGST + 206 SGST.
                 string unq = (string)TestDb.Scalar("SELECT UNQ FROM JBILL WHERE BILLNO = 1 AND BILLFORM = 'SLS_M'");
@@ -130,28 +82,28 @@ namespace WindowsFormsApp.Tests
                     "SELECT GROUP_CONCAT(BALENO || ' ' || FARMANAME || ' ' || MVAL || ' ' || DCGST, '|') FROM (SELECT * FROM DTBILL WHERE UNQ = @U ORDER BY BALENO)", ("@U", unq)));
 
                 // Find it again through SEARCH, edit the first rate, save again.
-                Get<TextBox>(f, "txtbillno").Text = "";
-                using (new Picker()) Click(f, "BTNSEARCH");
-                Assert.Equal("1", Get<TextBox>(f, "txtbillno").Text);
-                Assert.Equal("RAJ FABRICS", Get<TextBox>(f, "chtxtName").Text);
-                Assert.Equal("8652.00", Get<TextBox>(f, "nunetamt").Text);
-                Click(f, "BTNEDIT");
-                Cell(Get<DataGridView>(f, "dataGridView1"), 0, "rate", 60);
-                Click(f, "BTNSAVE");
+                Ui.Find<TextBox>(f, "txtbillno").Text = "";
+                using (new SearchPicker()) Ui.Click(f, "BTNSEARCH");
+                Assert.Equal("1", Ui.Find<TextBox>(f, "txtbillno").Text);
+                Assert.Equal("RAJ FABRICS", Ui.Find<TextBox>(f, "chtxtName").Text);
+                Assert.Equal("8652.00", Ui.Find<TextBox>(f, "nunetamt").Text);
+                Ui.Click(f, "BTNEDIT");
+                Ui.TypeCell(Ui.Find<DataGridView>(f, "dataGridView1"), 0, "rate", 60);
+                Ui.Click(f, "BTNSAVE");
                 Assert.Equal(9240m, Convert.ToDecimal(TestDb.Scalar("SELECT TTAXABLEAMT FROM JBILL WHERE UNQ = @U", ("@U", unq))));
                 Assert.Equal(2L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM DTBILL WHERE UNQ = @U", ("@U", unq))));
 
                 // PRINT opens bill printing for this bill only.
-                Click(f, "BTNPRINT");
+                Ui.Click(f, "BTNPRINT");
                 var bp = Application.OpenForms.OfType<BELNEVIK.BILLPRINTING>().Single();
                 Assert.Equal("1", bp.FromBillNo);
                 Assert.Equal("1", bp.ToBillNo);
                 bp.Close();
 
-                Click(f, "BTNDELETE");
+                Ui.Click(f, "BTNDELETE");
                 Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM JBILL")));
                 Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM DTBILL")));
-                TestDb.CloseAll();
+                Ui.CloseAll();
             }
         }
 
@@ -164,13 +116,13 @@ namespace WindowsFormsApp.Tests
                 var f = NewManualBill("MUMBAI");
                 // 5% on 8240 across states, all IGST; a footer "other" add of 100 is spread over the
                 // lines and taxed with them: 8340 x 5% = 417.
-                Assert.Equal("0.00|0.00|412.00", Get<TextBox>(f, "TCGST").Text + "|" + Get<TextBox>(f, "TSGST").Text + "|" + Get<TextBox>(f, "TIGST").Text);
-                Get<TextBox>(f, "nutxtaddb").Text = "100";
-                Assert.Equal("8340.00|417.00|8757.00", Get<TextBox>(f, "nutaxableamt").Text + "|" + Get<TextBox>(f, "TIGST").Text + "|" + Get<TextBox>(f, "nunetamt").Text);
+                Assert.Equal("0.00|0.00|412.00", Ui.Find<TextBox>(f, "TCGST").Text + "|" + Ui.Find<TextBox>(f, "TSGST").Text + "|" + Ui.Find<TextBox>(f, "TIGST").Text);
+                Ui.Find<TextBox>(f, "nutxtaddb").Text = "100";
+                Assert.Equal("8340.00|417.00|8757.00", Ui.Find<TextBox>(f, "nutaxableamt").Text + "|" + Ui.Find<TextBox>(f, "TIGST").Text + "|" + Ui.Find<TextBox>(f, "nunetamt").Text);
                 // The same bill for a party inside the state splits the tax into CGST and SGST.
-                Get<TextBox>(f, "txtstatecode").Text = "24";
-                Assert.Equal("208.50|208.50|0.00", Get<TextBox>(f, "TCGST").Text + "|" + Get<TextBox>(f, "TSGST").Text + "|" + Get<TextBox>(f, "TIGST").Text);
-                TestDb.CloseAll();
+                Ui.Find<TextBox>(f, "txtstatecode").Text = "24";
+                Assert.Equal("208.50|208.50|0.00", Ui.Find<TextBox>(f, "TCGST").Text + "|" + Ui.Find<TextBox>(f, "TSGST").Text + "|" + Ui.Find<TextBox>(f, "TIGST").Text);
+                Ui.CloseAll();
             }
         }
 
@@ -183,15 +135,15 @@ namespace WindowsFormsApp.Tests
                 var f = new SALESBILLMANUAL();
                 FormOpener.OpenForm(null, f);
                 Application.DoEvents();
-                Click(f, "BTNADD");
-                Get<TextBox>(f, "dttxtdate").Text = "15/05/2026";
-                Click(f, "BTNSAVE");
-                using (new Picker("RAJ")) Enter(f, "chtxtName");
-                Click(f, "BTNSAVE");
+                Ui.Click(f, "BTNADD");
+                Ui.Find<TextBox>(f, "dttxtdate").Text = "15/05/2026";
+                Ui.Click(f, "BTNSAVE");
+                using (new SearchPicker("RAJ")) Enter(f, "chtxtName");
+                Ui.Click(f, "BTNSAVE");
                 f.Close();
 
                 f = NewManualBill("RAJ", "15/05/2025");
-                Click(f, "BTNSAVE");
+                Ui.Click(f, "BTNSAVE");
                 f.Close();
 
                 Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM JBILL")));
@@ -212,11 +164,11 @@ namespace WindowsFormsApp.Tests
                 var f = new SALESBILLMANUAL();
                 FormOpener.OpenForm(null, f);
                 Application.DoEvents();
-                Call(f, "DisplayRecordByID", "U1");
-                Click(f, "BTNEDIT");
+                Ui.Call(f, "DisplayRecordByID", "U1");
+                Ui.Click(f, "BTNEDIT");
                 Assert.Contains(mb.Texts, t => t.Contains("Packing Slip"));
-                Assert.False(Get<Button>(f, "BTNSAVE").Enabled);
-                TestDb.CloseAll();
+                Assert.False(Ui.Find<Button>(f, "BTNSAVE").Enabled);
+                Ui.CloseAll();
             }
         }
 
@@ -235,22 +187,22 @@ namespace WindowsFormsApp.Tests
                 var f = new SALESBILL();
                 FormOpener.OpenForm(null, f);
                 Application.DoEvents();
-                var g = Get<DataGridView>(f, "dataGridView1");
-                Assert.Equal("2|MUMBAI SAREES|100.00|2100.00|2", Get<TextBox>(f, "txtbillno").Text + "|" + Get<TextBox>(f, "chtxtName").Text + "|"
-                    + Get<TextBox>(f, "TIGST").Text + "|" + Get<TextBox>(f, "nunetamt").Text + "|" + g.Rows.Count);
+                var g = Ui.Find<DataGridView>(f, "dataGridView1");
+                Assert.Equal("2|MUMBAI SAREES|100.00|2100.00|2", Ui.Find<TextBox>(f, "txtbillno").Text + "|" + Ui.Find<TextBox>(f, "chtxtName").Text + "|"
+                    + Ui.Find<TextBox>(f, "TIGST").Text + "|" + Ui.Find<TextBox>(f, "nunetamt").Text + "|" + g.Rows.Count);
 
-                Click(f, "BTNPREV");
-                Assert.Equal("1|MEHTA AGENCY|SHREE ROADWAYS|25.00|25.00|0.00|B1", Get<TextBox>(f, "txtbillno").Text + "|" + Get<TextBox>(f, "chtxtagent").Text + "|"
-                    + Get<TextBox>(f, "txttpt").Text + "|" + Get<TextBox>(f, "TCGST").Text + "|" + Get<TextBox>(f, "TSGST").Text + "|"
-                    + Get<TextBox>(f, "TIGST").Text + "|" + g.Rows[0].Cells["baleno"].Value);
-                Click(f, "BTNPREV");
+                Ui.Click(f, "BTNPREV");
+                Assert.Equal("1|MEHTA AGENCY|SHREE ROADWAYS|25.00|25.00|0.00|B1", Ui.Find<TextBox>(f, "txtbillno").Text + "|" + Ui.Find<TextBox>(f, "chtxtagent").Text + "|"
+                    + Ui.Find<TextBox>(f, "txttpt").Text + "|" + Ui.Find<TextBox>(f, "TCGST").Text + "|" + Ui.Find<TextBox>(f, "TSGST").Text + "|"
+                    + Ui.Find<TextBox>(f, "TIGST").Text + "|" + g.Rows[0].Cells["baleno"].Value);
+                Ui.Click(f, "BTNPREV");
                 Assert.Contains(mb.Texts, t => t.Contains("Already at first bill."));
 
-                Click(f, "BTNPRINT");
+                Ui.Click(f, "BTNPRINT");
                 var bp = Application.OpenForms.OfType<BELNEVIK.BILLPRINTING>().Single();
                 Assert.Equal("1", bp.FromBillNo);
                 bp.Close();
-                TestDb.CloseAll();
+                Ui.CloseAll();
             }
         }
     }
