@@ -33,7 +33,7 @@ namespace WindowsFormsApp.Tests
             GspConfig.BaseUrl = "http://localhost:" + port;
             _gsp = new GspServer(GspConfig.BaseUrl, GspConfig.ApiUsername, GspConfig.ApiPassword, GspConfig.ClientId, GspConfig.ClientSecret);
             _gsp.Start();
-            // The forms' awaits come back through the WinForms message loop, which Pump runs.
+            // The forms' awaits come back through the WinForms message loop, which Ui.WaitFor runs.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 
             TestDb.Exec("UPDATE COMPANY SET PIN='395002', PHONEA='9800000000', ewayusername='demo_ewb', ewaypassword='demo_pass' WHERE CODE='01'");
@@ -58,21 +58,12 @@ namespace WindowsFormsApp.Tests
                 VALUES (@U,'COTTON POPLIN','5208','M',2,100,10,1000,5,1000,50)", ("@U", unq));
         }
 
-        private static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
-
-        private static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
-            Assert.True(done(), "job did not finish");
-        }
-
         // Clicks an async button and pumps until its handler has re-enabled it.
         private static void ClickAndWait(Form f, string button)
         {
-            var b = Ctl<Button>(f, button);
+            var b = Ui.Find<Button>(f, button);
             b.PerformClick();
-            Pump(() => b.Enabled);
+            Assert.True(Ui.WaitFor(() => b.Enabled, 20), "job did not finish");
         }
 
         private static EWAY_EINVOICE_GEN OpenEwayForm(string from, string to, bool token = true)
@@ -80,10 +71,10 @@ namespace WindowsFormsApp.Tests
             var f = new EWAY_EINVOICE_GEN();
             FormOpener.OpenForm(null, f);
             Application.DoEvents();
-            Ctl<TextBox>(f, "TXTFBILNO").Text = from;
-            Ctl<TextBox>(f, "TXTTBILLNO").Text = to;
+            Ui.Find<TextBox>(f, "TXTFBILNO").Text = from;
+            Ui.Find<TextBox>(f, "TXTTBILLNO").Text = to;
             if (token) ClickAndWait(f, "button4");
-            Ctl<Button>(f, "buttonOK").PerformClick();
+            Ui.Find<Button>(f, "buttonOK").PerformClick();
             return f;
         }
 
@@ -102,7 +93,7 @@ namespace WindowsFormsApp.Tests
                 Assert.True(Convert.ToInt64(TestDb.Scalar("SELECT ACKNO FROM EINVOICE_RESPONSE WHERE DOCNO='01/26-27'")) > 0);
 
                 ClickAndWait(f, "buttonEWAYGEN");
-                Assert.Contains("Success : 1", Ctl<RichTextBox>(f, "richTextRESPONSE").Text);
+                Assert.Contains("Success : 1", Ui.Find<RichTextBox>(f, "richTextRESPONSE").Text);
                 Assert.Matches("^[0-9]{12}$", Convert.ToString(TestDb.Scalar("SELECT EWBNO FROM EWAYRESPONSE WHERE DOCNO='01/26-27'")));
                 // 450 km: three days of validity
                 Assert.Equal(DateTime.Today.AddDays(3), Convert.ToDateTime(TestDb.Scalar("SELECT VALIDTILL FROM EWAYRESPONSE WHERE DOCNO='01/26-27'")).Date);
@@ -117,7 +108,7 @@ namespace WindowsFormsApp.Tests
             {
                 var f = OpenEwayForm("2", "2", token: false);
                 ClickAndWait(f, "button5_URP_EWAY_GENERATE");
-                Assert.Contains("Success : 1", Ctl<RichTextBox>(f, "richTextRESPONSE").Text);
+                Assert.Contains("Success : 1", Ui.Find<RichTextBox>(f, "richTextRESPONSE").Text);
                 Assert.Matches("^[0-9]{12}$", Convert.ToString(TestDb.Scalar("SELECT EWBNO FROM EWAYRESPONSE WHERE DOCNO='02/26-27'")));
             }
         }
@@ -128,10 +119,10 @@ namespace WindowsFormsApp.Tests
             using (var boxes = new MessageBoxAnswerer())
             {
                 var f = OpenEwayForm("1", "1");
-                var label = Ctl<Label>(f, "label_BUSINESS_REGISTER");
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
-                Pump(() => label.Enabled);
-                string text = Ctl<RichTextBox>(f, "richTextRESPONSE").Text;
+                var label = Ui.Find<Label>(f, "label_BUSINESS_REGISTER");
+                Ui.Call(label, "OnClick", EventArgs.Empty);
+                Assert.True(Ui.WaitFor(() => label.Enabled, 20), "job did not finish");
+                string text = Ui.Find<RichTextBox>(f, "richTextRESPONSE").Text;
                 Assert.Contains("\"status\": \"Registered\"", text);
                 Assert.Contains("\"pan\": \"AAAAA0000A\"", text);
             }
@@ -150,7 +141,7 @@ namespace WindowsFormsApp.Tests
             {
                 var d = Application.OpenForms.OfType<EInvFileNameDialog>().FirstOrDefault();
                 if (d == null) return;
-                d.Controls.Find("txtFileName", true)[0].Text = name;
+                Ui.Find<Control>(d, "txtFileName").Text = name;
                 d.DialogResult = DialogResult.OK;
             };
             try
@@ -159,7 +150,7 @@ namespace WindowsFormsApp.Tests
                 {
                     var f = OpenEwayForm("1", "1", token: false);
                     dialogTimer.Start();
-                    Ctl<Button>(f, "buttonEWAYJSON").PerformClick();
+                    Ui.Find<Button>(f, "buttonEWAYJSON").PerformClick();
                     var json = JObject.Parse(File.ReadAllText(Path.Combine(desktop, name + ".json")));
                     Assert.Equal("01/26-27", (string)json["BillList"][0]["docNo"]);
                     Assert.Equal("450", (string)json["BillList"][0]["transDistance"]);
@@ -184,11 +175,11 @@ namespace WindowsFormsApp.Tests
                 var f = new debit_note_creditnote_einvoicegen();
                 FormOpener.OpenForm(null, f);
                 Application.DoEvents();
-                Ctl<RadioButton>(f, "radioButton1CREDITNOTE").Checked = true;
-                Ctl<TextBox>(f, "TXTFBILNO").Text = "1";
-                Ctl<TextBox>(f, "TXTTBILLNO").Text = "1";
+                Ui.Find<RadioButton>(f, "radioButton1CREDITNOTE").Checked = true;
+                Ui.Find<TextBox>(f, "TXTFBILNO").Text = "1";
+                Ui.Find<TextBox>(f, "TXTTBILLNO").Text = "1";
                 ClickAndWait(f, "button4");
-                Ctl<Button>(f, "buttonOK").PerformClick();
+                Ui.Find<Button>(f, "buttonOK").PerformClick();
                 ClickAndWait(f, "buttonEINVOICE");
                 Assert.Equal(Irn("24AAAAA0000A1Z8", "CRN", "CN/01/26-27"), TestDb.Scalar("SELECT IRN FROM EINVOICE_RES_DNCN WHERE DOCNO='CN/01/26-27' AND BILLUNQ='N1'"));
             }
@@ -203,7 +194,7 @@ namespace WindowsFormsApp.Tests
             {
                 var f = OpenEwayForm("1", "1", token: false);
                 ClickAndWait(f, "buttonEINVOICE");
-                Assert.Contains("Invalid access token", Ctl<RichTextBox>(f, "richTextRESPONSE").Text);
+                Assert.Contains("Invalid access token", Ui.Find<RichTextBox>(f, "richTextRESPONSE").Text);
                 Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM EINVOICE_RESPONSE"));
             }
         }
@@ -218,9 +209,9 @@ namespace WindowsFormsApp.Tests
                 ClickAndWait(f, "buttonEINVOICE");
                 // The response row is lost here; the service still holds the IRN of the document.
                 TestDb.Exec("DELETE FROM EINVOICE_RESPONSE");
-                Ctl<Button>(f, "buttonOK").PerformClick();
+                Ui.Find<Button>(f, "buttonOK").PerformClick();
                 ClickAndWait(f, "buttonEINVOICE");
-                Assert.Contains("2150: Duplicate IRN", Ctl<RichTextBox>(f, "richTextRESPONSE").Text);
+                Assert.Contains("2150: Duplicate IRN", Ui.Find<RichTextBox>(f, "richTextRESPONSE").Text);
                 Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM EINVOICE_RESPONSE"));
             }
         }
@@ -236,7 +227,7 @@ namespace WindowsFormsApp.Tests
                 ClickAndWait(f, "buttonEWAYGEN");
                 string ewb = Convert.ToString(TestDb.Scalar("SELECT EWBNO FROM EWAYRESPONSE"));
                 TestDb.Exec("DELETE FROM EWAYRESPONSE");
-                Ctl<Button>(f, "buttonOK").PerformClick();
+                Ui.Find<Button>(f, "buttonOK").PerformClick();
                 ClickAndWait(f, "buttonEWAYGEN");
                 Assert.Equal(ewb, Convert.ToString(TestDb.Scalar("SELECT EWBNO FROM EWAYRESPONSE WHERE DOCNO='01/26-27'")));
                 Assert.StartsWith("Duplicate (portal): 4026", Convert.ToString(TestDb.Scalar("SELECT ALERTS FROM EWAYRESPONSE")));
