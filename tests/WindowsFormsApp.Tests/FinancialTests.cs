@@ -3,7 +3,6 @@
 // the tests insert the postings; the figures are worked out by hand in the comments.
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -13,9 +12,6 @@ namespace WindowsFormsApp.Tests
     [Collection("ui")]
     public class FinancialTests
     {
-        static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).First();
-        static void Click(Form f, string name) { Ctl<Button>(f, name).PerformClick(); Application.DoEvents(); }
-
         static void Account(string code, string name, string sch) =>
             TestDb.Exec("INSERT INTO PMAS (CODE, NAME, CITY, SCH, USERGROUP) VALUES (@c, @n, 'SURAT', @s, 'ADMIN')",
                 ("@c", code), ("@n", name), ("@s", sch));
@@ -38,15 +34,8 @@ namespace WindowsFormsApp.Tests
             Post("RENT", "2026-04-30", 1000, 0, "4"); Post("CASH", "2026-04-30", 0, 1000, "4");
         }
 
-        /// <summary>What the report preview shows, thousands separators dropped.</summary>
-        static string PreviewText()
-        {
-            string Texts(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texts));
-            return string.Join(" ", Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "CustomPreviewForm")
-                .Select(Texts)).Replace(",", "");
-        }
-
-        static bool Shows(string text, string number) => Regex.IsMatch(text, @"(?<![\d.])" + number + @"(\.0+)?(?![\d.])");
+        /// <summary>Whether the preview text shows the number, thousands separators dropped.</summary>
+        static bool Shows(string text, string number) => Regex.IsMatch(text.Replace(",", ""), @"(?<![\d.])" + number + @"(\.0+)?(?![\d.])");
 
         [Fact]
         public void MultiLedger_PrintsRunningBalancePerAccount()
@@ -58,25 +47,23 @@ namespace WindowsFormsApp.Tests
             Post("RAM", "2026-05-05", 0, 700, "3");    // 3700 CR
             Post("SHYAM", "2026-04-15", 1250, 0, "4"); // 1250 DR
             using (var boxes = new MessageBoxAnswerer())
-            using (var f = new MULTILEDGER())
+            using (var f = Ui.Open<MULTILEDGER>())
             {
-                f.Show(); Application.DoEvents();
-                Ctl<TextBox>(f, "dtfromdate").Text = "01/04/2026";
-                Ctl<TextBox>(f, "dttodate").Text = "31/03/2027";
-                Ctl<RadioButton>(f, "radioButton1").Checked = true;
-                Click(f, "btnleft_all");
-                Click(f, "centerbutton");
-                Assert.Equal(2, Ctl<DataGridView>(f, "dataGridRight").Rows.Count);
-                Click(f, "btnok");
+                Ui.Find<TextBox>(f, "dtfromdate").Text = "01/04/2026";
+                Ui.Find<TextBox>(f, "dttodate").Text = "31/03/2027";
+                Ui.Find<RadioButton>(f, "radioButton1").Checked = true;
+                Ui.Click(f, "btnleft_all");
+                Ui.Click(f, "centerbutton");
+                Assert.Equal(2, Ui.Find<DataGridView>(f, "dataGridRight").Rows.Count);
+                Ui.Click(f, "btnok");
                 Application.DoEvents();
 
-                string text = PreviewText();
+                string text = Ui.PreviewText();
                 Assert.True(text.Length > 0, "no preview: " + string.Join(" | ", boxes.Texts));
                 Assert.Contains("OPENING BALANCE", text);
                 Assert.Contains("NARR3", text); // narration + ' ' + opening narration joined as text
                 foreach (string n in new[] { "5000", "3000", "3700", "1250" }) Assert.True(Shows(text, n), n + " missing in: " + text);
                 Assert.Contains("DR", text);
-                foreach (Form p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "CustomPreviewForm").ToList()) p.Close();
             }
         }
 
@@ -86,14 +73,13 @@ namespace WindowsFormsApp.Tests
             TestDb.Fresh();
             Account("RAM", "RAM TRADERS", "BA1");
             using (var boxes = new MessageBoxAnswerer())
-            using (var f = new MULTILEDGER())
+            using (var f = Ui.Open<MULTILEDGER>())
             {
-                f.Show(); Application.DoEvents();
-                Ctl<RadioButton>(f, "radioButton1").Checked = true;
-                Click(f, "btnleft_all");
-                Click(f, "centerbutton");
-                Click(f, "btnclear_right");
-                Click(f, "btnok");
+                Ui.Find<RadioButton>(f, "radioButton1").Checked = true;
+                Ui.Click(f, "btnleft_all");
+                Ui.Click(f, "centerbutton");
+                Ui.Click(f, "btnclear_right");
+                Ui.Click(f, "btnok");
                 Assert.Contains(boxes.Texts, t => t.Contains("Please select at least one account"));
             }
         }
@@ -104,30 +90,28 @@ namespace WindowsFormsApp.Tests
             TestDb.Fresh();
             Books();
             using (var boxes = new MessageBoxAnswerer())
-            using (var f = new tradingpnl())
+            using (var f = Ui.Open<tradingpnl>())
             {
-                f.Show(); Application.DoEvents();
-                Ctl<TextBox>(f, "dttodate").Text = "31/03/2027";
-                string Box(string n) => Ctl<TextBox>(f, n).Text;
+                Ui.Find<TextBox>(f, "dttodate").Text = "31/03/2027";
+                string Box(string n) => Ui.Find<TextBox>(f, n).Text;
 
                 // Trading: sales 9000 against purchase 6000, gross profit 3000.
-                Click(f, "btntradingaccount");
+                Ui.Click(f, "btntradingaccount");
                 Assert.Equal(new[] { "9000.00", "6000.00", "3000.00" }, new[] { Box("totalcr"), Box("totaldr"), Box("baldr") });
-                Assert.Equal("GROSS PROFIT TRANSFER TO P&L A/C", Ctl<Label>(f, "labelcrnote").Text);
-                Click(f, "btntrad_print");
-                Assert.True(PreviewText().Length > 0, "no TRADING_REPORT preview: " + string.Join(" | ", boxes.Texts));
+                Assert.Equal("GROSS PROFIT TRANSFER TO P&L A/C", Ui.Find<Label>(f, "labelcrnote").Text);
+                Ui.Click(f, "btntrad_print");
+                Assert.True(Ui.PreviewText().Length > 0, "no TRADING_REPORT preview: " + string.Join(" | ", boxes.Texts));
 
                 // P&L: gross profit 3000 against rent 1000, net profit 2000.
-                Click(f, "btnpnlaccount");
+                Ui.Click(f, "btnpnlaccount");
                 Assert.Equal(new[] { "3000.00", "1000.00", "2000.00" }, new[] { Box("totalcr"), Box("totaldr"), Box("baldr") });
-                Assert.Equal("NET PROFIT TRANSFER TO B/S", Ctl<Label>(f, "labelcrnote").Text);
+                Assert.Equal("NET PROFIT TRANSFER TO B/S", Ui.Find<Label>(f, "labelcrnote").Text);
 
                 // Balance sheet: profit 2000 + capital 10000 = cash 3000 + debtors 9000.
-                Click(f, "btnbalancesheet");
+                Ui.Click(f, "btnbalancesheet");
                 Assert.Equal(new[] { "12000.00", "12000.00", "0.00", "0.00" }, new[] { Box("totalcr"), Box("totaldr"), Box("baldr"), Box("balcr") });
-                Click(f, "btntrad_print");
-                Assert.True(Shows(PreviewText(), "12000"), "no BS_REPORT preview: " + string.Join(" | ", boxes.Texts));
-                foreach (Form p in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "CustomPreviewForm").ToList()) p.Close();
+                Ui.Click(f, "btntrad_print");
+                Assert.True(Shows(Ui.PreviewText(), "12000"), "no BS_REPORT preview: " + string.Join(" | ", boxes.Texts));
             }
         }
 
@@ -137,20 +121,19 @@ namespace WindowsFormsApp.Tests
             TestDb.Fresh();
             Books();
             using (var boxes = new MessageBoxAnswerer())
-            using (var f = new balancesheet_schedule())
+            using (var f = Ui.Open<balancesheet_schedule>())
             {
-                f.Show(); Application.DoEvents();
-                Ctl<TextBox>(f, "dttodate").Text = "31/03/2027";
-                Click(f, "btnbalancesheet");
-                var grid = Ctl<DataGridView>(f, "dataGridView1");
+                Ui.Find<TextBox>(f, "dttodate").Text = "31/03/2027";
+                Ui.Click(f, "btnbalancesheet");
+                var grid = Ui.Find<DataGridView>(f, "dataGridView1");
                 var cells = grid.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells["debitname"].Value}={r.Cells["debit"].Value}|{r.Cells["creditname"].Value}={r.Cells["credit"].Value}").ToList();
                 Assert.Contains(cells, c => c.StartsWith("NET PROFIT FROM TRAD=2,000.00|"));
                 Assert.Contains(cells, c => c.StartsWith("OWNER CAPITAL=10,000.00|"));
                 Assert.Contains(cells, c => c.EndsWith("|CASH=3,000.00"));
                 Assert.Contains(cells, c => c.EndsWith("|RAM TRADERS=9,000.00"));
-                Assert.Equal("12,000.00", Ctl<TextBox>(f, "totalcr").Text);
-                Assert.Equal("12,000.00", Ctl<TextBox>(f, "totaldr").Text);
-                Assert.Equal("0.00", Ctl<TextBox>(f, "baldr").Text);
+                Assert.Equal("12,000.00", Ui.Find<TextBox>(f, "totalcr").Text);
+                Assert.Equal("12,000.00", Ui.Find<TextBox>(f, "totaldr").Text);
+                Assert.Equal("0.00", Ui.Find<TextBox>(f, "baldr").Text);
                 Assert.Empty(boxes.Texts);
             }
         }
@@ -162,49 +145,35 @@ namespace WindowsFormsApp.Tests
             Account("RAM", "RAM TRADERS", "BA1"); Account("DISC", "DISCOUNT A/C", "P1");
             using (var boxes = new MessageBoxAnswerer(DialogResult.Yes))
             {
-                using (var f = new NONGSTCNOTE())
+                using (var f = Ui.Open<NONGSTCNOTE>())
                 {
-                    f.Show(); Application.DoEvents();
-                    Click(f, "BTNADD");
-                    Assert.Equal("1", Ctl<TextBox>(f, "txtvn").Text);
-                    Ctl<TextBox>(f, "dtentdate").Text = "15/04/2026";
+                    Ui.Click(f, "BTNADD");
+                    Assert.Equal("1", Ui.Find<TextBox>(f, "txtvn").Text);
+                    Ui.Find<TextBox>(f, "dtentdate").Text = "15/04/2026";
                     f.PCODE1 = "RAM"; f.DRCODE1 = "DISC";
-                    Ctl<TextBox>(f, "nunetamount").Text = "250.50";
-                    Ctl<TextBox>(f, "txtnote").Text = "RATE DIFFERENCE";
-                    Click(f, "BTNSAVE");
-                    Assert.Equal("RAM TRADERS", Ctl<TextBox>(f, "chTXTNAME").Text);
-                    Assert.Equal("DISCOUNT A/C", Ctl<TextBox>(f, "creditaccount").Text);
+                    Ui.Find<TextBox>(f, "nunetamount").Text = "250.50";
+                    Ui.Find<TextBox>(f, "txtnote").Text = "RATE DIFFERENCE";
+                    Ui.Click(f, "BTNSAVE");
+                    Assert.Equal("RAM TRADERS", Ui.Find<TextBox>(f, "chTXTNAME").Text);
+                    Assert.Equal("DISCOUNT A/C", Ui.Find<TextBox>(f, "creditaccount").Text);
                     Assert.Equal("1|2026-04-15|RAM|DISC|250.5|C|1/26-27", TestDb.Scalar(
                         "SELECT VN || '|' || substr(DATE, 1, 10) || '|' || CRCODE || '|' || DRCODE || '|' || AMT || '|' || TYPE || '|' || GSTBILLNO FROM NONGSTDNOTE"));
 
-                    Click(f, "BTNEDIT");
-                    Ctl<TextBox>(f, "nunetamount").Text = "300";
-                    Click(f, "BTNSAVE");
+                    Ui.Click(f, "BTNEDIT");
+                    Ui.Find<TextBox>(f, "nunetamount").Text = "300";
+                    Ui.Click(f, "BTNSAVE");
                     Assert.Equal("1|300", TestDb.Scalar("SELECT COUNT(*) || '|' || MAX(AMT) FROM NONGSTDNOTE"));
                 }
 
-                using (var f = new NONGSTCNOTE())
+                using (var f = Ui.Open<NONGSTCNOTE>())
                 {
-                    f.Show(); Application.DoEvents();
                     // The search lists the note by party name; the first row is chosen as ENTER would.
-                    var pick = new Timer { Interval = 50 };
-                    pick.Tick += (s, e) =>
-                    {
-                        var dlg = Application.OpenForms.OfType<NONGSTCNOTESEARCH>().FirstOrDefault();
-                        var g = dlg == null ? null : Ctl<DataGridView>(dlg, "grid");
-                        if (g == null || g.Rows.Count == 0) return;
-                        pick.Stop();
-                        g.CurrentCell = g.Rows[0].Cells[0];
-                        typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);
-                    };
-                    pick.Start();
-                    Click(f, "BTNSEARCH");
-                    pick.Dispose();
-                    Assert.Equal("1", Ctl<TextBox>(f, "txtvn").Text);
-                    Assert.Equal("300", Ctl<TextBox>(f, "nunetamount").Text);
-                    Assert.Equal("RAM TRADERS", Ctl<TextBox>(f, "chTXTNAME").Text);
+                    using (new SearchPicker("")) Ui.Click(f, "BTNSEARCH");
+                    Assert.Equal("1", Ui.Find<TextBox>(f, "txtvn").Text);
+                    Assert.Equal("300", Ui.Find<TextBox>(f, "nunetamount").Text);
+                    Assert.Equal("RAM TRADERS", Ui.Find<TextBox>(f, "chTXTNAME").Text);
 
-                    Click(f, "BTNDELETE");
+                    Ui.Click(f, "BTNDELETE");
                     Assert.Equal(0, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM NONGSTDNOTE")));
                 }
             }
@@ -216,13 +185,12 @@ namespace WindowsFormsApp.Tests
             TestDb.Fresh();
             Account("DISC", "DISCOUNT A/C", "P1");
             using (var boxes = new MessageBoxAnswerer())
-            using (var f = new NONGSTCNOTE())
+            using (var f = Ui.Open<NONGSTCNOTE>())
             {
-                f.Show(); Application.DoEvents();
-                Click(f, "BTNADD");
+                Ui.Click(f, "BTNADD");
                 f.DRCODE1 = "DISC";
-                Ctl<TextBox>(f, "nunetamount").Text = "100";
-                Click(f, "BTNSAVE");
+                Ui.Find<TextBox>(f, "nunetamount").Text = "100";
+                Ui.Click(f, "BTNSAVE");
                 Assert.Contains(boxes.Texts, t => t.Contains("Party or Debit Account missing!"));
                 Assert.Equal(0, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM NONGSTDNOTE")));
             }
