@@ -2,7 +2,6 @@
 // PMASSEARCH, PURCSEARCH) on a fresh SQLite database.
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,72 +10,23 @@ namespace WindowsFormsApp.Tests
     [Collection("ui")]
     public class PurchaseTests
     {
-        static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
-
-        // A key or a focus change as the user makes it: raised through the control's own event.
-        static void Raise(Control c, string on, EventArgs e) =>
-            c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
-        static void Key(Control c, Keys k) => Raise(c, "OnKeyDown", new KeyEventArgs(k));
-
-        // When a dialog of type D opens, picks the row whose first column starts with text (Enter).
-        static Timer PickWhenOpen<D>(string text) where D : Form
-        {
-            var t = new Timer { Interval = 50 };
-            int waited = 0;
-            t.Tick += (s, e) =>
-            {
-                var d = Application.OpenForms.OfType<D>().FirstOrDefault(x => x.Visible);
-                if (d == null) return;
-                var grid = (DataGridView)d.Controls.Find("grid", true)[0];
-                if (grid.Rows.Count == 0 && ++waited < 40) return; // its list loads when it shows
-                t.Stop();
-                var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value).StartsWith(text));
-                grid.CurrentCell = row.Cells[0];
-                typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, null);
-            };
-            t.Start();
-            return t;
-        }
-
-        // Types a value into a grid cell as the user does, so CellEndEdit recalculates the row.
-        static void TypeCell(DataGridView g, int row, string col, string value)
-        {
-            g.CurrentCell = g.Rows[row].Cells[col];
-            g.BeginEdit(true);
-            g.EditingControl.Text = value;
-            g.EndEdit();
-        }
-
         // Opens PURCHASE as the menu does and runs the job on it; every message box is answered and
         // what it said (caption: text) is kept in Said. The form is closed while boxes are still
         // answered, as closing validates the focused box.
-        static readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
+        static MessageBoxAnswerer Boxes;
+        static System.Collections.Generic.List<string> Said => Boxes.Said;
         static void OnForm(Action<PURCHASE> job, DialogResult answer = DialogResult.OK)
         {
-            Said.Clear();
-            var t = new Timer { Interval = 40 };
-            t.Tick += (s, e) =>
+            using (Boxes = new MessageBoxAnswerer(answer))
             {
-                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().FullName.Contains("MessageBox")).ToList())
+                var f = new PURCHASE();
+                try
                 {
-                    Said.Add(m.Text + ": " + m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(m));
-                    m.DialogResult = answer;
-                    m.Close();
+                    f.Show();
+                    Application.DoEvents();
+                    job(f);
                 }
-            };
-            var f = new PURCHASE();
-            t.Start();
-            try
-            {
-                f.Show();
-                Application.DoEvents();
-                job(f);
-            }
-            finally
-            {
-                f.Close();
-                t.Stop();
-                t.Dispose();
+                finally { f.Close(); }
             }
         }
 
@@ -97,30 +47,29 @@ namespace WindowsFormsApp.Tests
             Seed("G01");
             OnForm(f =>
             {
-                Ctl<Button>(f, "BTNADD").PerformClick();
-                Ctl<TextBox>(f, "TXTBILLNO").Text = "G-101";
-                Ctl<TextBox>(f, "dttxtdate1").Text = "15/05/2026";
-                Raise(Ctl<TextBox>(f, "dttxtdate1"), "OnLeave", EventArgs.Empty);
-                using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
-                using (PickWhenOpen<TPTSEARCH>("FAST")) Key(Ctl<TextBox>(f, "chtxttpt"), Keys.Return);
-                Ctl<RadioButton>(f, "type1").Checked = true;
-                Ctl<ComboBox>(f, "COMBO_PURCTYPE").SelectedIndex = 0;
-                Ctl<ComboBox>(f, "COMBO_SUPPLYTYPE").SelectedIndex = 0;
+                Ui.Find<Button>(f, "BTNADD").PerformClick();
+                Ui.Find<TextBox>(f, "TXTBILLNO").Text = "G-101";
+                Ui.Find<TextBox>(f, "dttxtdate1").Text = "15/05/2026";
+                Ui.Call(Ui.Find<TextBox>(f, "dttxtdate1"), "OnLeave", EventArgs.Empty);
+                using (new SearchPicker("SHREE")) Ui.Press(Ui.Find<TextBox>(f, "chTXTNAME"), Keys.Return);
+                using (new SearchPicker("FAST")) Ui.Press(Ui.Find<TextBox>(f, "chtxttpt"), Keys.Return);
+                Ui.Find<RadioButton>(f, "type1").Checked = true;
+                Ui.Find<ComboBox>(f, "COMBO_PURCTYPE").SelectedIndex = 0;
+                Ui.Find<ComboBox>(f, "COMBO_SUPPLYTYPE").SelectedIndex = 0;
 
                 // Line 1 from the grey order confirmation, line 2 from the quality finder.
-                var g = Ctl<DataGridView>(f, "dataGridView1");
+                var g = Ui.Find<DataGridView>(f, "dataGridView1");
                 g.CurrentCell = g.Rows[0].Cells["chln"];
-                using (PickWhenOpen<BELNEVIK.GREYPURC_CHILD>("C-7")) Key(Ctl<TextBox>(f, "TXTCONFNO"), Keys.Return);
-                TypeCell(g, 0, "nag", "4");
-                TypeCell(g, 0, "gqty", "400.5");
-                Ctl<Button>(f, "BTNADDROW").PerformClick();
-                using (PickWhenOpen<QLTSEARCH>("GREY CAMBRIC"))
-                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns["qdes"].Index, 1) });
-                TypeCell(g, 1, "nag", "10");
-                TypeCell(g, 1, "rate", "150");
+                using (new SearchPicker("C-7")) Ui.Press(Ui.Find<TextBox>(f, "TXTCONFNO"), Keys.Return);
+                Ui.TypeCell(g, 0, "nag", "4");
+                Ui.TypeCell(g, 0, "gqty", "400.5");
+                Ui.Find<Button>(f, "BTNADDROW").PerformClick();
+                using (new SearchPicker("GREY CAMBRIC"))
+                    Ui.Call(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(g.Columns["qdes"].Index, 1));
+                Ui.TypeCell(g, 1, "nag", "10");
+                Ui.TypeCell(g, 1, "rate", "150");
 
-                Ctl<Button>(f, "BTNSAVE").PerformClick();
+                Ui.Find<Button>(f, "BTNSAVE").PerformClick();
                 Assert.Empty(Said);
             });
 
@@ -155,26 +104,26 @@ namespace WindowsFormsApp.Tests
             SeedBill();
             OnForm(f =>
             {
-                using (PickWhenOpen<PURCSEARCH>("SHREE")) Ctl<Button>(f, "BTNSEARCH").PerformClick();
-                Assert.Equal("G-102", Ctl<TextBox>(f, "TXTBILLNO").Text);
-                Assert.Equal("SHREE MILLS", Ctl<TextBox>(f, "chTXTNAME").Text);
-                Assert.Equal("4,200.00", Ctl<TextBox>(f, "nunetamount").Text);
+                using (new SearchPicker("SHREE")) Ui.Find<Button>(f, "BTNSEARCH").PerformClick();
+                Assert.Equal("G-102", Ui.Find<TextBox>(f, "TXTBILLNO").Text);
+                Assert.Equal("SHREE MILLS", Ui.Find<TextBox>(f, "chTXTNAME").Text);
+                Assert.Equal("4,200.00", Ui.Find<TextBox>(f, "nunetamount").Text);
 
-                Ctl<Button>(f, "BTNEDIT").PerformClick();
-                TypeCell(Ctl<DataGridView>(f, "dataGridView1"), 0, "gqty", "120");
-                Ctl<Button>(f, "BTNSAVE").PerformClick();
+                Ui.Find<Button>(f, "BTNEDIT").PerformClick();
+                Ui.TypeCell(Ui.Find<DataGridView>(f, "dataGridView1"), 0, "gqty", "120");
+                Ui.Find<Button>(f, "BTNSAVE").PerformClick();
                 // 120 m x 40 = 4800; CGST = SGST = 120.00; net 5040.
                 Assert.Equal("4800|120|120|5040|1", TestDb.Scalar(
                     "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || AMT || '|' || (SELECT COUNT(*) FROM DPURC WHERE UNQ = 'U000000001' AND GQTY = 120 AND AMT = 4800) FROM PURC"));
 
-                Ctl<Button>(f, "BTNTPTCHALLAN").PerformClick();
+                Ui.Find<Button>(f, "BTNTPTCHALLAN").PerformClick();
                 Application.DoEvents();
                 var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "CustomPreviewForm");
                 Assert.NotNull(preview);
                 preview.Close();
                 Assert.Empty(Said);
 
-                Ctl<Button>(f, "BTNDELETE").PerformClick();
+                Ui.Find<Button>(f, "BTNDELETE").PerformClick();
             }, DialogResult.Yes);
             Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM PURC"));
             Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM DPURC"));
@@ -187,11 +136,11 @@ namespace WindowsFormsApp.Tests
             Seed("");
             OnForm(f =>
             {
-                Ctl<Button>(f, "BTNADD").PerformClick();
-                using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
-                Key(Ctl<TextBox>(f, "TXTCONFNO"), Keys.Return);
+                Ui.Find<Button>(f, "BTNADD").PerformClick();
+                using (new SearchPicker("SHREE")) Ui.Press(Ui.Find<TextBox>(f, "chTXTNAME"), Keys.Return);
+                Ui.Press(Ui.Find<TextBox>(f, "TXTCONFNO"), Keys.Return);
                 Assert.Equal(new[] { "Validation: पार्टी का Group Code नहीं मिला। पहले पार्टी सेलेक्ट करें।" }, Said);
-                Assert.Equal("", Ctl<TextBox>(f, "TXTCONFNO").Text);
+                Assert.Equal("", Ui.Find<TextBox>(f, "TXTCONFNO").Text);
 
                 // The picker itself refuses a blank group too.
                 using (var child = new BELNEVIK.GREYPURC_CHILD { PassedGrpCode = "", PassedUserGroup = "ADMIN" })
@@ -208,13 +157,13 @@ namespace WindowsFormsApp.Tests
             SeedBill();
             OnForm(f =>
             {
-                Ctl<Button>(f, "BTNADD").PerformClick();
-                Ctl<TextBox>(f, "TXTBILLNO").Text = "G-102";
-                Ctl<TextBox>(f, "dttxtdate1").Text = "20/06/2026";
-                using (PickWhenOpen<PMASSEARCH>("SHREE")) Key(Ctl<TextBox>(f, "chTXTNAME"), Keys.Return);
-                Ctl<ComboBox>(f, "COMBO_PURCTYPE").SelectedIndex = 0;
-                Ctl<ComboBox>(f, "COMBO_SUPPLYTYPE").SelectedIndex = 0;
-                Ctl<Button>(f, "BTNSAVE").PerformClick();
+                Ui.Find<Button>(f, "BTNADD").PerformClick();
+                Ui.Find<TextBox>(f, "TXTBILLNO").Text = "G-102";
+                Ui.Find<TextBox>(f, "dttxtdate1").Text = "20/06/2026";
+                using (new SearchPicker("SHREE")) Ui.Press(Ui.Find<TextBox>(f, "chTXTNAME"), Keys.Return);
+                Ui.Find<ComboBox>(f, "COMBO_PURCTYPE").SelectedIndex = 0;
+                Ui.Find<ComboBox>(f, "COMBO_SUPPLYTYPE").SelectedIndex = 0;
+                Ui.Find<Button>(f, "BTNSAVE").PerformClick();
                 Assert.Single(Said);
                 Assert.Contains("Duplicate", Said[0]);
             });
