@@ -2,9 +2,7 @@
 // with two lines entered through the form and read back, the GST split by the party's state and
 // the checks the forms refuse a bill with.
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,26 +23,9 @@ namespace WindowsFormsApp.Tests
             TestDb.Exec("INSERT INTO FPROD (CODE, NAME, HSNCODE, UNIT, RATE, GSTRATE) VALUES ('Q2', 'SILK SAREE', '5007', 'PCS', 125, 12)");
         }
 
-        private static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).First();
-
-        private static void Click(Form f, string button) { Ctl<Button>(f, button).PerformClick(); Application.DoEvents(); }
-
-        /// <summary>Presses a key on a control as the keyboard would (its KeyDown handlers run).</summary>
-        private static void Press(Control c, Keys key) =>
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(key) });
-
-        /// <summary>ENTER as the form gets it (its ProcessCmdKey), e.g. in the line grid.</summary>
-        private static void Enter(Form f)
-        {
-            var m = new Message();
-            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance, null,
-                new[] { typeof(Message).MakeByRefType(), typeof(Keys) }, null)
-                .Invoke(f, new object[] { m, Keys.Enter });
-        }
-
         private static decimal Dec(string sql, params (string, object)[] ps) => Math.Round(Convert.ToDecimal(TestDb.Scalar(sql, ps)), 2);
 
-        private static decimal Box(Form f, string name) => decimal.Parse(Ctl<TextBox>(f, name).Text);
+        private static decimal Box(Form f, string name) => decimal.Parse(Ui.Find<TextBox>(f, name).Text);
 
         /// <summary>
         /// Types a line in the grid as the user does: ENTER on the quality cell opens the quality
@@ -53,19 +34,19 @@ namespace WindowsFormsApp.Tests
         /// </summary>
         private static void TypeLine(Form f, int row, string bale, decimal qty, decimal rate)
         {
-            var g = Ctl<DataGridView>(f, "dataGridView1");
+            var g = Ui.Find<DataGridView>(f, "dataGridView1");
             g.Rows[row].Cells["baleno"].Value = bale;
             g.Rows[row].Cells["bales"].Value = 1m;
             g.CurrentCell = g.Rows[row].Cells["farmaname"];
             g.BeginEdit(true);
-            Enter(f);
+            Ui.PressOnForm(f, Keys.Enter);
             g.EndEdit();
             g.Rows[row].Cells["pcs"].Value = 10m;
             g.Rows[row].Cells["qty"].Value = qty;
             g.Rows[row].Cells["rate"].Value = rate;
             g.CurrentCell = g.Rows[row].Cells["rate"];
             g.BeginEdit(true);
-            Enter(f);
+            Ui.PressOnForm(f, Keys.Enter);
             g.EndEdit();
         }
 
@@ -73,29 +54,27 @@ namespace WindowsFormsApp.Tests
         public void PerformaInvoice_TwoLinesWithinState_SavedWithCgstSgst_FoundAndDeleted()
         {
             SeedMasters();
-            var f = new PERFORMAINVOICE();
-            f.Show();
-            Application.DoEvents();
+            var f = Ui.Open<PERFORMAINVOICE>();
             try
             {
-                Click(f, "BTNADD");
-                Assert.Equal("1", Ctl<TextBox>(f, "txtbillno").Text);
-                Ctl<TextBox>(f, "dttxtdate").Text = "10/06/2026";
+                Ui.Click(f, "BTNADD");
+                Assert.Equal("1", Ui.Find<TextBox>(f, "txtbillno").Text);
+                Ui.Find<TextBox>(f, "dttxtdate").Text = "10/06/2026";
                 using (new SearchPicker("ALPHA", "RAMESH", "FAST", "COTTON", "SILK"))
                 {
-                    Press(Ctl<TextBox>(f, "chtxtName"), Keys.Enter);
-                    Press(Ctl<TextBox>(f, "chtxtagent"), Keys.Enter);
-                    Press(Ctl<TextBox>(f, "chtxttpt"), Keys.Enter);
+                    Ui.Press(Ui.Find<TextBox>(f, "chtxtName"), Keys.Enter);
+                    Ui.Press(Ui.Find<TextBox>(f, "chtxtagent"), Keys.Enter);
+                    Ui.Press(Ui.Find<TextBox>(f, "chtxttpt"), Keys.Enter);
                     TypeLine(f, 0, "B1", 100m, 50m);   // 5000 at 5 %
                     TypeLine(f, 1, "B2", 40m, 125m);   // 5000 at 12 %
                 }
-                Ctl<TextBox>(f, "nutxtaddb").Text = "120.00"; // spread 60 + 60 over the lines
-                Assert.Equal("ALPHA FABRICS", Ctl<TextBox>(f, "chtxtName").Text);
+                Ui.Find<TextBox>(f, "nutxtaddb").Text = "120.00"; // spread 60 + 60 over the lines
+                Assert.Equal("ALPHA FABRICS", Ui.Find<TextBox>(f, "chtxtName").Text);
                 Assert.Equal(10980m, Box(f, "nunetamt"));
 
                 using (var mb = new MessageBoxAnswerer())
                 {
-                    Click(f, "BTNSAVE");
+                    Ui.Click(f, "BTNSAVE");
                     Assert.Contains("सेव हो गया", Assert.Single(mb.Texts));
                 }
 
@@ -113,19 +92,17 @@ namespace WindowsFormsApp.Tests
             finally { f.Close(); }
 
             // Found again through the search, then deleted.
-            var g2 = new PERFORMAINVOICE();
-            g2.Show();
-            Application.DoEvents();
+            var g2 = Ui.Open<PERFORMAINVOICE>();
             try
             {
                 using (new SearchPicker("ALPHA"))
-                    Click(g2, "BTNSEARCH");
-                Assert.Equal("ALPHA FABRICS", Ctl<TextBox>(g2, "chtxtName").Text);
-                Assert.Equal(2, Ctl<DataGridView>(g2, "dataGridView1").Rows.Count);
+                    Ui.Click(g2, "BTNSEARCH");
+                Assert.Equal("ALPHA FABRICS", Ui.Find<TextBox>(g2, "chtxtName").Text);
+                Assert.Equal(2, Ui.Find<DataGridView>(g2, "dataGridView1").Rows.Count);
                 Assert.Equal(430.10m, Box(g2, "TCGST"));
                 Assert.Equal(10980m, Box(g2, "nunetamt"));
                 using (new MessageBoxAnswerer(DialogResult.Yes))
-                    Click(g2, "BTNDELETE");
+                    Ui.Click(g2, "BTNDELETE");
                 Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM PJBILL"));
                 Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM PDTBILL"));
             }
@@ -136,26 +113,24 @@ namespace WindowsFormsApp.Tests
         public void SalesBillOrd_TwoLinesAcrossStates_SavedWithIgst_EditedFoundAndDeleted()
         {
             SeedMasters();
-            var f = new SALESBILLORD();
-            f.Show();
-            Application.DoEvents();
+            var f = Ui.Open<SALESBILLORD>();
             try
             {
-                Click(f, "BTNADD");
-                Assert.Equal("1", Ctl<TextBox>(f, "txtbillno").Text);
-                Ctl<TextBox>(f, "dttxtdate").Text = "12/06/2026";
+                Ui.Click(f, "BTNADD");
+                Assert.Equal("1", Ui.Find<TextBox>(f, "txtbillno").Text);
+                Ui.Find<TextBox>(f, "dttxtdate").Text = "12/06/2026";
                 using (new SearchPicker("BETA", "RAMESH", "FAST", "COTTON", "SILK"))
                 {
-                    Press(Ctl<TextBox>(f, "chtxtName"), Keys.Enter);
-                    Press(Ctl<TextBox>(f, "chtxtagent"), Keys.Enter);
-                    Press(Ctl<TextBox>(f, "txttpt"), Keys.Enter);
+                    Ui.Press(Ui.Find<TextBox>(f, "chtxtName"), Keys.Enter);
+                    Ui.Press(Ui.Find<TextBox>(f, "chtxtagent"), Keys.Enter);
+                    Ui.Press(Ui.Find<TextBox>(f, "txttpt"), Keys.Enter);
                     TypeLine(f, 0, "B1", 100m, 50m);   // 5000 at 5 %
                     TypeLine(f, 1, "B2", 40m, 125m);   // 5000 at 12 %
                 }
-                Ctl<TextBox>(f, "nutxtlessb").Text = "110.00"; // 55 off each line
+                Ui.Find<TextBox>(f, "nutxtlessb").Text = "110.00"; // 55 off each line
                 using (var mb = new MessageBoxAnswerer())
                 {
-                    Click(f, "BTNSAVE");
+                    Ui.Click(f, "BTNSAVE");
                     Assert.Contains("सेव हो गया", Assert.Single(mb.Texts));
                 }
 
@@ -168,32 +143,30 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal(4945m, Dec("SELECT MTAXABLEAMT FROM DTBILL WHERE BALENO='B1'"));
 
                 // Edit: a third of the first line's quantity goes; the bill is rewritten in place.
-                Click(f, "BTNEDIT");
-                Ctl<DataGridView>(f, "dataGridView1").Rows[0].Cells["qty"].Value = 70m;
+                Ui.Click(f, "BTNEDIT");
+                Ui.Find<DataGridView>(f, "dataGridView1").Rows[0].Cells["qty"].Value = 70m;
                 using (new MessageBoxAnswerer())
-                    Click(f, "BTNSAVE");
+                    Ui.Click(f, "BTNSAVE");
                 Assert.Equal(1, TestDb.Scalar("SELECT COUNT(*) FROM JBILL"));
                 Assert.Equal(3500m, Dec("SELECT MVAL FROM DTBILL WHERE BALENO='B1'"));
             }
             finally { f.Close(); }
 
-            var g2 = new SALESBILLORD();
-            g2.Show();
-            Application.DoEvents();
+            var g2 = Ui.Open<SALESBILLORD>();
             try
             {
-                Ctl<TextBox>(g2, "txtbillno").Text = "2";
+                Ui.Find<TextBox>(g2, "txtbillno").Text = "2";
                 using (var mb = new MessageBoxAnswerer())
                 {
-                    Click(g2, "BTNPREV");
+                    Ui.Click(g2, "BTNPREV");
                     Assert.Empty(mb.Texts);
                 }
-                Assert.Equal("BETA TRADERS", Ctl<TextBox>(g2, "chtxtName").Text);
-                Assert.Equal("FAST ROADWAYS", Ctl<TextBox>(g2, "txttpt").Text);
+                Assert.Equal("BETA TRADERS", Ui.Find<TextBox>(g2, "chtxtName").Text);
+                Assert.Equal("FAST ROADWAYS", Ui.Find<TextBox>(g2, "txttpt").Text);
                 Assert.Equal(Dec("SELECT TIGST FROM JBILL"), Box(g2, "TIGST"));
                 Assert.Equal(Dec("SELECT AMT FROM JBILL"), Box(g2, "nunetamt"));
                 using (new MessageBoxAnswerer(DialogResult.Yes))
-                    Click(g2, "BTNDELETE");
+                    Ui.Click(g2, "BTNDELETE");
                 Assert.Equal(0, TestDb.Scalar("SELECT (SELECT COUNT(*) FROM JBILL) + (SELECT COUNT(*) FROM DTBILL)"));
             }
             finally { g2.Close(); }
@@ -203,17 +176,15 @@ namespace WindowsFormsApp.Tests
         public void GstSplit_FollowsThePartyState_BlankStateCountsAcross()
         {
             SeedMasters();
-            var f = new SALESBILLORD();
-            f.Show();
-            Application.DoEvents();
+            var f = Ui.Open<SALESBILLORD>();
             try
             {
-                Click(f, "BTNADD");
-                var g = Ctl<DataGridView>(f, "dataGridView1");
+                Ui.Click(f, "BTNADD");
+                var g = Ui.Find<DataGridView>(f, "dataGridView1");
                 g.Rows[0].Cells["gstrate"].Value = 5m;
                 g.Rows[0].Cells["qty"].Value = 10m;
                 g.Rows[0].Cells["rate"].Value = 101m; // 1010 at 5 %: 50.50 in all
-                var state = Ctl<TextBox>(f, "txtstatecode");
+                var state = Ui.Find<TextBox>(f, "txtstatecode");
 
                 state.Text = "24";
                 Assert.Equal(25.25m, Box(f, "TCGST"));
@@ -242,18 +213,18 @@ namespace WindowsFormsApp.Tests
                 Application.DoEvents();
                 try
                 {
-                    Click(f, "BTNADD");
+                    Ui.Click(f, "BTNADD");
                     var mb = new MessageBoxAnswerer();
-                    Ctl<TextBox>(f, "dttxtdate").Text = "10/06/2026";
-                    Click(f, "BTNSAVE");
+                    Ui.Find<TextBox>(f, "dttxtdate").Text = "10/06/2026";
+                    Ui.Click(f, "BTNSAVE");
                     using (new SearchPicker("ALPHA"))
-                        Press(Ctl<TextBox>(f, "chtxtName"), Keys.Enter);
-                    Click(f, "BTNSAVE");
-                    Ctl<DataGridView>(f, "dataGridView1").Rows[0].Cells["qty"].Value = 10m;
-                    Ctl<DataGridView>(f, "dataGridView1").Rows[0].Cells["rate"].Value = 10m;
-                    Ctl<TextBox>(f, "dttxtdate").Text = "10/06/2025";
-                    Click(f, "BTNSAVE");
-                    WaitFor(() => mb.Texts.Count >= 3);
+                        Ui.Press(Ui.Find<TextBox>(f, "chtxtName"), Keys.Enter);
+                    Ui.Click(f, "BTNSAVE");
+                    Ui.Find<DataGridView>(f, "dataGridView1").Rows[0].Cells["qty"].Value = 10m;
+                    Ui.Find<DataGridView>(f, "dataGridView1").Rows[0].Cells["rate"].Value = 10m;
+                    Ui.Find<TextBox>(f, "dttxtdate").Text = "10/06/2025";
+                    Ui.Click(f, "BTNSAVE");
+                    Ui.WaitFor(() => mb.Texts.Count >= 3);
                     mb.Dispose();
                     Assert.Contains("पार्टी का नाम खाली", mb.Texts[0]);
                     Assert.Contains("जीरो वैल्यू", mb.Texts[1]);
@@ -269,27 +240,25 @@ namespace WindowsFormsApp.Tests
         {
             SeedMasters();
             TestDb.Exec("INSERT INTO \"order\" (UNQ, VNY, USERGROUP, DATE, PCODE, AGT, TPT) VALUES ('O1', '15/26-27', 'ADMIN', '2026-05-20 00:00:00', 'P2', 'A1', 'T1')");
-            var f = new SALESBILLORD();
-            f.Show();
-            Application.DoEvents();
+            var f = Ui.Open<SALESBILLORD>();
             try
             {
-                Click(f, "BTNADD");
-                var conf = Ctl<TextBox>(f, "txtconfno");
+                Ui.Click(f, "BTNADD");
+                var conf = Ui.Find<TextBox>(f, "txtconfno");
                 using (var mb = new MessageBoxAnswerer())
                 {
                     conf.Text = "16";
-                    Press(conf, Keys.Enter);
-                    WaitFor(() => mb.Texts.Count >= 1);
+                    Ui.Press(conf, Keys.Enter);
+                    Ui.WaitFor(() => mb.Texts.Count >= 1);
                     Assert.Contains("16/26-27", mb.Texts[0]);
                 }
-                Assert.Equal("", Ctl<TextBox>(f, "chtxtName").Text);
+                Assert.Equal("", Ui.Find<TextBox>(f, "chtxtName").Text);
 
                 conf.Text = "15";
-                Press(conf, Keys.Enter);
-                Assert.Equal("20/05/2026", Ctl<TextBox>(f, "confdate").Text);
-                Assert.Equal("BETA TRADERS", Ctl<TextBox>(f, "chtxtName").Text);
-                Assert.Equal("RAMESH AGENCY", Ctl<TextBox>(f, "chtxtagent").Text);
+                Ui.Press(conf, Keys.Enter);
+                Assert.Equal("20/05/2026", Ui.Find<TextBox>(f, "confdate").Text);
+                Assert.Equal("BETA TRADERS", Ui.Find<TextBox>(f, "chtxtName").Text);
+                Assert.Equal("RAMESH AGENCY", Ui.Find<TextBox>(f, "chtxtagent").Text);
             }
             finally { f.Close(); }
         }
@@ -300,54 +269,20 @@ namespace WindowsFormsApp.Tests
             SeedMasters();
             TestDb.Exec("INSERT INTO PJBILL (UNQ, PCODE, BILLNO, DATE, FIRMCODE, SLSTYPE, AMT) VALUES ('U1', 'P1', 1, '2026-06-10 00:00:00', '01', 'SALES1', 100)");
             TestDb.Exec("INSERT INTO PDTBILL (UNQ, BALENO, MTR, RATE, MVAL, GSTRATE, PACKINGUNQ) VALUES ('U1', 'B1', 10, 10, 100, 5, 'PK1')");
-            var f = new PERFORMAINVOICE();
-            f.Show();
-            Application.DoEvents();
+            var f = Ui.Open<PERFORMAINVOICE>();
             try
             {
-                Ctl<TextBox>(f, "txtbillno").Text = "2";
-                Click(f, "BTNPREV");
+                Ui.Find<TextBox>(f, "txtbillno").Text = "2";
+                Ui.Click(f, "BTNPREV");
                 using (var mb = new MessageBoxAnswerer())
                 {
-                    Click(f, "BTNEDIT");
-                    WaitFor(() => mb.Texts.Count >= 1);
+                    Ui.Click(f, "BTNEDIT");
+                    Ui.WaitFor(() => mb.Texts.Count >= 1);
                     Assert.Contains("Packing Slip", mb.Texts[0]);
                 }
-                Assert.False(Ctl<Button>(f, "BTNSAVE").Enabled);
+                Assert.False(Ui.Find<Button>(f, "BTNSAVE").Enabled);
             }
             finally { f.Close(); }
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-        }
-
-        /// <summary>
-        /// Answers the search dialogs a job opens, in turn: each one is filtered by the next text
-        /// and its first row chosen.
-        /// </summary>
-        private sealed class SearchPicker : IDisposable
-        {
-            private readonly Timer _timer = new Timer { Interval = 50 };
-            private readonly Queue<string> _texts;
-
-            public SearchPicker(params string[] texts)
-            {
-                _texts = new Queue<string>(texts);
-                _timer.Tick += (s, e) =>
-                {
-                    var dlg = Application.OpenForms.OfType<SearchDialog>().FirstOrDefault(d => d.Visible);
-                    if (dlg == null || _texts.Count == 0) return;
-                    dlg.Controls.Find("txtFind", true).First().Text = _texts.Dequeue();
-                    var grid = (DataGridView)dlg.Controls.Find("grid", true).First();
-                    if (grid.Rows.Count > 0) grid.CurrentCell = grid.Rows[0].Cells[0];
-                    typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);
-                };
-                _timer.Start();
-            }
-
-            public void Dispose() { _timer.Stop(); _timer.Dispose(); }
         }
     }
 }
