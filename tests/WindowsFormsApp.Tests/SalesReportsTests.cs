@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BELNEVIK;
@@ -32,14 +31,6 @@ INSERT INTO DTBILL (UNQ, BALENO, BALES, FARMANAME, DES, FOLDTYPE, PER, THAN, MTR
  ('U2', '7003', 1, 'SILK', 'SAREE', 'BOOK', 'MTR', 10, 100, 50), ('U3', '7004', 1, 'SILK', 'SAREE', 'BOOK', 'MTR', 10, 100, 80);");
         }
 
-        private static string PreviewText()
-        {
-            Application.DoEvents();
-            string Texts(Control c) => c.Text + "\n" + string.Join("\n", c.Controls.Cast<Control>().Select(Texts));
-            return string.Join("\n", Application.OpenForms.Cast<Form>().ToList()
-                .Where(f => f.GetType().Name == "CustomPreviewForm").Select(f => { string t = Texts(f); f.Close(); return t; }));
-        }
-
         [Fact]
         public void PaymentRegister_ShowsThePartysBillsWithReceiptsAndOpenCredits()
         {
@@ -51,8 +42,8 @@ INSERT INTO PMTADJ (ENTUNQ, BILLUNQ, RECDAMT, TADDLESS) VALUES ('C1', 'U1', 4000
             {
                 f.Show();
                 f.PCODE1 = "P1";
-                ((Button)f.Controls.Find("button1", true)[0]).PerformClick();
-                string text = PreviewText();
+                Ui.Find<Button>(f, "button1").PerformClick();
+                string text = Ui.PreviewText();
                 Assert.Empty(answers.Texts);
                 Assert.Contains("101", text);
                 Assert.Contains("102", text);
@@ -69,45 +60,21 @@ INSERT INTO PMTADJ (ENTUNQ, BILLUNQ, RECDAMT, TADDLESS) VALUES ('C1', 'U1', 4000
         {
             SeedBills();
             using (var answers = new MessageBoxAnswerer())
-            using (var f = new covering_letter())
+            using (var f = Ui.Open<covering_letter>())
             {
-                f.Show();
-                Application.DoEvents();
-                f.Controls.Find("dtFROMDATE", true)[0].Text = "01/05/2026";
-                f.Controls.Find("dtTODATE", true)[0].Text = "13/05/2026";
-                var grid = (DataGridView)f.Controls.Find("dataGridView1", true)[0];
+                Ui.Find<Control>(f, "dtFROMDATE").Text = "01/05/2026";
+                Ui.Find<Control>(f, "dtTODATE").Text = "13/05/2026";
+                var grid = Ui.Find<DataGridView>(f, "dataGridView1");
                 Assert.Equal(new[] { "MOHAN AGENCY" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["ACCTNAME"].Value.ToString()));
-                ((Button)f.Controls.Find("buttonALL", true)[0]).PerformClick();
-                ((Button)f.Controls.Find("buttonOK", true)[0]).PerformClick();
-                string text = PreviewText();
+                Ui.Find<Button>(f, "buttonALL").PerformClick();
+                Ui.Find<Button>(f, "buttonOK").PerformClick();
+                string text = Ui.PreviewText();
                 Assert.Empty(answers.Texts);
                 Assert.Contains("RAMESH TEXTILES", text);
                 Assert.Contains("102", text);
                 Assert.DoesNotContain("103", text);   // 15/05 is past the range
             }
         }
-
-        /// <summary>Answers the next search dialog that opens with the row whose first column is <paramref name="name"/>.</summary>
-        private static System.Windows.Forms.Timer Pick(string name)
-        {
-            var t = new System.Windows.Forms.Timer { Interval = 50 };
-            int ticks = 0;
-            t.Tick += (s, e) =>
-            {
-                var dlg = Application.OpenForms.OfType<SearchDialog>().FirstOrDefault();
-                var grid = (DataGridView)dlg?.Controls["grid"];
-                var row = grid?.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[0].Value) == name);
-                if (row == null) { if (++ticks > 100) dlg?.Close(); return; }   // not listed: cancel, not hang
-                grid.CurrentCell = row.Cells[0];
-                typeof(SearchDialog).GetMethod("Choose", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);
-                t.Stop();
-            };
-            t.Start();
-            return t;
-        }
-
-        private static void Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 
         [Fact]
         public void PackingWages_SavesContractorAndPackingOfABaleAndReadsThemBack()
@@ -116,31 +83,27 @@ INSERT INTO PMTADJ (ENTUNQ, BILLUNQ, RECDAMT, TADDLESS) VALUES ('C1', 'U1', 4000
             TestDb.Exec("INSERT INTO PACKCONT (CODE, NAME) VALUES ('PC1', 'SURESH PACKERS'), ('PC2', 'VIJAY PACKERS'); INSERT INTO PACKTYPE (CODE, NAME) VALUES ('PT1', 'BALE PACKING'), ('PT2', 'CARTON')");
             using (var answers = new MessageBoxAnswerer())
             {
-                using (var f = new packing_wages_entry())
+                using (var f = Ui.Open<packing_wages_entry>())
                 {
-                    f.Show();
-                    Application.DoEvents();
-                    ((RadioButton)f.Controls.Find("radioBILLNO", true)[0]).Checked = true;
-                    f.Controls.Find("textENTERNo", true)[0].Text = "101";
-                    Call(f, "TextENTERNo_KeyDown", f, new KeyEventArgs(Keys.Return));
-                    var grid = (DataGridView)f.Controls.Find("dataGridView1", true)[0];
+                    Ui.Find<RadioButton>(f, "radioBILLNO").Checked = true;
+                    Ui.Find<Control>(f, "textENTERNo").Text = "101";
+                    Ui.Call(f, "TextENTERNo_KeyDown", f, new KeyEventArgs(Keys.Return));
+                    var grid = Ui.Find<DataGridView>(f, "dataGridView1");
                     Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !string.IsNullOrEmpty(r.Cells["baleno"].Value as string)));
-                    using (Pick("VIJAY PACKERS"))
-                        Call(f, "DataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["contname"].Index, 1));
-                    using (Pick("CARTON"))
-                        Call(f, "DataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["packingname"].Index, 1));
-                    ((Button)f.Controls.Find("buttonSAVE", true)[0]).PerformClick();
+                    using (new SearchPicker("VIJAY PACKERS"))
+                        Ui.Call(f, "DataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["contname"].Index, 1));
+                    using (new SearchPicker("CARTON"))
+                        Ui.Call(f, "DataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["packingname"].Index, 1));
+                    Ui.Find<Button>(f, "buttonSAVE").PerformClick();
                 }
                 Assert.Equal("PC2|PT2", TestDb.Scalar("SELECT PACKCONT || '|' || PACKTYPE FROM DTBILL WHERE UNQ = 'U1' AND BALENO = '7002'"));
                 Assert.Equal("|", TestDb.Scalar("SELECT IFNULL(PACKCONT, '') || '|' || IFNULL(PACKTYPE, '') FROM DTBILL WHERE UNQ = 'U1' AND BALENO = '7001'"));
 
-                using (var f = new packing_wages_entry())   // found again by its packing slip (bale) no.
+                using (var f = Ui.Open<packing_wages_entry>())   // found again by its packing slip (bale) no.
                 {
-                    f.Show();
-                    Application.DoEvents();
-                    f.Controls.Find("textENTERNo", true)[0].Text = "7002";
-                    Call(f, "TextENTERNo_KeyDown", f, new KeyEventArgs(Keys.Return));
-                    var row = ((DataGridView)f.Controls.Find("dataGridView1", true)[0]).Rows[1];
+                    Ui.Find<Control>(f, "textENTERNo").Text = "7002";
+                    Ui.Call(f, "TextENTERNo_KeyDown", f, new KeyEventArgs(Keys.Return));
+                    var row = Ui.Find<DataGridView>(f, "dataGridView1").Rows[1];
                     Assert.Equal("VIJAY PACKERS|CARTON", row.Cells["contname"].Value + "|" + row.Cells["packingname"].Value);
                 }
             }
@@ -167,12 +130,12 @@ INSERT INTO PMTADJ (ENTUNQ, BILLUNQ, RECDAMT, TADDLESS) VALUES ('C1', 'U1', 4000
                 {
                     f.Show();
                     Application.DoEvents();
-                    f.Controls.Find("FROMDATE", true)[0].Text = "01/05/2026";
-                    f.Controls.Find("TODATE", true)[0].Text = "31/05/2026";
-                    ((Button)f.Controls.Find("button1", true)[0]).PerformClick();
-                    ((Button)f.Controls.Find("BTNSELECTALL", true)[0]).PerformClick();
-                    ((Button)f.Controls.Find("button5", true)[0]).PerformClick();
-                    for (int i = 0; i < 400 && !answers.Texts.Any(); i++) { Application.DoEvents(); Thread.Sleep(25); }
+                    Ui.Find<Control>(f, "FROMDATE").Text = "01/05/2026";
+                    Ui.Find<Control>(f, "TODATE").Text = "31/05/2026";
+                    Ui.Find<Button>(f, "button1").PerformClick();
+                    Ui.Find<Button>(f, "BTNSELECTALL").PerformClick();
+                    Ui.Find<Button>(f, "button5").PerformClick();
+                    Ui.WaitFor(() => answers.Texts.Any());
                 }
                 finally { SynchronizationContext.SetSynchronizationContext(oldContext); }
 
