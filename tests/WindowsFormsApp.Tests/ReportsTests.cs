@@ -39,12 +39,12 @@ namespace WindowsFormsApp.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                form.Controls.Find("TXTREPORTNAME", true)[0].Text = "MYREP";
-                form.Controls.Find("TXTREPORTPATH", true)[0].Text = frx;
-                var upload = (Button)form.Controls.Find("BTNUPLOAD", true)[0];
+                Ui.Find<Control>(form, "TXTREPORTNAME").Text = "MYREP";
+                Ui.Find<Control>(form, "TXTREPORTPATH").Text = frx;
+                var upload = Ui.Find<Button>(form, "BTNUPLOAD");
                 upload.PerformClick();
                 upload.PerformClick(); // the same name again replaces the group's row
-                Assert.Equal(1, ((ListBox)form.Controls.Find("lstReports", true)[0]).Items.Count);
+                Assert.Equal(1, Ui.Find<ListBox>(form, "lstReports").Items.Count);
                 Assert.Contains(answer.Texts, t => t.Contains("upload ho gayi"));
             }
             Assert.Equal(1, Convert.ToInt32(TestDb.Scalar(
@@ -104,7 +104,7 @@ namespace WindowsFormsApp.Tests
 
             Form preview = Application.OpenForms["CustomPreviewForm"];
             Assert.NotNull(preview);
-            string pages = preview.Controls.Find("txtPages", true)[0].Text;
+            string pages = Ui.Find<Control>(preview, "txtPages").Text;
             preview.Close();
             Assert.Contains("RAMESH TEXTILES", pages);
             Assert.Contains("CompanyName: DEMO TEXTILES", pages);
