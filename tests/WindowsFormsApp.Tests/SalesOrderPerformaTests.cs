@@ -2,7 +2,6 @@
 // with two lines entered through the form and read back, the GST split by the party's state and
 // the checks the forms refuse a bill with.
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
