@@ -1,7 +1,6 @@
 // Tests of PURCHASE > GREY PURCHASE BILL ENTRY (PURCHASE, its pickers GREYPURC_CHILD, QLTSEARCH,
 // PMASSEARCH, PURCSEARCH) on a fresh SQLite database.
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -116,11 +115,8 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal("4800|120|120|5040|1", TestDb.Scalar(
                     "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || AMT || '|' || (SELECT COUNT(*) FROM DPURC WHERE UNQ = 'U000000001' AND GQTY = 120 AND AMT = 4800) FROM PURC"));
 
-                Ui.Find<Button>(f, "BTNTPTCHALLAN").PerformClick();
-                Application.DoEvents();
-                var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "CustomPreviewForm");
-                Assert.NotNull(preview);
-                preview.Close();
+                Ui.Click(f, "BTNTPTCHALLAN");
+                Assert.NotEmpty(Ui.PreviewText());   // the challan preview opened (and is closed again)
                 Assert.Empty(Said);
 
                 Ui.Find<Button>(f, "BTNDELETE").PerformClick();
