@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
+using System.Text.RegularExpressions;
 
 namespace YourAppNamespace
 {
@@ -42,19 +43,55 @@ namespace YourAppNamespace
             using var da = BuildRealAdapter(out var realCmd);
             // The provider adapter does not dispose its select command, so the command gets its
             // own using block inside the adapter's.
-            using (realCmd) return da.Fill(dataTable);
+            int rows;
+            using (realCmd) rows = da.Fill(dataTable);
+            ShapeAsSqlServer(dataTable);
+            return rows;
         }
 
         public int Fill(DataSet dataSet)
         {
             using var da = BuildRealAdapter(out var realCmd);
-            using (realCmd) return da.Fill(dataSet);
+            int rows;
+            using (realCmd) rows = da.Fill(dataSet);
+            foreach (DataTable t in dataSet.Tables) ShapeAsSqlServer(t);
+            return rows;
         }
 
         public int Fill(DataSet dataSet, string srcTable)
         {
             using var da = BuildRealAdapter(out var realCmd);
-            using (realCmd) return da.Fill(dataSet, srcTable);
+            int rows;
+            using (realCmd) rows = da.Fill(dataSet, srcTable);
+            foreach (DataTable t in dataSet.Tables) ShapeAsSqlServer(t);
+            return rows;
+        }
+
+        /// <summary>
+        /// SQLite gives a <c>CAST(... AS BIT) AS name</c> column back as a number, where SQL Server
+        /// gives a Boolean, which is what a check-box column draws and toggles: on SQLite such a
+        /// column is turned into a Boolean one, in its place, its rows left as Fill left them.
+        /// </summary>
+        private void ShapeAsSqlServer(DataTable dt)
+        {
+            if (SelectCommand!.Connection!.Provider != DbProviderKind.Sqlite) return;
+            foreach (Match m in Regex.Matches(SelectCommand.CommandText ?? "", @"\bCAST\s*\((?:[^()]|\([^()]*\))*?\s+AS\s+BIT\s*\)\s+AS\s+\[?(\w+)", RegexOptions.IgnoreCase))
+            {
+                DataColumn number = dt.Columns[m.Groups[1].Value];
+                if (number == null || number.DataType == typeof(bool)) continue;
+                DataColumn yn = dt.Columns.Add(null, typeof(bool));
+                foreach (DataRow r in dt.Rows)
+                {
+                    bool unchanged = r.RowState == DataRowState.Unchanged;
+                    r[yn] = r[number] is DBNull ? (object)DBNull.Value : Convert.ToBoolean(r[number]);
+                    if (unchanged) r.AcceptChanges();
+                }
+                int ordinal = number.Ordinal;
+                string name = number.ColumnName;
+                dt.Columns.Remove(number);
+                yn.ColumnName = name;
+                yn.SetOrdinal(ordinal);
+            }
         }
 
         public void Update(DataTable dataTable)

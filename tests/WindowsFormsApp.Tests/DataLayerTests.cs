@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Xunit;
 using YourAppNamespace;
 
@@ -65,6 +66,18 @@ ELSE BEGIN INSERT INTO T (CODE, NAME) VALUES (@c, @n) END";
             Assert.Equal(4, TestDb.Scalar("SELECT COUNT(*) FROM T"));
             Assert.Equal(DBNull.Value, TestDb.Scalar("SELECT NAME FROM T WHERE CODE = 'E5'"));
             Assert.Equal(17.5, Convert.ToDouble(TestDb.Scalar("SELECT SUM(AMT) FROM T")));
+        }
+
+        [Fact]
+        public void BitCastColumnIsFilledAsBoolean()
+        {
+            var dt = new DataTable();
+            using (var conn = DatabaseHelper.OpenConnection())
+                new SqlDataAdapter("SELECT CODE, CAST(ISNULL(AMT, 0) AS bit) AS yn, NAME FROM T ORDER BY CODE", conn).Fill(dt);
+            Assert.Equal(typeof(bool), dt.Columns["yn"].DataType);
+            Assert.Equal(1, dt.Columns["yn"].Ordinal);
+            Assert.Equal(new[] { true, false, true }, dt.AsEnumerable().Select(r => r.Field<bool>("yn")));
+            Assert.All(dt.AsEnumerable(), r => Assert.Equal(DataRowState.Unchanged, r.RowState));
         }
 
         [Fact]

@@ -101,6 +101,25 @@ namespace WindowsFormsApp.Tests
         }
 
         [Fact]
+        public void OnlyTheTickedBillsGetAnIrn()
+        {
+            SeedBill("U1", 1, "P001");
+            SeedBill("U2", 2, "P001");
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                var f = OpenEwayForm("1", "2");
+                var grid = Ui.Find<DataGridView>(f, "dataGridView1");
+                Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => Assert.Equal(true, r.Cells["YN"].FormattedValue));
+                // the user clicks bill 1's box
+                grid.CurrentCell = grid.Rows[0].Cells["YN"];
+                Ui.Call(grid.CurrentCell, "OnContentClick", new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+                grid.EndEdit();
+                ClickAndWait(f, "buttonEINVOICE");
+                Assert.Equal("U2", TestDb.Scalar("SELECT GROUP_CONCAT(BILLUNQ) FROM EINVOICE_RESPONSE"));
+            }
+        }
+
+        [Fact]
         public void UrpEwayBillIsGeneratedForUnregisteredBuyer()
         {
             SeedBill("U2", 2, "P002");
