@@ -471,13 +471,12 @@ namespace WindowsFormsApp
 
                     string nameList = string.Join(",", names.Select((c, i) => "@p" + i));
 
-                    // Group rows carry an empty city so that the right grid's city column and
-                    // search filter still find a column to bind.
                     string query = $@"
-                SELECT CAST(1 AS bit) AS yn, TRIM(groupmas.name) AS name, '' AS city, groupmas.code
-                FROM groupmas
-                WHERE groupmas.usergroup = @usergroup AND groupmas.code IN ({nameList})
-                ORDER BY groupmas.name";
+                SELECT CAST(1 AS bit) AS yn, TRIM(pmas.name) AS name, TRIM(pmas.city) AS city, pmas.code
+                FROM pmas
+                INNER JOIN groupmas ON pmas.grpcode = groupmas.code
+                WHERE pmas.usergroup = @usergroup AND groupmas.code IN ({nameList})
+                ORDER BY groupmas.name ,pmas.name";
                     selectedRows = GetDataTable(query, names);
                 }
 
@@ -648,8 +647,7 @@ GROUP BY p.name,p.city ,s.name,s.sch;", conn))
                         // === Ledger Entries ===
                         DataTable ledgerData = new DataTable();
                         // Period entries include both the from date and the to date. There is no
-                        // ORDER BY, so the running balance follows the order the server returns
-                        // rows in, not the sort applied later.
+                        // ORDER BY; the rows are put in the report's date order below.
                         using (var cmd = new SqlCommand(@"
 SELECT 
     l.date,l.book,l.vn,
@@ -677,13 +675,14 @@ AND l.date>=@FromDate AND l.date<=@ToDate;", conn))
 
                         foreach (DataRow row in opData.Rows)
                             tempAccount.ImportRow(row);
-                        foreach (DataRow row in ledgerData.Rows)
+                        foreach (DataRow row in ledgerData.AsEnumerable().OrderBy(r => r.Field<DateTime>("date"))
+                                     .ThenBy(r => int.TryParse(r["vn"]?.ToString(), out int v) ? v : int.MaxValue).ThenBy(r => r["book"].ToString()))
                             tempAccount.ImportRow(row);
 
                         decimal running = 0;
                         // Running balance is credit minus debit, accumulated in row order: the
-                        // opening row first, then the period entries in whatever order the query
-                        // returned them. Example: opening credit 500, then debit 200 and credit
+                        // opening row first, then the period entries by date, VN and book, as the
+                        // report prints them. Example: opening credit 500, then debit 200 and credit
                         // 50, gives 500, 300, 350, all marked CR. A negative total is marked DR,
                         // and exactly zero gets an empty marker.
                         foreach (DataRow row in tempAccount.Rows)

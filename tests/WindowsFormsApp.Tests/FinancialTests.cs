@@ -67,6 +67,48 @@ namespace WindowsFormsApp.Tests
             }
         }
 
+        /// <summary>The ledger preview of the accounts ticked on the left, for May and June.</summary>
+        static string PrintMayJune(string mode)
+        {
+            using (var boxes = new MessageBoxAnswerer())
+            using (var f = Ui.Open<MULTILEDGER>())
+            {
+                Ui.Find<TextBox>(f, "dtfromdate").Text = "01/05/2026";
+                Ui.Find<TextBox>(f, "dttodate").Text = "30/06/2026";
+                Ui.Find<RadioButton>(f, mode).Checked = true;
+                Ui.Click(f, "btnleft_all");
+                Ui.Click(f, "centerbutton");
+                Ui.Click(f, "btnok");
+                return Ui.PreviewText() + string.Join(" | ", boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void MultiLedger_RunningBalanceFollowsDateOrder()
+        {
+            TestDb.Fresh();
+            Account("RAM", "RAM TRADERS", "BA1");
+            Post("RAM", "2026-04-10", 0, 60000, "1");   // opening 60000 CR
+            Post("RAM", "2026-06-02", 1000, 0, "2");    // entered first, dated later
+            Post("RAM", "2026-05-20", 40000, 0, "3");   // 20/05: 20000 CR, then 02/06: 19000 CR
+            string[] lines = PrintMayJune("radioButton1").Split('\n');
+            Assert.True(Shows(lines.Single(l => Shows(l, "40000")), "20000"), string.Join("\n", lines));
+            Assert.True(Shows(lines.Single(l => Shows(l, "1000") && !Shows(l, "40000")), "19000"), string.Join("\n", lines));
+        }
+
+        [Fact]
+        public void MultiLedger_GroupWisePrintsTheGroupsAccounts()
+        {
+            TestDb.Fresh();
+            TestDb.Exec("INSERT INTO GROUPMAS (CODE, NAME, USERGROUP) VALUES ('G1', 'WEAVERS', 'ADMIN')");
+            Account("RAM", "RAM TRADERS", "BA1"); Account("SHYAM", "SHYAM SILK", "BA1"); Account("HARI", "HARI DYES", "BA1");
+            TestDb.Exec("UPDATE PMAS SET GRPCODE = 'G1' WHERE CODE IN ('RAM', 'SHYAM')");
+            Post("RAM", "2026-05-05", 0, 700, "1"); Post("SHYAM", "2026-05-15", 1250, 0, "2"); Post("HARI", "2026-05-25", 90, 0, "3");
+            string text = PrintMayJune("radioButton5");
+            Assert.True(Shows(text, "700") && Shows(text, "1250"), text);
+            Assert.False(Shows(text, "90"), text);
+        }
+
         [Fact]
         public void MultiLedger_WithNoAccountTicked_Refuses()
         {
