@@ -23,6 +23,15 @@ namespace WindowsFormsApp
             KeyPreview = true;
         }
 
+        /// <summary>Once per screen, before its own Load: the nu/ch/dt text-box behaviour by name and
+        /// the focus highlight.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            TextBoxBehavior.Apply(this);
+            TextBoxFocusHighlighter.Apply(this);
+            base.OnLoad(e);
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Return)

@@ -72,9 +72,14 @@ namespace WindowsFormsApp.Tests
                 Ui.Click(f, "BTNSAVE");
                 Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM FPROD"));   // blank name refused
 
-                name.Text = "COTTON 60X60"; rate.Text = "125.50";
+                name.Text = "COTTON 60X60";
+                // typed into the rate box, which shows 0.00 and clears it on entry, highlighted while focused
+                f.Activate(); rate.Focus(); Application.DoEvents();
+                Assert.Equal(System.Drawing.Color.PowderBlue, rate.BackColor);
+                rate.SelectedText = "125.5";
                 var hsn = Ui.Find<TextBox>(f, "chhsn");
-                f.Activate(); hsn.Focus(); Application.DoEvents();
+                hsn.Focus(); Application.DoEvents();
+                Assert.Equal("125.50", rate.Text);
                 using (new SearchPicker("52"))   // ENTER in the HSN box opens the HSN search
                     Ui.PressOnForm(f, Keys.Return);
                 Ui.Find<TextBox>(f, "nugstrate").Text = "5";
@@ -228,9 +233,9 @@ namespace WindowsFormsApp.Tests
                 using (new SearchPicker("REACTIVE")) Ui.Press(quality, Keys.Return);
                 Ui.Click(f, "BTNSAVE");
                 Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM markamas"));   // duplicate marka refused
-                marka.Text = "XYZ";
+                marka.Text = "xyz";   // a "ch" box: upper case
                 Ui.Click(f, "BTNSAVE");
-                Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM markamas WHERE marka = 'XYZ' AND qcode = 'Q000000002' AND usergroup = 'ADMIN'"));
+                Assert.Equal("XYZ", TestDb.Scalar("SELECT marka FROM markamas WHERE qcode = 'Q000000002' AND usergroup = 'ADMIN'"));
 
                 using (new SearchPicker("ABC")) Ui.Click(f, "BTNSEARCH");
                 Assert.Equal("COTTON 60X60", quality.Text);

@@ -48,8 +48,11 @@ namespace WindowsFormsApp.Tests
             {
                 Ui.Find<Button>(f, "BTNADD").PerformClick();
                 Ui.Find<TextBox>(f, "TXTBILLNO").Text = "G-101";
-                Ui.Find<TextBox>(f, "dttxtdate1").Text = "15/05/2026";
-                Ui.Call(Ui.Find<TextBox>(f, "dttxtdate1"), "OnLeave", EventArgs.Empty);
+                var date = Ui.Find<TextBox>(f, "dttxtdate1");   // a "dt" box: digits typed into the dd/MM/yyyy mask
+                f.Activate(); date.Focus(); Application.DoEvents();
+                foreach (char c in "15052026") Ui.Call(date, "OnKeyPress", new KeyPressEventArgs(c));
+                Assert.Equal("15/05/2026", date.Text);
+                Ui.Call(date, "OnLeave", EventArgs.Empty);
                 using (new SearchPicker("SHREE")) Ui.Press(Ui.Find<TextBox>(f, "chTXTNAME"), Keys.Return);
                 using (new SearchPicker("FAST")) Ui.Press(Ui.Find<TextBox>(f, "chtxttpt"), Keys.Return);
                 Ui.Find<RadioButton>(f, "type1").Checked = true;
