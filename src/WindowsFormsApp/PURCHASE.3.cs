@@ -730,8 +730,8 @@ namespace WindowsFormsApp
 
         /// <summary>
         /// Next and Prev compare unq as a value (MIN greater than / MAX less than the current key),
-        /// so the order follows the column's type. They also filter TYPE &lt; 3, which LoadByUnq
-        /// does not.
+        /// so the order follows the column's type. They also filter TYPE &lt; 3, or no TYPE as this
+        /// screen saves it, which LoadByUnq does not.
         /// </summary>
         private string FindNextUnq(string currentUnq)
         {
@@ -743,7 +743,7 @@ namespace WindowsFormsApp
           and purtype='PURC'
           AND date>=@SDATE 
           AND date<=@EDATE 
-          and TYPE <3  
+          and (TYPE <3 OR TYPE IS NULL)
           AND unq > @u", conn))
             {
                 cmd.Parameters.AddWithValue("@FIRMCODE1", FirmCode1);
@@ -768,7 +768,7 @@ namespace WindowsFormsApp
             AND purtype='PURC'
           AND date>=@SDATE 
           AND date<=@EDATE 
-            AND TYPE <3
+            AND (TYPE <3 OR TYPE IS NULL)
           AND unq < @u", conn))
             {
                 cmd.Parameters.AddWithValue("@FIRMCODE1", FirmCode1);

@@ -174,7 +174,8 @@ namespace WindowsFormsApp
 
     public class PACKCONTSEARCH : SearchDialog
     {
-        public PACKCONTSEARCH() : base("Packing Contractor", "SELECT TOP 500 NAME, CODE FROM PACKCONT WHERE NAME LIKE @T ORDER BY NAME") { }
+        // packing_wages_entry passes the bale's contractor CODE as PassedCode, so the code finds its row too.
+        public PACKCONTSEARCH() : base("Packing Contractor", "SELECT TOP 500 NAME, CODE FROM PACKCONT WHERE NAME LIKE @T OR CODE LIKE @T ORDER BY NAME") { }
     }
 
     public class PACKTYPESEARCH : SearchDialog

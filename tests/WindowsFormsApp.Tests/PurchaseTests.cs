@@ -88,22 +88,24 @@ namespace WindowsFormsApp.Tests
                 "SELECT QDES || '|' || PER || '|' || NAG || '|' || RATE || '|' || AMT FROM DPURC WHERE QCODE = 'Q002'"));
         }
 
-        static void SeedBill()
+        // A bill as this screen saves it (no TYPE).
+        static void SeedBill(string unq = "U000000001", string billNo = "G-102", string date = "2026-06-10 00:00:00")
         {
             TestDb.Exec(@"INSERT INTO PURC (UNQ, BILLNO, DATE, PCODE, TPTCODE, FIRMCODE, HDCODE, PURTYPE, ITC_ELIGIBILITY, SUPPLY_TYPE, BALES, LR, LRDATE, DLDATE,
                 TTAXABLEAMT, TCGST, TSGST, TIGST, NEWROUND, AMT, MANUGST)
-                VALUES ('U000000001', 'G-102', '2026-06-10 00:00:00', 'P001', 'T001', '01', 'GRYPUR', 'PURC', 1, 1, 2, 'LR-55', '2026-06-10 00:00:00', '2026-06-10 00:00:00',
-                4000, 100, 100, 0, 0, 4200, 0)");
+                VALUES (@u, @b, @d, 'P001', 'T001', '01', 'GRYPUR', 'PURC', 1, 1, 2, 'LR-55', @d, @d,
+                4000, 100, 100, 0, 0, 4200, 0)", ("@u", unq), ("@b", billNo), ("@d", date));
             TestDb.Exec(@"INSERT INTO DPURC (UNQ, QCODE, QDES, HSN, PER, NAG, GQTY, FOLD, QTY, RATE, AMT, GSTRATE, LINEUNQ)
-                VALUES ('U000000001', 'Q001', 'GREY 60X60', '5208', 'MTR', 2, 100, 0, 100, 40, 4000, 5, 'GL1')");
+                VALUES (@u, 'Q001', 'GREY 60X60', '5208', 'MTR', 2, 100, 0, 100, 40, 4000, 5, 'GL1')", ("@u", unq));
         }
 
         [Fact]
-        public void SavedBill_FoundWithPurcSearch_EditedPrintedAndDeleted()
+        public void SavedBill_FoundWithPurcSearch_EditedPrintedWalkedAndDeleted()
         {
             TestDb.Fresh();
             Seed("G01");
             SeedBill();
+            SeedBill("U000000002", "G-103", "2026-06-05 00:00:00");
             OnForm(f =>
             {
                 using (new SearchPicker("SHREE")) Ui.Find<Button>(f, "BTNSEARCH").PerformClick();
@@ -116,16 +118,21 @@ namespace WindowsFormsApp.Tests
                 Ui.Find<Button>(f, "BTNSAVE").PerformClick();
                 // 120 m x 40 = 4800; CGST = SGST = 120.00; net 5040.
                 Assert.Equal("4800|120|120|5040|1", TestDb.Scalar(
-                    "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || AMT || '|' || (SELECT COUNT(*) FROM DPURC WHERE UNQ = 'U000000001' AND GQTY = 120 AND AMT = 4800) FROM PURC"));
+                    "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || AMT || '|' || (SELECT COUNT(*) FROM DPURC WHERE UNQ = 'U000000001' AND GQTY = 120 AND AMT = 4800) FROM PURC WHERE UNQ = 'U000000001'"));
 
                 Ui.Click(f, "BTNTPTCHALLAN");
                 Assert.NotEmpty(Ui.PreviewText());   // the challan preview opened (and is closed again)
                 Assert.Empty(Said);
 
+                Ui.Find<Button>(f, "BTNNEXT").PerformClick();
+                Assert.Equal("G-103", Ui.Find<TextBox>(f, "TXTBILLNO").Text);
+                Ui.Find<Button>(f, "BTNPREV").PerformClick();
+                Assert.Equal("G-102", Ui.Find<TextBox>(f, "TXTBILLNO").Text);
+
                 Ui.Find<Button>(f, "BTNDELETE").PerformClick();
             }, DialogResult.Yes);
-            Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM PURC"));
-            Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM DPURC"));
+            Assert.Equal("U000000002", TestDb.Scalar("SELECT GROUP_CONCAT(UNQ) FROM PURC"));
+            Assert.Equal("U000000002", TestDb.Scalar("SELECT GROUP_CONCAT(UNQ) FROM DPURC"));
         }
 
         [Fact]

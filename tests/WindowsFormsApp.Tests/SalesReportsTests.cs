@@ -103,8 +103,25 @@ INSERT INTO PMTADJ (ENTUNQ, BILLUNQ, RECDAMT, TADDLESS) VALUES ('C1', 'U1', 4000
                 {
                     Ui.Find<Control>(f, "textENTERNo").Text = "7002";
                     Ui.Call(f, "TextENTERNo_KeyDown", f, new KeyEventArgs(Keys.Return));
-                    var row = Ui.Find<DataGridView>(f, "dataGridView1").Rows[1];
+                    var grid = Ui.Find<DataGridView>(f, "dataGridView1");
+                    var row = grid.Rows[1];
                     Assert.Equal("VIJAY PACKERS|CARTON", row.Cells["contname"].Value + "|" + row.Cells["packingname"].Value);
+                    // the contractor finder opens on the bale's contractor (its code handed on) and lists it
+                    string listed = null;
+                    using (var look = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        look.Tick += (s, e) =>
+                        {
+                            var d = Application.OpenForms.OfType<PACKCONTSEARCH>().FirstOrDefault(x => x.Visible);
+                            if (d == null) return;
+                            var list = Ui.Field<DataGridView>(d, "grid");
+                            listed = string.Join(",", list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NAME"].Value));
+                            d.DialogResult = DialogResult.Cancel;
+                        };
+                        look.Start();
+                        Ui.Call(f, "DataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["contname"].Index, 1));
+                    }
+                    Assert.Equal("VIJAY PACKERS", listed);
                 }
             }
         }
