@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using FastReport;
@@ -93,6 +94,13 @@ namespace WindowsFormsApp
             }
         }
         #endregion
+
+        // ENTER in these boxes opens their search (KeyDown handlers below) instead of moving on.
+        protected override HashSet<string> ExcludedEnterControls { get; } = new HashSet<string>
+        {
+            "txttpt", "chtxtagent",
+        };
+
         #region TPT NAME
 
         private void txttpt_KeyDown(object sender, KeyEventArgs e)

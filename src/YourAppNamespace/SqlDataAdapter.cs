@@ -68,9 +68,10 @@ namespace YourAppNamespace
         }
 
         /// <summary>
-        /// SQLite gives a <c>CAST(... AS BIT) AS name</c> column back as a number, where SQL Server
-        /// gives a Boolean, which is what a check-box column draws and toggles: on SQLite such a
-        /// column is turned into a Boolean one, in its place, its rows left as Fill left them.
+        /// On SQLite, the filled columns are given the shape SQL Server gives them. SQLite gives a
+        /// <c>CAST(... AS BIT) AS name</c> column back as a number, where SQL Server gives a Boolean,
+        /// which is what a check-box column draws and toggles: such a column is turned into a
+        /// Boolean one, in its place, its rows left as Fill left them.
         /// </summary>
         private void ShapeAsSqlServer(DataTable dt)
         {
@@ -91,6 +92,15 @@ namespace YourAppNamespace
                 dt.Columns.Remove(number);
                 yn.ColumnName = name;
                 yn.SetOrdinal(ordinal);
+            }
+            // SQLite names a column that the select list leaves unaliased as the table declares it
+            // (BILLNO), SQL Server as the select list writes it (jbill.billno gives billno), which is
+            // the name a grid binds and sorts by: the column takes the name as the select list writes it.
+            string selectList = Regex.Split(SelectCommand.CommandText ?? "", @"\bFROM\b", RegexOptions.IgnoreCase)[0];
+            foreach (DataColumn c in dt.Columns)
+            {
+                Match written = Regex.Match(selectList, @"(?<![\w@#$])" + Regex.Escape(c.ColumnName) + @"(?![\w@#$])", RegexOptions.IgnoreCase);
+                if (written.Success) c.ColumnName = written.Value;
             }
         }
 

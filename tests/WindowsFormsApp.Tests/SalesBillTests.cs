@@ -1,6 +1,7 @@
 // Tests of TRADING SALES INVOICE (SALESBILL) and TRADING SALES INVOICE (MANUAL ENTRY) (SALESBILLMANUAL):
 // each job driven through its form as the menu opens it, then the rules the code applies.
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using WindowsFormsApp;
@@ -168,6 +169,47 @@ namespace WindowsFormsApp.Tests
                 Ui.Click(f, "BTNEDIT");
                 Assert.Contains(mb.Texts, t => t.Contains("Packing Slip"));
                 Assert.False(Ui.Find<Button>(f, "BTNSAVE").Enabled);
+                Ui.CloseAll();
+            }
+        }
+
+        [Fact]
+        public void BillSearch_EveryHeaderSortsItsRows()
+        {
+            Seed();
+            TestDb.Exec("INSERT INTO JBILL (UNQ, BILLNO, DATE, PCODE, FIRMCODE, SLSTYPE, BILLFORM, AMT) VALUES ('S1', 1, '2026-05-15 00:00:00', 'P2', '01', 'SALES1', 'SLS_M', 900), ('S2', 2, '2026-05-16 00:00:00', 'P1', '01', 'SALES1', 'SLS_M', 1050)");
+            TestDb.Exec("INSERT INTO DTBILL (UNQ, BALENO) VALUES ('S1', 'B1'), ('S2', 'B9')");
+            using (var f = Ui.Open<SALESBILLSEARCH>())
+            {
+                var g = Ui.Find<DataGridView>(f, "dataGridView1");
+                foreach (var c in g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList())
+                    g.Sort(c, ListSortDirection.Ascending);   // as a header click sorts
+                g.Sort(g.Columns["baleno"], ListSortDirection.Ascending);
+                Assert.Equal("B1|1", g.Rows[0].Cells["baleno"].Value + "|" + g.Rows[0].Cells["billno"].Value);
+                g.Sort(g.Columns["billno"], ListSortDirection.Descending);
+                Assert.Equal("2|RAJ FABRICS", g.Rows[0].Cells["billno"].Value + "|" + g.Rows[0].Cells["name"].Value);
+            }
+        }
+
+        [Fact]
+        public void TradingInvoice_EnterInEmptyAgentAndTransportBoxesOpensTheirFinders()
+        {
+            Seed();
+            TestDb.Exec("INSERT INTO JBILL (UNQ, BILLNO, DATE, PCODE, FIRMCODE, SLSTYPE, BILLFORM, AMT) VALUES ('S1', 1, '2026-05-15 00:00:00', 'P1', '01', 'SALES1', 'SLS_A', 1050)");
+            using (new MessageBoxAnswerer())
+            using (new SearchPicker("MEHTA", "SHREE"))
+            {
+                var f = new SALESBILL();
+                FormOpener.OpenForm(null, f);
+                Application.DoEvents();
+                foreach (string box in new[] { "chtxtagent", "txttpt" })
+                {
+                    var b = Ui.Find<TextBox>(f, box);
+                    f.Activate(); b.Focus(); Application.DoEvents();
+                    // ENTER as the form gets it first, then the box if the form leaves it
+                    if (!(bool)Ui.Call(f, "ProcessCmdKey", new Message(), Keys.Return)) Ui.Press(b, Keys.Return);
+                }
+                Assert.Equal("MEHTA AGENCY|SHREE ROADWAYS", Ui.Find<TextBox>(f, "chtxtagent").Text + "|" + Ui.Find<TextBox>(f, "txttpt").Text);
                 Ui.CloseAll();
             }
         }
