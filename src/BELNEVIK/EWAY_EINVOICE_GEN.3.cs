@@ -315,7 +315,7 @@ namespace BELNEVIK
                     decimal round = Dec(billRow["NEWROUND"]);
                     // invVal adds taxable, CGST, SGST, IGST and the NEWROUND adjustment. For
                     // example, 1000 + 25 + 25 + 0 + 0.40 gives 1050.40. It is written to
-                    // TotInvValFc, while TotInvVal receives only the round value.
+                    // TotInvVal and the round value to RndOffAmt, as the API path sends them.
                     decimal invVal = billTotal + cgst + sgst + igst + round;
 
                     // ---- Item List ----
@@ -423,7 +423,7 @@ namespace BELNEVIK
                             Pin = IntPin(billRow["S_PIN"]),
                             Stcd = bStCode2
                         },
-                        ValDtls = new { AssVal = D2(billTotal), IgstVal = D2(igst), CgstVal = D2(cgst), SgstVal = D2(sgst), CesVal = 0, OthChrg = 0, StCesVal = 0, Discount = 0, TotInvVal = D2(round), TotInvValFc = D2(invVal) },
+                        ValDtls = new { AssVal = D2(billTotal), IgstVal = D2(igst), CgstVal = D2(cgst), SgstVal = D2(sgst), CesVal = 0, OthChrg = 0, StCesVal = 0, Discount = 0, TotInvVal = D2(invVal), RndOffAmt = D2(round), TotInvValFc = 0 },
                         EwbDtls = new { TransId = "NICGEPP" },
                         ItemList = itemList
                     };

@@ -361,10 +361,10 @@ namespace BELNEVIK
         private static string MaskToken(string json)
         {
             if (string.IsNullOrEmpty(json)) return "";
-            // Only the values of access_token keys are replaced. The rest of the JSON text passes
-            // through unchanged.
+            // Only the values of access_token (or Accesstoken) keys are replaced. The rest of the
+            // JSON text passes through unchanged.
             return System.Text.RegularExpressions.Regex.Replace(
-                json, "(\"access_token\"\\s*:\\s*\")[^\"]*(\")", "$1****MASKED****$2");
+                json, "(\"access_?token\"\\s*:\\s*\")[^\"]*(\")", "$1****MASKED****$2", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
         private async void buttonEWAYGEN_Click(object sender, EventArgs e)

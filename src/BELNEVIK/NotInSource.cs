@@ -22,7 +22,6 @@ namespace BELNEVIK
     public class DHARA_APPLY : WindowsFormsApp.BaseForm { }
     public class dispatchreport : WindowsFormsApp.BaseForm { }
     public class EINV_EWAY_DELETE : WindowsFormsApp.BaseForm { }
-    public class EINVOICEDNOTECNOTE : WindowsFormsApp.BaseForm { }
     public class EWAY_EINV_REPORT : WindowsFormsApp.BaseForm { }
     public class FINISHLEDGER : WindowsFormsApp.BaseForm { }
     public class globelsearch : WindowsFormsApp.BaseForm { }

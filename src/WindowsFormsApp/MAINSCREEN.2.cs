@@ -112,7 +112,7 @@ namespace WindowsFormsApp
 
         private void dEBITNOTECREDITNOTEOTHERSALESSALERETURNENVOICEToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormOpener.OpenForm(this, new BELNEVIK.EINVOICEDNOTECNOTE());
+            FormOpener.OpenForm(this, new BELNEVIK.debit_note_creditnote_einvoicegen());
         }
 
         private void pREVIOUSPARTPAYMENTENTRYFOROSToolStripMenuItem_Click(object sender, EventArgs e)

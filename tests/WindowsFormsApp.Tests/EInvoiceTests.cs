@@ -144,6 +144,8 @@ namespace WindowsFormsApp.Tests
                 string text = Ui.Find<RichTextBox>(f, "richTextRESPONSE").Text;
                 Assert.Contains("\"status\": \"Registered\"", text);
                 Assert.Contains("\"pan\": \"AAAAA0000A\"", text);
+                Assert.Contains("\"Accesstoken\":\"****MASKED****\"", text);
+                Assert.DoesNotContain(Ui.Field<string>(f, "_accessToken"), text);
             }
         }
 
@@ -181,6 +183,34 @@ namespace WindowsFormsApp.Tests
                 dialogTimer.Dispose();
                 File.Delete(Path.Combine(desktop, name + ".json"));
                 if (made) Directory.Delete(desktop);
+            }
+        }
+
+        [Fact]
+        public void EInvoiceJsonCarriesTheInvoiceValue()
+        {
+            SeedBill("U1", 1, "P001");
+            TestDb.Exec("UPDATE JBILL SET NEWROUND = 0.4");
+            var dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            dialogTimer.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (d is EInvFileNameDialog) d.DialogResult = DialogResult.OK;   // the default name
+                    else if (d.GetType().Name == "DialogForm") d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();   // the folder offered
+                }
+            };
+            using (var boxes = new MessageBoxAnswerer())
+            {
+                var f = OpenEwayForm("1", "1", token: false);
+                dialogTimer.Start();
+                Ui.Find<Button>(f, "buttonEINVJSON").PerformClick();
+                dialogTimer.Dispose();
+                string path = boxes.Texts.Select(t => System.Text.RegularExpressions.Regex.Match(t ?? "", @"Path : (.*)").Groups[1].Value.Trim()).Single(p => p != "");
+                var valDtls = JArray.Parse(File.ReadAllText(path))[0]["ValDtls"];
+                File.Delete(path);
+                // 1000 taxable + 50 IGST + 0.40 round off
+                Assert.Equal("1050.4|0.4|0", (decimal)valDtls["TotInvVal"] + "|" + (decimal)valDtls["RndOffAmt"] + "|" + (decimal)valDtls["TotInvValFc"]);
             }
         }
 
