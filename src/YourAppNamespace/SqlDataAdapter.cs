@@ -52,23 +52,18 @@ namespace YourAppNamespace
         public int Fill(DataSet dataSet)
         {
             using var da = BuildRealAdapter(out var realCmd);
-            int rows;
-            using (realCmd) rows = da.Fill(dataSet);
-            foreach (DataTable t in dataSet.Tables) ShapeAsSqlServer(t);
-            return rows;
+            using (realCmd) return da.Fill(dataSet);
         }
 
         public int Fill(DataSet dataSet, string srcTable)
         {
             using var da = BuildRealAdapter(out var realCmd);
-            int rows;
-            using (realCmd) rows = da.Fill(dataSet, srcTable);
-            foreach (DataTable t in dataSet.Tables) ShapeAsSqlServer(t);
-            return rows;
+            using (realCmd) return da.Fill(dataSet, srcTable);
         }
 
         /// <summary>
-        /// On SQLite, the filled columns are given the shape SQL Server gives them. SQLite gives a
+        /// After Fill(DataTable), the overload the screens call: on SQLite, the filled columns are
+        /// given the shape SQL Server gives them. SQLite gives a
         /// <c>CAST(... AS BIT) AS name</c> column back as a number, where SQL Server gives a Boolean,
         /// which is what a check-box column draws and toggles: such a column is turned into a
         /// Boolean one, in its place, its rows left as Fill left them.
