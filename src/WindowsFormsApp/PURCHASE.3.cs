@@ -974,8 +974,8 @@ namespace WindowsFormsApp
         private void COMBO_PURCTYPE_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Unlike Leave, this blocks an empty selection too, so focus cannot leave the combo
-            // until an item is chosen.
-            if (COMBO_PURCTYPE.SelectedIndex == -1)
+            // until an item is chosen, while a bill is taken (Save enabled).
+            if (BTNSAVE.Enabled && COMBO_PURCTYPE.SelectedIndex == -1)
             {
                 MessageBox.Show("Please select Purchase Type",
                     "Validation",

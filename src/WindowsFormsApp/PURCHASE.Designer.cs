@@ -10,7 +10,7 @@ namespace WindowsFormsApp
         private void COMBO_SUPPLYTYPE_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // ✅ Supply Type validation
-            if (COMBO_SUPPLYTYPE.SelectedIndex == -1)
+            if (BTNSAVE.Enabled && COMBO_SUPPLYTYPE.SelectedIndex == -1)
             {
                 MessageBox.Show(
                     "Please select Supply Type",
@@ -103,7 +103,7 @@ WHERE PURC.UNQ = @UNQ
         
         private void TXTBILLNO_Validating(object sender, CancelEventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(TXTBILLNO.Text))
+            if (BTNSAVE.Enabled && string.IsNullOrWhiteSpace(TXTBILLNO.Text))
             {
                 e.Cancel = true;
                 TXTBILLNO.Focus();

@@ -532,6 +532,8 @@ WHERE CODE = @code";
                 if (ev.RowIndex < 0) return;
                 if (ev.ColumnIndex == GetQdesColumnIndex())
                 {
+                    if (dataGridView1.IsCurrentCellInEditMode)
+                        dataGridView1.EndEdit();
                     OpenQSearchAndFill(ev.RowIndex);
                 }
             };

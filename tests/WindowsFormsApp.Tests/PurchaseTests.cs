@@ -66,6 +66,8 @@ namespace WindowsFormsApp.Tests
                 Ui.TypeCell(g, 0, "nag", "4");
                 Ui.TypeCell(g, 0, "gqty", "400.5");
                 Ui.Find<Button>(f, "BTNADDROW").PerformClick();
+                g.CurrentCell = g.Rows[1].Cells["qdes"];
+                g.BeginEdit(true);   // as the double click does, before the finder opens
                 using (new SearchPicker("GREY CAMBRIC"))
                     Ui.Call(g, "OnCellDoubleClick", new DataGridViewCellEventArgs(g.Columns["qdes"].Index, 1));
                 Ui.TypeCell(g, 1, "nag", "10");
@@ -130,9 +132,29 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal("G-102", Ui.Find<TextBox>(f, "TXTBILLNO").Text);
 
                 Ui.Find<Button>(f, "BTNDELETE").PerformClick();
+                Ui.Click(f, "BTNEXIT");
+                Assert.True(f.IsDisposed);
+                Assert.DoesNotContain(Said, x => x.StartsWith("Warning") || x.StartsWith("Validation"));
             }, DialogResult.Yes);
             Assert.Equal("U000000002", TestDb.Scalar("SELECT GROUP_CONCAT(UNQ) FROM PURC"));
             Assert.Equal("U000000002", TestDb.Scalar("SELECT GROUP_CONCAT(UNQ) FROM DPURC"));
+        }
+
+        [Fact]
+        public void Closing_IsRefusedWithoutBillNoWhileABillIsTaken_AndExitClosesAfterCancel()
+        {
+            TestDb.Fresh();
+            OnForm(f =>
+            {
+                Ui.Click(f, "BTNADD");
+                f.Close();   // the close box; EXIT is locked while a bill is taken
+                Assert.False(f.IsDisposed);
+                Assert.Equal("Warning: Please Enter Bill No", Assert.Single(Said));
+                Ui.Click(f, "BTNCANCEL");
+                Ui.Click(f, "BTNEXIT");
+                Assert.True(f.IsDisposed);
+                Assert.Single(Said);
+            });
         }
 
         [Fact]
