@@ -353,7 +353,7 @@ UPDATE BOOKING SET
     FREIGHT=@FREIGHT, LABOR=@LABOR, CARTAGE=@CARTAGE, 
     BILTYCHG=@BILTYCHG, INSURANCE=@INSURANCE, NETAMT=@NETAMT,
     RATE=@RATE, SHIPNAME=@SHIPNAME, SHIPCODE=@SHIPCODE, PRESS=@PRESS,
-    DC=@DC, AOC=@AOC, WEBLR=@WEBLR, HSN=@HSN, EBILLNO=@EWBILLNO,
+    DC=@DC, AOC=@AOC, WEBLR=@WEBLR, HSN=@HSN, EBILLNO=@EWBILLNO, REMARK=@REMARK,
     BILLNO=@BILLNO,RCODE=@RCODE, ECODE=@ECODE, 
     RATEAOC=@RATEAOC,RATEHAMALI=@RATEHAMALI,RATEBC=@RATEBC,
     RATEINSURANCE=@RATEINSURANCE,RATEDC=@RATEDC,RATECARTAGE=@RATECARTAGE ,  NOREBATE=@NOREBATE , LONGBALENO=@PMARKA   
@@ -414,10 +414,10 @@ VALUES
 
                         cmd.Parameters.AddWithValue("@FREIGHT", string.IsNullOrWhiteSpace(nuFREIGHT.Text) ? 0 : Convert.ToDecimal(nuFREIGHT.Text));
                         cmd.Parameters.AddWithValue("@LABOR", string.IsNullOrWhiteSpace(nuHAMALI.Text) ? 0 : Convert.ToDecimal(nuHAMALI.Text));
-                        cmd.Parameters.AddWithValue("@CARTAGE", nuCARTAGE.Tag ?? 0);
+                        cmd.Parameters.AddWithValue("@CARTAGE", string.IsNullOrWhiteSpace(nuCARTAGE.Text) ? 0 : Convert.ToDecimal(nuCARTAGE.Text));
 
                         cmd.Parameters.AddWithValue("@BILTYCHG", string.IsNullOrWhiteSpace(nuBC.Text) ? 0 : Convert.ToDecimal(nuBC.Text));
-                        cmd.Parameters.AddWithValue("@INSURANCE", nuINSURANCE.Tag ?? 0);
+                        cmd.Parameters.AddWithValue("@INSURANCE", string.IsNullOrWhiteSpace(nuINSURANCE.Text) ? 0 : Convert.ToDecimal(nuINSURANCE.Text));
                         cmd.Parameters.AddWithValue("@NETAMT", string.IsNullOrWhiteSpace(nuNETAMT.Text) ? 0 : Convert.ToDecimal(nuNETAMT.Text));
                         cmd.Parameters.AddWithValue("@REMARK", chREMARK.Text.Trim());
                         cmd.Parameters.AddWithValue("@RCODE", RCODE1);
@@ -1096,6 +1096,7 @@ WHERE B.UNQ = @UNQ AND B.FIRMCODE = @FIRMCODE";
 
                             // WEIGHT & METHOD
                             comboMETHOD.Text = dr["PMETHOD"].ToString();
+                            chPRESSNAME.Text = dr["PRESS"].ToString();
                             chMARKA.Text = dr["CONTAIN"].ToString();
                             richTextPMARKA.Text = dr["PMARKA"].ToString();
 
@@ -1390,6 +1391,7 @@ ORDER BY GRNO DESC";
         /// </summary>
         private void nuRATEAOC_TextChanged(object sender, EventArgs e)
         {
+            if (IsDisplayLoading) return;
 
             VALUECALCULATION();
         }
