@@ -664,7 +664,7 @@ namespace BELNEVIK
             sb.Append("\"longbaleno\":\"").Append(EscapeJson(rec.LongBaleNo)).Append("\",");
             sb.Append("\"baleno\":\"").Append(EscapeJson(rec.BaleNo)).Append("\",");
             sb.Append("\"shipstate\":\"").Append(EscapeJson(rec.ShipState)).Append("\",");
-            sb.Append("\"date\":\"").Append(grDate.ToString("dd/MM/yyyy")).Append("\"");
+            sb.Append("\"date\":\"").Append(grDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)).Append("\"");
             sb.Append('}');
             return sb.ToString();
         }
@@ -722,6 +722,9 @@ namespace BELNEVIK
             {
                 foreach (var rec in _currentRecords)
                 {
+                    // Bills that already have a web ref from an earlier Generate are not posted again.
+                    if (!string.IsNullOrEmpty(rec.WebRefId)) continue;
+
                     // Posts run one after another and each call is awaited, so bills go out in
                     // grid order. A failure on one bill does not stop the rest.
                     var (success, refId, error) = await PostRecordToApiAsync(rec);
@@ -795,6 +798,12 @@ namespace BELNEVIK
                     if (body.StartsWith("{\"error\"", StringComparison.OrdinalIgnoreCase))
                     {
                         return (false, "", body);
+                    }
+
+                    // HTTP error status par fail.
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        return (false, "", "HTTP " + (int)response.StatusCode + ": " + body);
                     }
 
                     // Pehle seedha number try karo.
