@@ -204,7 +204,7 @@ namespace BELNEVIK
                         Addr2 = Str(row["C_ADD2"], ""),
                         Loc = Str(row["C_CITY"], "NA"),
                         Pin = IntPin(row["C_PIN"]),
-                        Stcd = Str(row["C_STATE"], ""),
+                        Stcd = Stcd2(Str(row["C_GSTIN"], ""), Str(row["C_STATECODE"], "")),
                         Ph = Str(row["C_PHONE"], ""),
                         Em = ""
                     },
@@ -219,7 +219,7 @@ namespace BELNEVIK
                         Loc = Str(row["P_CITY"], "NA"),
                         Pin = IntPin(row["P_PIN"]),
                         Pos = billStateCode,   // Bill ka apna StateCode
-                        Stcd = Str(row["P_STATE"], ""),
+                        Stcd = Stcd2(Str(row["P_GSTIN"], ""), Str(row["P_STATECODE"], "")),
                         Ph = Str(row["P_PHONE"], ""),
                         Em = ""
                     },
@@ -231,7 +231,7 @@ namespace BELNEVIK
                         Addr2 = Str(row["C_ADD2"], ""),
                         Loc = Str(row["C_CITY"], "NA"),
                         Pin = IntPin(row["C_PIN"]),
-                        Stcd = Str(row["C_STATE"], "")
+                        Stcd = Stcd2(Str(row["C_GSTIN"], ""), Str(row["C_STATECODE"], ""))
                     },
 
                     ShipDtls = new
@@ -243,7 +243,7 @@ namespace BELNEVIK
                         Addr2 = Str(row["S_ADD2"], ""),
                         Loc = Str(row["S_CITY"], "NA"),
                         Pin = IntPin(row["S_PIN"]),
-                        Stcd = Str(row["S_STATE"], "")
+                        Stcd = Stcd2(Str(row["S_GSTIN"], ""), Str(row["S_STATECODE"], ""))
                     },
 
                     ValDtls = new
