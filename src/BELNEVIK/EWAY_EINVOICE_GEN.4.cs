@@ -330,6 +330,7 @@ namespace BELNEVIK
               AND ISNULL(LTRIM(RTRIM(PMAS.GSTIN)),'') <> ''        -- GSTIN blank nahi
               AND UPPER(LTRIM(RTRIM(PMAS.GSTIN))) <> 'URP'         -- URP nahi
               AND ER.DOCNO IS NULL                                  -- EINVOICE_RESPONSE me nahi
+              AND JBILL.BILLNO BETWEEN @FBILLNO AND @TBILLNO
             ORDER BY JBILL.BILLNO";
 
             try
@@ -408,6 +409,7 @@ namespace BELNEVIK
                 and jbill.date    <= @FYEDATE1
               AND JBILL.SLSTYPE  = 'SALES1'
               AND EW.DOCNO IS NULL                                  -- EWAYRESPONSE me nahi
+              AND JBILL.BILLNO BETWEEN @FBILLNO AND @TBILLNO
             ORDER BY JBILL.BILLNO";
 
             try
@@ -416,6 +418,8 @@ namespace BELNEVIK
                 using (SqlCommand cmd = new SqlCommand(sql, conn))
                 {
                     cmd.Parameters.AddWithValue("@FIRMCODE", C_GLOBAL.c_code);
+                    cmd.Parameters.AddWithValue("@FBILLNO", fbillno);
+                    cmd.Parameters.AddWithValue("@TBILLNO", tbillno);
                     cmd.Parameters.AddWithValue("@FYSDATE1", vpublic.fysdate1);
                     cmd.Parameters.AddWithValue("@FYEDATE1", vpublic.fyedate1);
 

@@ -116,6 +116,12 @@ namespace WindowsFormsApp.Tests
                 grid.EndEdit();
                 ClickAndWait(f, "buttonEINVOICE");
                 Assert.Equal("U2", TestDb.Scalar("SELECT GROUP_CONCAT(BILLUNQ) FROM EINVOICE_RESPONSE"));
+
+                // Pending e-invoices of bills 2 to 2: none, bill 1 being outside the range.
+                Ui.Find<TextBox>(f, "TXTFBILNO").Text = "2";
+                Ui.Find<TextBox>(f, "TXTTBILLNO").Text = "2";
+                Ui.Click(f, "buttonPENDINGEINVOICE");
+                Assert.Equal("Pending E-Invoice  [0 records]", f.Text);
             }
         }
 
