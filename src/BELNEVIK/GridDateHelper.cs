@@ -251,9 +251,11 @@ namespace BELNEVIK
             }
 
             DateTime d;
-            // TryParse reads the text in the current culture, so a string such as "03/04/2024" may
-            // be read as either day-first or month-first before it is rewritten.
-            if (DateTime.TryParse(Convert.ToString(dateValue), out d))
+            // Text in dd/MM/yyyy is read day-first; anything else falls back to TryParse in the
+            // current culture before it is rewritten.
+            if (DateTime.TryParseExact(Convert.ToString(dateValue), "dd/MM/yyyy", CultureInfo.InvariantCulture,
+                    DateTimeStyles.None, out d)
+                || DateTime.TryParse(Convert.ToString(dateValue), out d))
                 row.Cells[colName].Value = d.ToString("dd/MM/yyyy");
             else
                 row.Cells[colName].Value = null;
