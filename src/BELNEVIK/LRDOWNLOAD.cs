@@ -115,6 +115,8 @@ namespace BELNEVIK
                 // API call karo, response parse karke ONLINEBILTY
                 // table me upsert karo (purana LRNO delete, phir insert).
                 // Grid bhi isi API data se fill hoti hai.
+                _dtSource = null;
+                dataGridView1.DataSource = null;
                 int rows = DownloadFromApiAndSave(date1, _currentTptid);
 
                 // An empty grid means nothing usable came back. If the grid has rows but none were
@@ -651,8 +653,8 @@ ORDER BY BOOKING.GRNO";
                 cmd.Parameters.AddWithValue("@dest", Api(r, "dest"));
                 cmd.Parameters.AddWithValue("@pcs", Api(r, "pcs"));
                 cmd.Parameters.AddWithValue("@fstation", Api(r, "fstation"));
-                // The API's date text is stored exactly as received. LoadGridData and
-                // FetchFullOnlineBilty match it only when that text is exactly dd/MM/yyyy.
+                // The API's date text is stored exactly as received. LoadGridData matches it only
+                // when that text is exactly dd/MM/yyyy; FetchFullOnlineBilty also matches ENTRYDATE.
                 cmd.Parameters.AddWithValue("@date", Api(r, "date"));
                 cmd.Parameters.AddWithValue("@refid", Api(r, "refid"));
                 cmd.Parameters.AddWithValue("@baleno", Api(r, "baleno"));
@@ -1009,7 +1011,7 @@ ORDER BY BOOKING.GRNO";
                     TRIM(ackno)    AS ackno,
                     TRIM(irn)      AS irn
                 FROM onlinebilty
-                WHERE date    = @DATE1
+                WHERE (date    = @DATE1 OR ENTRYDATE = @ENTRYDATE)
                   AND TPTID   = @TPTID
                 ORDER BY lrno";
 
@@ -1018,6 +1020,7 @@ ORDER BY BOOKING.GRNO";
             using (SqlCommand cmd = new SqlCommand(sql, conn))
             {
                 cmd.Parameters.Add("@DATE1", SqlDbType.VarChar, 15).Value = date1.ToString("dd/MM/yyyy");
+                cmd.Parameters.Add("@ENTRYDATE", SqlDbType.Date).Value = date1.Date;
                 cmd.Parameters.AddWithValue("@TPTID", tptid);
                 new SqlDataAdapter(cmd).Fill(dt);
             }
