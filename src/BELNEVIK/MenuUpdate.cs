@@ -48,20 +48,20 @@ namespace BELNEVIK
 
                 // OPEN DB CONNECTION
                 using (SqlConnection conn = DatabaseHelper.OpenConnection())
+                using (var tran = conn.BeginTransaction())
                 {
                     // DELETE EXISTING DATA
-                    SqlCommand del = new SqlCommand("DELETE FROM menu_master", conn);
-                    // The delete and the inserts run on the same connection with no transaction,
-                    // so if a later insert throws, the table is left holding only the rows saved
-                    // so far.
+                    SqlCommand del = new SqlCommand("DELETE FROM menu_master", conn, tran);
+                    // The delete and the inserts run in one transaction, so if a later insert
+                    // throws, the table keeps the rows it held before the import.
                     del.ExecuteNonQuery();
 
                     // INSERT ALL ROWS
                     foreach (DataRow row in dt.Rows)
                     {
                         // Indexing a missing column throws, so the sheet's heading row must
-                        // contain headmenu, menuname, submenu and realname, or the table is
-                        // already emptied when the error shows.
+                        // contain headmenu, menuname, submenu and realname, or the import is
+                        // rolled back when the error shows.
                         string headmenu = row["headmenu"]?.ToString().Trim() ?? "";
                         string menuname = row["menuname"]?.ToString().Trim() ?? "";
                         string submenu = row["submenu"]?.ToString().Trim() ?? "";
@@ -77,7 +77,7 @@ namespace BELNEVIK
                         SqlCommand cmd = new SqlCommand(@"
 INSERT INTO menu_master 
 (headmenu, menuname, submenu, realname, menuno)
-VALUES (@h, @m, @s, @r, @n)", conn);
+VALUES (@h, @m, @s, @r, @n)", conn, tran);
 
                         cmd.Parameters.AddWithValue("@h", headmenu);
                         cmd.Parameters.AddWithValue("@m", menuname);
@@ -87,6 +87,8 @@ VALUES (@h, @m, @s, @r, @n)", conn);
 
                         cmd.ExecuteNonQuery();
                     }
+
+                    tran.Commit();
                 }
 
                 MessageBox.Show(
