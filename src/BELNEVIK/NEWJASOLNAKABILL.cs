@@ -578,7 +578,13 @@ namespace BELNEVIK
                 }
             }
 
-            int    billNo    = Convert.ToInt32(txtbillno.Text.Trim());
+            int    billNo;
+            if (!int.TryParse(txtbillno.Text.Trim(), out billNo))
+            {
+                MessageBox.Show("Bill No sahi number mein daalo.");
+                txtbillno.Focus();
+                return;
+            }
             string fStation  = chFSTATION.Text.Trim();
             string tStation  = chTSTATION.Text.Trim();
             string chlnNo    = txtCHALLANNO.Text.Trim();
