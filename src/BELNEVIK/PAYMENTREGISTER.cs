@@ -159,8 +159,11 @@ INNER JOIN pmas  ON jbill.pcode = pmas.code
 INNER JOIN agt   ON jbill.agt   = agt.code
 LEFT JOIN pmtadj ON jbill.unq   = pmtadj.billunq
 LEFT JOIN cbook  ON pmtadj.entunq = cbook.unq
-LEFT JOIN ddnote ON jbill.unq   = ddnote.unq
-LEFT JOIN dnote  ON ddnote.unq  = dnote.unq
+LEFT JOIN (ddnote
+    INNER JOIN dnote ON ddnote.unq = dnote.unq)
+    ON jbill.billno = ddnote.billno
+    AND dnote.pcode = jbill.pcode
+    AND dnote.firmcode = jbill.firmcode
 
 OUTER APPLY
 (
@@ -218,6 +221,7 @@ WHERE
     AND cbook.deleted = 0
     AND cbook.firmcode = @FIRMCODE
 GROUP BY 
+    cbook.unq,
     cbook.date,
     cbook.credit,
     pmas.name,
