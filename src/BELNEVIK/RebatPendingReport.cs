@@ -109,8 +109,9 @@ ORDER BY P.NAME";
                 cmbPARTY.DataSource = dt;
                 cmbPARTY.DisplayMember = "NAME";
                 cmbPARTY.ValueMember = "CODE";
-                // Clears the text after binding so no party starts selected and the first OK shows
-                // all parties.
+                // Clears the selection and text after binding so no party starts selected and the
+                // first OK shows all parties.
+                cmbPARTY.SelectedIndex = -1;
                 cmbPARTY.Text = "";
             }
         }
