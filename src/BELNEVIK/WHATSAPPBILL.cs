@@ -132,11 +132,11 @@ namespace BELNEVIK
             FROMDATE.Text = fromDate.ToString("dd/MM/yyyy");
             TODATE.Text = toDate.ToString("dd/MM/yyyy");
 
-            // TO date is widened to its last tick (23:59:59.9999999) so BETWEEN still catches
-            // bills stamped later on that day; e.g. a TO of 31/03/2024 becomes 31/03/2024
-            // 23:59:59.9999999. Passing toDate alone would drop every bill after midnight of the
-            // last day.
-            DateTime toDateInclusive = toDate.Date.AddDays(1).AddTicks(-1);
+            // TO date is widened to the last instant SQL datetime can hold (23:59:59.997) so BETWEEN
+            // still catches bills stamped later on that day; e.g. a TO of 31/03/2024 becomes
+            // 31/03/2024 23:59:59.997. Passing toDate alone would drop every bill after midnight of
+            // the last day.
+            DateTime toDateInclusive = toDate.Date.AddDays(1).AddMilliseconds(-3);
 
             using (SqlConnection con = DatabaseHelper.OpenConnection())
             using (SqlCommand cmd = new SqlCommand(@"
@@ -199,7 +199,7 @@ ORDER BY JBILL.[DATE], JBILL.BILLNO", con))
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             // A click on the checkbox cell itself is left to the grid's own toggle; flipping it
             // here as well would undo the click.
             if (dataGridView1.Columns[e.ColumnIndex].Name == "YN")
