@@ -238,7 +238,7 @@ namespace BELNEVIK
                      INNER JOIN PMAS ON JBILL.PCODE = PMAS.CODE
                      INNER JOIN COMPANY ON JBILL.FIRMCODE = COMPANY.CODE
                      WHERE JBILL.DATE >= @dtFROMDATE AND JBILL.DATE <= @dtTODATE
-                       AND JBILL.FIRMCODE = @firmcode
+                       AND JBILL.FIRMCODE = @firmcode AND JBILL.SLSTYPE = 'SALES1'
                        AND JBILL.DELETED = 0
                        AND JBILL.PCODE IN (" + inClause + ")";
             }
@@ -258,7 +258,7 @@ namespace BELNEVIK
      INNER JOIN AGT ON JBILL.AGT = AGT.CODE
      INNER JOIN COMPANY ON JBILL.FIRMCODE = COMPANY.CODE
      WHERE JBILL.DATE >= @dtFROMDATE AND JBILL.DATE <= @dtTODATE
-       AND JBILL.FIRMCODE = @firmcode
+       AND JBILL.FIRMCODE = @firmcode AND JBILL.SLSTYPE = 'SALES1'
        AND JBILL.DELETED = 0
        AND JBILL.AGT IN (" + inClause + ") order by agt.name,pmas.name,jbill.billno ";
             }
