@@ -2,6 +2,9 @@ using System;
 
 public static class GENCODE
 {
+    private static readonly object gate = new object();
+    private static long lastTicks;
+
     /// <summary>
     /// Builds an uppercase code from the current UTC ticks plus a random number, both written in
     /// base 36.
@@ -9,7 +12,15 @@ public static class GENCODE
     public static string Generate(int length = 10)
     {
        
-        long ticksPart = DateTime.UtcNow.Ticks;
+        long ticksPart;
+        // A 10-character code drops the last two base-36 ticks digits, so each code is taken at
+        // least 36 * 36 ticks after the one before: codes made in the same instant differ and keep
+        // the order they were made in.
+        lock (gate)
+        {
+            ticksPart = Math.Max(DateTime.UtcNow.Ticks, lastTicks + 36 * 36);
+            lastTicks = ticksPart;
+        }
       
         int randPart = new Random().Next(1000, 9999);
 
