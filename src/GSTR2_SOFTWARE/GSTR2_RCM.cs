@@ -260,6 +260,7 @@ ORDER BY dt";
             }
 
             dataGridView1.DataSource = tally;
+            BTNMATCH.Enabled = false;
 
             // Totals are recomputed from the new table. A books row repeated for several portal
             // matches is counted once per pairing, so the totals can differ from those shown
