@@ -75,9 +75,9 @@ namespace MyControlApp
             {
                 suppressSelection = true;
 
-                // Uses ToString rather than GetItemText, which can differ from the text matching
-                // used when items are bound to a display member.
-                this.Text = Items[highlightedIndex].ToString().Trim();
+                // Uses GetItemText, the same text as the matching, which matters when items are
+                // bound to a display member.
+                this.Text = this.GetItemText(Items[highlightedIndex]).Trim();
                 this.SelectionStart = this.Text.Length;
                 this.SelectionLength = 0;
 
