@@ -735,10 +735,10 @@ namespace WindowsFormsApp
                     INNER JOIN GIN G ON F.UNQ = G.UNQ
                     INNER JOIN GMAS GM ON G.QCODE = GM.CODE
                     INNER JOIN PMAS PM ON G.PCODE = PM.CODE
-                    LEFT OUTER JOIN (SELECT D.LOTNO AS LOTNO, SUM(D.THAN) AS DYETHAN
+                    LEFT OUTER JOIN (SELECT D.LOTNO AS LOTNO, D.CUNQF AS CUNQF, SUM(D.THAN) AS DYETHAN
                                      FROM DBAT D INNER JOIN BATCH B ON D.UNQ = B.UNQ
                                      WHERE D.SHADE = @SHADE
-                                     GROUP BY D.LOTNO) Y ON G.LOTNO = Y.LOTNO
+                                     GROUP BY D.LOTNO, D.CUNQF) Y ON G.LOTNO = Y.LOTNO AND F.CUNQ = Y.CUNQF
                     WHERE F.MSHADE = @SHADE AND G.FIRMCODE = @FIRMCODE
                     GROUP BY G.LOTNO, G.UNQ, F.CUNQ, G.SN, G.WG, G.GMTR, G.MTR, G.THAN,
                              PM.NAME, PM.CODE, GM.NAME, GM.CODE, GM.LCUT, Y.DYETHAN
@@ -746,14 +746,15 @@ namespace WindowsFormsApp
                 {
                     cmd.Parameters.AddWithValue("@SHADE", shade);
                     // Only lots of the current firm are listed. The batched than, however, is
-                    // summed across all batches of the shade, matched by lot no.
+                    // summed across all batches of the shade, matched by lot no. and party line.
                     cmd.Parameters.AddWithValue("@FIRMCODE", C_GLOBAL.c_code);
                     using (SqlDataReader rdr = cmd.ExecuteReader())
                     {
                         while (rdr.Read())
                         {
                             // Balance is the fold than of this shade for the lot, less the than
-                            // already put into batches of the same shade, matched by lot no. For
+                            // already put into batches of the same shade, matched by lot no. and
+                            // party line. For
                             // example, 40 folded and 25 batched leaves 15. Lots at 0.005 or less
                             // are left out, so rounding remainders never show as lots.
                             decimal balance = ToDec(rdr["PTHAN"]) - ToDec(rdr["DYETHAN"]);
