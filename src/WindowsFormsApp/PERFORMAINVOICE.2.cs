@@ -29,11 +29,17 @@ namespace WindowsFormsApp
                        pmas.GSTIN AS PARTYGSTIN,
                        pmas.ADD1, pmas.ADD2, pmas.CITY, pmas.STATE, pmas.STATECODE,
                        agt.NAME AS AGENTNAME,
-                       tpt.NAME AS TRANSPORTNAME
+                       tpt.NAME AS TRANSPORTNAME,
+                       ship.NAME AS SHIPPARTYNAME,
+                       ship.GSTIN AS SHIPPARTYGSTIN,
+                       ship.ADD1 AS SHIPPARTYADD1,
+                       ship.CITY AS SHIPPARTYCITY,
+                       ship.STATE AS SHIPPARTYSTATE
                 FROM Pjbill
                 LEFT JOIN pmas ON Pjbill.pcode = pmas.code
                 LEFT JOIN agt ON Pjbill.agt = agt.code
                 LEFT JOIN tpt ON Pjbill.tpt = tpt.code
+                LEFT JOIN pmas AS ship ON COALESCE(NULLIF(Pjbill.SHIPCODE, ''), Pjbill.pcode) = ship.code
                 WHERE Pjbill.unq=@UNQ", cn))
                     {
                         cmd.Parameters.AddWithValue("@UNQ", selectedUNQ);
@@ -118,11 +124,11 @@ namespace WindowsFormsApp
                             chtxttpt.Text = dr["TRANSPORTNAME"].ToString();
 
                             SHIPPCODE1 = dr["SHIPCODE"].ToString();
-                            chtxtshipname.Text = chtxtName.Text;
-                            SHIPGSTIN.Text = TXTGSTIN.Text;
-                            SHIPADD1.Text = txtAdd1.Text;
-                            SHIPCITY.Text = chtxtcity.Text;
-                            SHIPSTATE.Text = txtstate.Text;
+                            chtxtshipname.Text = dr["SHIPPARTYNAME"].ToString();
+                            SHIPGSTIN.Text = dr["SHIPPARTYGSTIN"].ToString();
+                            SHIPADD1.Text = dr["SHIPPARTYADD1"].ToString();
+                            SHIPCITY.Text = dr["SHIPPARTYCITY"].ToString();
+                            SHIPSTATE.Text = dr["SHIPPARTYSTATE"].ToString();
                         }
                     }
 
