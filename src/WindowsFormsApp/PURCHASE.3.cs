@@ -258,9 +258,9 @@ namespace WindowsFormsApp
             // 2) auto calculate less A from fl percentage of total amount
             decimal per = TBGetDec(nutxtfl);
 
-            // Less A is recomputed from the percentage only when the percentage box has text. If
-            // it is blank, whatever was typed into Less A is kept.
-            if (!string.IsNullOrWhiteSpace(nutxtfl.Text))
+            // Less A is recomputed from the percentage only when the percentage box has a non-zero
+            // value. If it is blank or zero, whatever was typed into Less A is kept.
+            if (!string.IsNullOrWhiteSpace(nutxtfl.Text) && per != 0m)
             {
                 // Example: a total of 10,000.00 at 2.5 gives a Less A of 250.00.
                 decimal lessA = Round2(tAmt * per / 100m);
