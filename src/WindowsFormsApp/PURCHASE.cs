@@ -380,7 +380,7 @@ WHERE CODE = @code";
             }
 
             // ---- Row taxable (no GST here) ----
-            decimal rowTaxable = isPOrT ? Round2(nag * rate) : Round2(gqty * rate);
+            decimal rowTaxable = isPOrT ? Round2(nag * rate) : Round2(manualQty * rate);
             SetDec(rowIndex, COL_AMT, rowTaxable);
 
             // Update CGST/SGST/IGST and Totals

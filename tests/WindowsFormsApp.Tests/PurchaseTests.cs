@@ -122,6 +122,13 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal("4800|120|120|5040|1", TestDb.Scalar(
                     "SELECT TTAXABLEAMT || '|' || TCGST || '|' || TSGST || '|' || AMT || '|' || (SELECT COUNT(*) FROM DPURC WHERE UNQ = 'U000000001' AND GQTY = 120 AND AMT = 4800) FROM PURC WHERE UNQ = 'U000000001'"));
 
+                // A QTY typed on a line with no MTR is what the line is priced by: 50 x 40 = 2000.
+                Ui.Find<Button>(f, "BTNEDIT").PerformClick();
+                Ui.TypeCell(Ui.Find<DataGridView>(f, "dataGridView1"), 0, "gqty", "0");
+                Ui.TypeCell(Ui.Find<DataGridView>(f, "dataGridView1"), 0, "qty", "50");
+                Ui.Find<Button>(f, "BTNSAVE").PerformClick();
+                Assert.Equal("50.0|2000", TestDb.Scalar("SELECT QTY || '|' || AMT FROM DPURC WHERE UNQ = 'U000000001'"));
+
                 Ui.Click(f, "BTNTPTCHALLAN");
                 Assert.NotEmpty(Ui.PreviewText());   // the challan preview opened (and is closed again)
                 Assert.Empty(Said);
