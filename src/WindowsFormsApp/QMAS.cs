@@ -171,9 +171,9 @@ namespace WindowsFormsApp
             chitemtype.Enabled = true;
             chhsn.Enabled = true;
             txtunit.Text = "MTR"; 
-            // GOODS is not one of the item types added on load. On a DropDownList combo, setting
-            // Text to a value that is not in the list leaves no selection.
-            chitemtype.Text = "GOODS"; 
+            // FINISH GOODS is one of the item types added on load, so on a DropDownList combo
+            // setting Text to it selects that entry.
+            chitemtype.Text = "FINISH GOODS"; 
             YNSTOCK.Enabled = true;
             YNSTOCK.Checked = false;
         }
