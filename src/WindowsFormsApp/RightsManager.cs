@@ -91,6 +91,15 @@ namespace WindowsFormsApp
             }
             catch (Exception ex)
             {
+                if (form != null)
+                {
+                    SetVisibility(form, "BTNADD", false);
+                    SetVisibility(form, "BTNEDIT", false);
+                    SetVisibility(form, "BTNDELETE", false);
+                    SetToolStripVisibility(form, "BTNADD", false);
+                    SetToolStripVisibility(form, "BTNEDIT", false);
+                    SetToolStripVisibility(form, "BTNDELETE", false);
+                }
                 MessageBox.Show("Rights apply error: " + ex.Message);
             }
         }
