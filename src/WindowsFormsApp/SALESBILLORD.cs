@@ -102,8 +102,8 @@ namespace WindowsFormsApp
                             }
                             else
                             {
-                                // Only the date is cleared here; EWBILLNO keeps whatever text it
-                                // already had when no e-way row is found.
+                                // Both e-way fields are cleared when no e-way row is found.
+                                EWBILLNO.Text = "";
                                 txtewaydate.Text = "";
                             }
                         }
