@@ -265,12 +265,11 @@ ORDER BY PMAS.SCH, PMAS.NAME;", conn))
         {
             using (var cmd = new SqlCommand(@"
 SELECT ISNULL(SUM(LEDGER.CREDIT - LEDGER.DEBIT), 0)
-FROM SCH
-JOIN PMAS   ON PMAS.SCH  = SCH.SCH
+FROM PMAS
 JOIN LEDGER ON PMAS.CODE = LEDGER.PCODE
 WHERE LEDGER.[DATE] <= @ToDate
   AND LEDGER.FIRMCODE = @Firmcode
-  AND SCH.SCH LIKE @LikePrefix;", conn))
+  AND EXISTS (SELECT 1 FROM SCH WHERE SCH.SCH = PMAS.SCH AND SCH.SCH LIKE @LikePrefix);", conn))
             {
                 cmd.Parameters.AddWithValue("@ToDate", ParseDate(dttodate.Text));
                 cmd.Parameters.AddWithValue("@Firmcode", FIRMCODE1);
