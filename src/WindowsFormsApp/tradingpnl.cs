@@ -240,6 +240,7 @@ ORDER BY PMAS.NAME;";
             dataGridView1.Columns["creditname"].HeaderText = "ASSETS";
             dataGridView1.Columns["credit"].HeaderText = "AMOUNT";
 
+            labelcrnote.Visible = labeldrnote.Visible = true;
             labelcrnote.Text = labeldrnote.Text = "";
 
             try
@@ -408,7 +409,8 @@ ORDER BY PMAS.SCH, PMAS.NAME;";
                     // result is non-zero, matching the null label.
                     if (pnlLabel != null) max += 1;
 
-                    dataGridView1.Rows.Add(max);
+                    if (max > 0)
+                        dataGridView1.Rows.Add(max);
 
                     int r = 0;
 
@@ -449,8 +451,8 @@ ORDER BY PMAS.SCH, PMAS.NAME;";
                     decimal drTotal = ToDecimal(totaldr.Text);
                     decimal crTotal = ToDecimal(totalcr.Text);
 
-                    // The notes only appear when the totals differ. The label visibility left over
-                    // from an earlier Trading or P&L view is not reset here.
+                    // The notes only appear when the totals differ. Both labels were made visible
+                    // again at the start of this handler.
                     if (drTotal != crTotal)
                     {
                         // In this arrangement crTotal holds the debit-column sum, because of how
@@ -488,12 +490,11 @@ ORDER BY PMAS.SCH, PMAS.NAME;";
         {
             const string sqlGross = @"
 SELECT ISNULL(SUM(LEDGER.CREDIT - LEDGER.DEBIT), 0)
-FROM SCH
-INNER JOIN PMAS ON PMAS.SCH = SCH.SCH
+FROM PMAS
 INNER JOIN LEDGER ON PMAS.CODE = LEDGER.PCODE
 WHERE LEDGER.[DATE] <= @ToDate
   AND LEDGER.FIRMCODE = @Firmcode
-  AND SCH.SCH LIKE @LikePrefix;";
+  AND EXISTS (SELECT 1 FROM SCH WHERE SCH.SCH = PMAS.SCH AND SCH.SCH LIKE @LikePrefix);";
 
             using (var cmd = new YourAppNamespace.SqlCommand(sqlGross, conn))
             {
@@ -710,7 +711,7 @@ WHERE LEDGER.[DATE] <= @ToDate
                 {
                     rpt.SetParameterValue("newtodate", toDate);
                     // These parameters parse the box text directly. Empty or non-numeric text
-                    // throws a FormatException here.
+                    // throws a FormatException here, which the print button reports.
                     rpt.SetParameterValue("totaldr", Convert.ToDecimal(totaldr.Text));
                     rpt.SetParameterValue("totalcr", Convert.ToDecimal(totalcr.Text));
                     rpt.SetParameterValue("baldr", Convert.ToDecimal(baldr.Text));
@@ -755,7 +756,14 @@ WHERE LEDGER.[DATE] <= @ToDate
             else if (currentMode == "BS") reportName = "BS_REPORT";
             else { MessageBox.Show("Please select Trading / P&L / Balance Sheet first."); return; }
 
-            RunFastReport(reportName, dtMain);
+            try
+            {
+                RunFastReport(reportName, dtMain);
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show("Error printing: " + ex.Message);
+            }
         }
 
         protected override void Dispose(bool disposing)

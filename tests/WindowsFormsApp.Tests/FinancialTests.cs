@@ -154,6 +154,13 @@ namespace WindowsFormsApp.Tests
                 Assert.Equal(new[] { "12000.00", "12000.00", "0.00", "0.00" }, new[] { Box("totalcr"), Box("totaldr"), Box("baldr"), Box("balcr") });
                 Ui.Click(f, "btntrad_print");
                 Assert.True(Shows(Ui.PreviewText(), "12000"), "no BS_REPORT preview: " + string.Join(" | ", boxes.Texts));
+
+                // As on a day before the first entry, nothing has a balance: an empty statement, no error.
+                Ui.Find<TextBox>(f, "dttodate").Text = "01/04/2026";
+                int said = boxes.Texts.Count;
+                Ui.Click(f, "btnbalancesheet");
+                Assert.Equal(said, boxes.Texts.Count);
+                Assert.Equal(new[] { "0.00", "0.00" }, new[] { Box("totalcr"), Box("totaldr") });
             }
         }
 
