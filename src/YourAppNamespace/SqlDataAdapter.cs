@@ -102,6 +102,9 @@ namespace YourAppNamespace
         public void Update(DataTable dataTable)
         {
             using var da = BuildRealAdapter(out var realCmd);
+            using var cb = da is SQLiteDataAdapter sda
+                ? (DbCommandBuilder)new SQLiteCommandBuilder(sda)
+                : new System.Data.SqlClient.SqlCommandBuilder((System.Data.SqlClient.SqlDataAdapter)da);
             // Only a select command is set on the provider adapter, so Update can write back only
             // what the provider can derive from it.
             using (realCmd) da.Update(dataTable);
@@ -110,6 +113,9 @@ namespace YourAppNamespace
         public void Update(DataSet dataSet)
         {
             using var da = BuildRealAdapter(out var realCmd);
+            using var cb = da is SQLiteDataAdapter sda
+                ? (DbCommandBuilder)new SQLiteCommandBuilder(sda)
+                : new System.Data.SqlClient.SqlCommandBuilder((System.Data.SqlClient.SqlDataAdapter)da);
             using (realCmd) da.Update(dataSet);
         }
 
