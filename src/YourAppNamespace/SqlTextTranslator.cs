@@ -125,6 +125,16 @@ namespace YourAppNamespace
                 }
             });
 
+            // SQLite gives a cast to a date type numeric affinity, so '2024-03-31' would become 2024.
+            // A cast to DATE becomes the start of that day and one to DATETIME the date and time, in
+            // the text form that date parameters are bound in, so they compare as on SQL Server.
+            s = ReplaceFunctionCalls(s, "CAST", args => {
+                string arg = string.Join(", ", args);
+                System.Text.RegularExpressions.Match m = Regex.Match(arg, @"^([\s\S]+?)\s+AS\s+(?:(DATE)|(SMALL)?DATETIME2?(\s*\(\d+\))?)$", RegexOptions.IgnoreCase);
+                if (!m.Success) return "CAST(" + arg + ")";
+                return "datetime(" + m.Groups[1].Value + (m.Groups[2].Success ? ", 'start of day')" : ")");
+            });
+
             // strftime returns zero-padded text. The cast turns '03' into 3.
             s = ReplaceFunctionCalls(s, "YEAR", args => "CAST(strftime('%Y', " + args[0] + ") AS INTEGER)");
             s = ReplaceFunctionCalls(s, "MONTH", args => "CAST(strftime('%m', " + args[0] + ") AS INTEGER)");
@@ -257,7 +267,7 @@ namespace YourAppNamespace
 
             // Pattern 2: IF EXISTS (SELECT ...) INSERT INTO ... ELSE INSERT INTO ... (Without BEGIN/END)
             var m2 = Regex.Match(sql,
-                @"^\s*IF\s+EXISTS\s*\(\s*(?<cond>SELECT\b[\s\S]*?)\)\s*(?<then>[\s\S]*?)\s*ELSE\s*(?<else>[\s\S]*?)\s*;?\s*$",
+                @"^\s*IF\s+EXISTS\s*\(\s*(?<cond>SELECT\b(?:[^()]|(?<o>\()|(?<-o>\)))*?(?(o)(?!)))\)\s*(?<then>[\s\S]*?)\s*ELSE\s*(?<else>[\s\S]*?)\s*;?\s*$",
                 RegexOptions.IgnoreCase);
             // Without BEGIN/END, the lazy then-group ends at the first ELSE.
             if (m2.Success) {
