@@ -260,11 +260,14 @@ VALUES
                                pmas.NAME AS PARTYNAME, pmas.GSTIN AS PARTYGSTIN,
                                pmas.ADD1, pmas.ADD2, pmas.CITY, pmas.STATE, pmas.STATECODE,
                                agt.NAME  AS AGENTNAME,
-                               tpt.NAME  AS TRANSPORTNAME
+                               tpt.NAME  AS TRANSPORTNAME,
+                               ship.NAME AS SHIPPARTYNAME, ship.GSTIN AS SHIPPARTYGSTIN, ship.ADD1 AS SHIPPARTYADD1,
+                               ship.CITY AS SHIPPARTYCITY, ship.STATE AS SHIPPARTYSTATE
                         FROM jbill
                         LEFT JOIN pmas ON jbill.pcode=pmas.code
                         LEFT JOIN agt  ON jbill.agt=agt.code
                         LEFT JOIN tpt  ON jbill.tpt=tpt.code
+                        LEFT JOIN pmas AS ship ON COALESCE(NULLIF(jbill.SHIPCODE, ''), jbill.pcode) = ship.code
                         WHERE jbill.unq=@UNQ AND jbill.SLSTYPE='SALES1' AND JBILL.BILLFORM='SLS_M'", cn))
                     {
                         jcmd.Parameters.AddWithValue("@UNQ", selectedUNQ);
@@ -328,15 +331,14 @@ VALUES
                             TPTCODE1 = r["TPT"].ToString();
                             chtxttpt.Text = r["TRANSPORTNAME"].ToString();
 
-                            // Only the ship code comes from the bill. The displayed ship name,
-                            // GSTIN, address, city and state are copied from the party fields just
-                            // filled.
+                            // The ship name, GSTIN, address, city and state are those of the
+                            // bill's ship code, or of the party when the bill has none.
                             SHIPPCODE1 = r["SHIPCODE"].ToString();
-                            chtxtshipname.Text = chtxtName.Text;
-                            SHIPGSTIN.Text = TXTGSTIN.Text;
-                            SHIPADD1.Text = txtAdd1.Text;
-                            SHIPCITY.Text = chtxtcity.Text;
-                            SHIPSTATE.Text = txtstate.Text;
+                            chtxtshipname.Text = r["SHIPPARTYNAME"].ToString();
+                            SHIPGSTIN.Text = r["SHIPPARTYGSTIN"].ToString();
+                            SHIPADD1.Text = r["SHIPPARTYADD1"].ToString();
+                            SHIPCITY.Text = r["SHIPPARTYCITY"].ToString();
+                            SHIPSTATE.Text = r["SHIPPARTYSTATE"].ToString();
                         }
                     }
 
