@@ -596,7 +596,7 @@ namespace BELNEVIK
                         AddrBnm    = Str(r["C_ADD2"], ""),
                         AddrFlno   = Str(r["C_CITY"], "NA"),
                         Pin        = IntPin(r["C_PIN"]),
-                        Stcd       = Str(r["C_STATE"], ""),
+                        Stcd       = NrmState(Str(r["C_STATECODE"], "")),
                         Ph         = Str(r["C_PHONE"], ""),
                         Em = ""
                     },
@@ -610,7 +610,7 @@ namespace BELNEVIK
                         AddrFlno  = Str(r["P_CITY"], "NA"),
                         Pin        = IntPin(r["P_PIN"]),
                         PlaceOfSupply = sellerState,
-                        Stcd       = Str(r["P_STATE"], ""),
+                        Stcd       = NrmState(Str(r["P_STATECODE"], "")),
                         Ph         = Str(r["P_PHONE"], ""),
                         Em = ""
                     },
@@ -1106,7 +1106,7 @@ namespace BELNEVIK
                         AddrBnm   = Str(h["C_ADD2"],  ""),
                         AddrFlno  = Str(h["C_CITY"],  "NA"),
                         Pin       = IntPin(h["C_PIN"]),
-                        Stcd      = Str(h["C_STATE"], ""),
+                        Stcd      = NrmState(Str(h["C_STATECODE"], "")),
                         Ph        = Str(h["C_PHONE"], ""),
                         Em        = ""
                     },
@@ -1120,7 +1120,7 @@ namespace BELNEVIK
                         AddrFlno      = Str(h["P_CITY"],  "NA"),
                         Pin           = IntPin(h["P_PIN"]),
                         PlaceOfSupply = sellerState,
-                        Stcd          = Str(h["P_STATE"], ""),
+                        Stcd          = NrmState(Str(h["P_STATECODE"], "")),
                         Ph            = Str(h["P_PHONE"], ""),
                         Em            = ""
                     },
@@ -1347,7 +1347,7 @@ namespace BELNEVIK
                         AddrBnm   = Str(h["C_ADD2"],  ""),
                         AddrFlno  = Str(h["C_CITY"],  "NA"),
                         Pin       = IntPin(h["C_PIN"]),
-                        Stcd      = Str(h["C_STATE"], ""),
+                        Stcd      = NrmState(Str(h["C_STATECODE"], "")),
                         Ph        = Str(h["C_PHONE"], ""),
                         Em        = ""
                     },
@@ -1361,7 +1361,7 @@ namespace BELNEVIK
                         AddrFlno      = Str(h["P_CITY"],  "NA"),
                         Pin           = IntPin(h["P_PIN"]),
                         PlaceOfSupply = sellerState,
-                        Stcd          = Str(h["P_STATE"], ""),
+                        Stcd          = NrmState(Str(h["P_STATECODE"], "")),
                         Ph            = Str(h["P_PHONE"], ""),
                         Em            = ""
                     },
