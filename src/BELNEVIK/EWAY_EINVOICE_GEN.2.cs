@@ -89,7 +89,7 @@ namespace BELNEVIK
                 // Only digits are kept and leading zeros are dropped. Example: "07" and "State 7"
                 // both become "7". This value goes into Pos.
                 string billStateCode = NrmState(Str(row["BILLSTATECODE"], ""));
-                string docDate = Convert.ToDateTime(row["DATE"]).ToString("dd/MM/yyyy");
+                string docDate = Convert.ToDateTime(row["DATE"]).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 
                 decimal tTaxable = Dec(row["TTAXABLEAMT"]);
                 decimal tCgst = Dec(row["TCGST"]);
@@ -104,7 +104,7 @@ namespace BELNEVIK
                 // A missing LR date is sent as an empty string, while a present one is sent as
                 // dd/MM/yyyy, the same format as the document date.
                 string lrDate = row["LRDATE"] == DBNull.Value ? "" :
-                                    Convert.ToDateTime(row["LRDATE"]).ToString("dd/MM/yyyy");
+                                    Convert.ToDateTime(row["LRDATE"]).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 
                 var items = new List<object>();
                 int slNo = 1;

@@ -308,7 +308,7 @@ namespace BELNEVIK
                     string bStCode2 = sr.Length == 1 ? "0" + sr : sr;
                     if (string.IsNullOrWhiteSpace(bStCode2)) bStCode2 = Stcd2(sGstin3, Str(billRow["S_STATE"]));
 
-                    string invDate = Convert.ToDateTime(billRow["DATE"]).ToString("dd/MM/yyyy");
+                    string invDate = Convert.ToDateTime(billRow["DATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     decimal cgst = Dec(billRow["TCGST"]);
                     decimal sgst = Dec(billRow["TSGST"]);
                     decimal igst = Dec(billRow["TIGST"]);

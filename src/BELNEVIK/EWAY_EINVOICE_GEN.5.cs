@@ -158,7 +158,7 @@ WHERE DTBILL.UNQ = @UNQ
                     if (validationErrors.Count > 0) return null;
 
                     // ---------------- Header payload ----------------
-                    string document_date = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy");
+                    string document_date = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     decimal taxable = Dec(h["TTAXABLEAMT"]);
                     decimal cgst = Dec(h["TCGST"]);
                     decimal sgst = Dec(h["TSGST"]);

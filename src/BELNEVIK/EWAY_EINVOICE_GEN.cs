@@ -255,7 +255,7 @@ namespace BELNEVIK
                     subSupplyDesc = "",
                     docType = "INV",
                     docNo = billNo,
-                    docDate = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy"),
+                    docDate = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture),
                     fromGstin = C_GLOBAL.c_gstin,
                     fromTrdName = Str(h["C_NAME"], ""),
                     fromAddr1 = Str(h["C_ADD1"], "NA"),
@@ -286,7 +286,7 @@ namespace BELNEVIK
                     transporterName = Str(h["T_NAME"], ""),
                     transporterId = Str(h["T_GSTIN"], ""),
                     transDocNo = Str(h["LR"], ""),
-                    transDocDate = h["LRDATE"] == DBNull.Value ? "" : Convert.ToDateTime(h["LRDATE"]).ToString("dd/MM/yyyy"),
+                    transDocDate = h["LRDATE"] == DBNull.Value ? "" : Convert.ToDateTime(h["LRDATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture),
                     vehicleNo = vehNo,
                     vehicleType = "R",
                     mainHsnCode = IntPin(items.Rows[0]["HSN"]),
@@ -513,7 +513,7 @@ namespace BELNEVIK
                 // The LR date goes out as dd/MM/yyyy. A null date gives "", which is still sent
                 // whenever an LR number exists.
                 string lrDate = row["LRDATE"] == DBNull.Value ? ""
-                                    : Convert.ToDateTime(row["LRDATE"]).ToString("dd/MM/yyyy");
+                                    : Convert.ToDateTime(row["LRDATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 // IS_SHIPPING is 1 whenever the trimmed PCODE and SHIPCODE differ. A NULL SHIPCODE
                 // also gives 1, because the SQL comparison is not true.
                 bool isShipping = Convert.ToInt32(row["IS_SHIPPING"]) == 1;

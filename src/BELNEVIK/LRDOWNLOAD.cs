@@ -149,7 +149,7 @@ namespace BELNEVIK
         private int DownloadFromApiAndSave(DateTime date1, string tptid)
         {
             // ---------- 1) URL banao — dd/MM/yyyy format ----------
-            string dateStr = date1.ToString("dd/MM/yyyy");
+            string dateStr = date1.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
             // The GSTIN goes into the path and the date goes in unescaped, e.g.
             // ".../lrdata.<tptid>?date=24/10/2024".
             string url = API_BASE + "lrdata." + tptid + "?date=" + dateStr;
@@ -730,7 +730,7 @@ ORDER BY BOOKING.GRNO";
             {
                 // The date column is compared as dd/MM/yyyy text, so rows stored with another date
                 // text are not found by this query.
-                cmd.Parameters.Add("@DATE1",  SqlDbType.VarChar, 15).Value = date1.ToString("dd/MM/yyyy");
+                cmd.Parameters.Add("@DATE1",  SqlDbType.VarChar, 15).Value = date1.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 cmd.Parameters.AddWithValue("@TPTID", tptid);
 
                 SqlDataAdapter sda = new SqlDataAdapter(cmd);
@@ -1019,7 +1019,7 @@ ORDER BY BOOKING.GRNO";
             using (SqlConnection conn = YourAppNamespace.DatabaseHelper.OpenConnection())
             using (SqlCommand cmd = new SqlCommand(sql, conn))
             {
-                cmd.Parameters.Add("@DATE1", SqlDbType.VarChar, 15).Value = date1.ToString("dd/MM/yyyy");
+                cmd.Parameters.Add("@DATE1", SqlDbType.VarChar, 15).Value = date1.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 cmd.Parameters.Add("@ENTRYDATE", SqlDbType.Date).Value = date1.Date;
                 cmd.Parameters.AddWithValue("@TPTID", tptid);
                 new SqlDataAdapter(cmd).Fill(dt);

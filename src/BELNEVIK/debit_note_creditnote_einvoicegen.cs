@@ -546,7 +546,7 @@ namespace BELNEVIK
                     r = dt.Rows[0];
                 }
 
-                string docDt   = Convert.ToDateTime(r["DATE"]).ToString("dd/MM/yyyy");
+                string docDt   = Convert.ToDateTime(r["DATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 decimal taxAmt = Dec(r["TAXABLEAMT"]);
                 decimal cgstA  = Dec(r["CGST"]);
                 decimal sgstA  = Dec(r["SGST"]);
@@ -970,7 +970,7 @@ namespace BELNEVIK
                 decimal sgstA  = Dec(h["SGST"]);
                 decimal igstA  = Dec(h["IGST"]);
                 decimal rndA   = Dec(h["NEWROUND"]);
-                string docDt   = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy");
+                string docDt   = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 string docNo   = Str(h["GSTBILLNO"], "");
                 string sellerState = NrmState(Str(h["P_STATECODE"], ""));
                 bool isInterState  = igstA > 0m;
@@ -1214,7 +1214,7 @@ namespace BELNEVIK
                 decimal sgstA  = Dec(h["SGST"]);
                 decimal igstA  = Dec(h["IGST"]);
                 decimal rndA   = Dec(h["NEWROUND"]);
-                string  docDt  = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy");
+                string  docDt  = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 string  docNo  = Str(h["GSTBILLNO"], "");
 
                 // State normalize (digits only, no leading zero)
