@@ -105,8 +105,9 @@ ORDER BY P.NAME";
                     cmbCONSIGNER.DataSource = dt;
                     cmbCONSIGNER.DisplayMember = "NAME";
                     cmbCONSIGNER.ValueMember = "CODE";
-                    // Clearing Text after binding leaves no consigner shown. The statement then
-                    // starts unfiltered by consigner.
+                    // Clearing the selection and Text after binding leaves no consigner shown. The
+                    // statement then starts unfiltered by consigner.
+                    cmbCONSIGNER.SelectedIndex = -1;
                     cmbCONSIGNER.Text = "";
                 }
             }
