@@ -150,7 +150,7 @@ ORDER BY U.[DATE]";
         {
             // A checkbox edit stays pending until the cell loses focus. Committing on click puts
             // the new tick into the cell value at once.
-            if (dataGridView1.IsCurrentCellDirty && dataGridView1.Columns[e.ColumnIndex].Name == "YN")
+            if (dataGridView1.IsCurrentCellDirty && e.ColumnIndex >= 0 && dataGridView1.Columns[e.ColumnIndex].Name == "YN")
             {
                 dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
