@@ -8,12 +8,12 @@ namespace WindowsFormsApp
         /// <summary>
         /// Adds a text column to the grid: header, bound property, alignment, visibility, read-only.
         /// </summary>
-        private void agn(string header, string property,
+        private void AddTextColumn(string header, string property,
                           bool rightAlign = false, bool leftAlign = false,
                           bool visible = true, bool readOnly = false)
         {
-            // Name is set to the bound property so that agp and agq can later find the column by
-            // that same string.
+            // Name is set to the bound property so that HideColumn and RightAlignColumn can later
+            // find the column by that same string.
             var col = new DataGridViewTextBoxColumn
             {
                 HeaderText = header,
@@ -29,7 +29,7 @@ namespace WindowsFormsApp
             dataGridView1.Columns.Add(col);
         }
 
-        private void agp(string col)
+        private void HideColumn(string col)
         {
             // A missing column is ignored rather than throwing, so the call is safe before the
             // grid is bound.
@@ -37,7 +37,7 @@ namespace WindowsFormsApp
                 dataGridView1.Columns[col].Visible = false;
         }
 
-        private void agq(string col)
+        private void RightAlignColumn(string col)
         {
             if (dataGridView1.Columns.Contains(col))
                 dataGridView1.Columns[col].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -47,6 +47,6 @@ namespace WindowsFormsApp
         /// <summary>
         /// Returns null when the text is not a dd/MM/yyyy date, as decided by the base method.
         /// </summary>
-        private DateTime? agr(string s) => TryParseDdMMyyyy(s);                    // re-use base method
+        private DateTime? ParseDate(string s) => TryParseDdMMyyyy(s);                    // re-use base method
     }
 }
