@@ -1,7 +1,7 @@
 -- The program's database (SQLite). DatabaseHelper runs this file once, when the database file does
 -- not exist yet. Text columns compare without case, as on SQL Server.
 
--- ===== Sign-in, company and year (issue 2) =====
+-- ===== Sign-in, company and year =====
 CREATE TABLE usertable (
     code TEXT COLLATE NOCASE PRIMARY KEY,
     username TEXT COLLATE NOCASE NOT NULL,
@@ -70,7 +70,7 @@ CREATE TABLE FAVOURITES (
     CAPTION TEXT COLLATE NOCASE
 );
 
--- ===== Reports (issue 4) =====
+-- ===== Reports =====
 -- Report layouts (.frx bytes): one row per name and user group (REPORTUPLOADER); rows without a
 -- group (BOOKINGREG, BILTYCOMM) serve every group.
 CREATE TABLE Reports (
@@ -83,7 +83,7 @@ CREATE TABLE Reports (
     LastUpdated DATETIME
 );
 
--- ===== Sync queue (issue 5) =====
+-- ===== Sync queue =====
 CREATE TABLE SYNC_QUEUE (
     Id INTEGER PRIMARY KEY AUTOINCREMENT,
     FirmCode INTEGER,
@@ -94,7 +94,7 @@ CREATE TABLE SYNC_QUEUE (
     CreatedAt DATETIME DEFAULT (datetime('now','localtime'))
 );
 
--- ===== Masters (issue 6) =====
+-- ===== Masters =====
 CREATE TABLE GROUPMAS (
     CODE TEXT COLLATE NOCASE PRIMARY KEY,
     NAME TEXT COLLATE NOCASE,
@@ -170,7 +170,7 @@ CREATE TABLE markamas (
     PRIMARY KEY (marka, usergroup)
 );
 
--- ===== Sales invoices (issue 7) =====
+-- ===== Sales invoices =====
 -- PERFORMA INVOICE (PERFORMAINVOICE): header PJBILL, lines PDTBILL under the same UNQ.
 CREATE TABLE PJBILL (
     UNQ TEXT COLLATE NOCASE PRIMARY KEY,
@@ -408,9 +408,9 @@ CREATE TABLE EINVOICE_RESPONSE (
     BILLUNQ TEXT COLLATE NOCASE,
     EINVPDF TEXT COLLATE NOCASE
 );
--- COMPANY columns the performa print reads (COMPANY itself is made in issue 2's section: merge).
+-- COMPANY columns the performa print reads (COMPANY itself is made in the sign-in section: merge).
 
--- ===== Payment register, covering letter, packing wages, WhatsApp (issue 8) =====
+-- ===== Payment register, covering letter, packing wages, WhatsApp =====
 
 CREATE TABLE PACKCONT (
     CODE TEXT COLLATE NOCASE PRIMARY KEY,
@@ -489,7 +489,7 @@ CREATE TABLE WHATSAPPCONFIG (
     AUTHTOKEN TEXT COLLATE NOCASE
 );
 
--- ===== Purchase (issue 9) =====
+-- ===== Purchase =====
 -- Grey purchase bill (PURCHASE): header PURC, lines DPURC joined by UNQ. Quantities are REAL so the
 -- transport challan's GQTY / NAG divides as on SQL Server.
 CREATE TABLE PURC (
@@ -574,7 +574,7 @@ CREATE TABLE DGREYORD (
     RATE NUMERIC
 );
 
--- ===== Financial (issue 10) =====
+-- ===== Financial =====
 -- Accounts, schedules and the ledger postings that MULTILEDGER, tradingpnl and balancesheet_schedule
 -- read (schedules: T% trading, P% profit and loss, BA% assets, BL% liabilities), and the discount
 -- credit notes without GST (NONGSTCNOTE, TYPE 'C').
@@ -613,7 +613,7 @@ CREATE TABLE NONGSTDNOTE (
     DELETED INTEGER DEFAULT 0
 );
 
--- ===== GST e-invoice / e-way (issue 11) =====
+-- ===== GST e-invoice / e-way =====
 -- Columns EWAY_EINVOICE_GEN and debit_note_creditnote_einvoicegen read; shared tables are merged by the lead.
 
 CREATE TABLE DTBILL_RETURN (
@@ -670,7 +670,7 @@ CREATE TABLE APP_SETTINGS (
     UPDDT DATETIME
 );
 
--- ===== Job process (issue 12) =====
+-- ===== Job process =====
 CREATE TABLE BATCH (
     UNQ TEXT COLLATE NOCASE PRIMARY KEY,
     VN NUMERIC,
