@@ -99,12 +99,16 @@ namespace YourAppNamespace
             }
         }
 
+        // Derives the insert, update and delete commands of an Update from the select command.
+        private static DbCommandBuilder BuildCommandBuilder(DbDataAdapter da) =>
+            da is SQLiteDataAdapter sda
+                ? new SQLiteCommandBuilder(sda)
+                : new System.Data.SqlClient.SqlCommandBuilder((System.Data.SqlClient.SqlDataAdapter)da);
+
         public void Update(DataTable dataTable)
         {
             using var da = BuildRealAdapter(out var realCmd);
-            using var cb = da is SQLiteDataAdapter sda
-                ? (DbCommandBuilder)new SQLiteCommandBuilder(sda)
-                : new System.Data.SqlClient.SqlCommandBuilder((System.Data.SqlClient.SqlDataAdapter)da);
+            using var cb = BuildCommandBuilder(da);
             // Only a select command is set on the provider adapter, so Update can write back only
             // what the provider can derive from it.
             using (realCmd) da.Update(dataTable);
@@ -113,9 +117,7 @@ namespace YourAppNamespace
         public void Update(DataSet dataSet)
         {
             using var da = BuildRealAdapter(out var realCmd);
-            using var cb = da is SQLiteDataAdapter sda
-                ? (DbCommandBuilder)new SQLiteCommandBuilder(sda)
-                : new System.Data.SqlClient.SqlCommandBuilder((System.Data.SqlClient.SqlDataAdapter)da);
+            using var cb = BuildCommandBuilder(da);
             using (realCmd) da.Update(dataSet);
         }
 
