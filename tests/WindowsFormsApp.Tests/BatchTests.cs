@@ -1,4 +1,4 @@
-// Tests of JOB PROCESS > BATCH PREPARATION (issue 12): batches made from the balance lots of a shade
+// Tests of JOB PROCESS > BATCH PREPARATION: batches made from the balance lots of a shade
 // through BATCHENTRY as the menu opens it.
 using System;
 using System.Windows.Forms;

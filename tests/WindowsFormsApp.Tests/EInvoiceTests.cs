@@ -1,4 +1,4 @@
-// Tests of the GST jobs (issue 11): E WAY / E INVOICE GENERATE and D NOTE/C NOTE/SLS RET/O SLS EINV GEN,
+// Tests of the GST jobs: E WAY / E INVOICE GENERATE and D NOTE/C NOTE/SLS RET/O SLS EINV GEN,
 // driven through the forms against the GSP stand-in (stubs/GspService) started in-process on a free port.
 using System;
 using System.IO;

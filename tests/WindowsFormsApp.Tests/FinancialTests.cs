@@ -1,4 +1,4 @@
-// Tests of the FINANCIAL jobs (issue 10): multiple account ledger, trading / P&L / balance sheet,
+// Tests of the FINANCIAL jobs: multiple account ledger, trading / P&L / balance sheet,
 // balance sheet schedule, discount credit note without GST. No present screen posts to LEDGER, so
 // the tests insert the postings; the figures are worked out by hand in the comments.
 using System;

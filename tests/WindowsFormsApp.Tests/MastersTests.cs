@@ -1,4 +1,4 @@
-// Tests of the MASTERS and PROCESS master jobs (issue 6): account group, quality, grey quality,
+// Tests of the MASTERS and PROCESS master jobs: account group, quality, grey quality,
 // dyeing recipe and marka, each driven through its form as the menu opens it.
 using System;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Issue 8: payment register, covering letter, packing wages entry and the sales bill on WhatsApp,
+// Tests of the sales reports: payment register, covering letter, packing wages entry and the sales bill on WhatsApp,
 // each driven through its form as the menu opens it, plus the checks WhatsAppSender makes.
 using System;
 using System.IO;
