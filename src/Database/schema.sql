@@ -408,7 +408,6 @@ CREATE TABLE EINVOICE_RESPONSE (
     BILLUNQ TEXT COLLATE NOCASE,
     EINVPDF TEXT COLLATE NOCASE
 );
--- COMPANY columns the performa print reads (COMPANY itself is made in the sign-in section: merge).
 
 -- ===== Payment register, covering letter, packing wages, WhatsApp =====
 
@@ -614,7 +613,7 @@ CREATE TABLE NONGSTDNOTE (
 );
 
 -- ===== GST e-invoice / e-way =====
--- Columns EWAY_EINVOICE_GEN and debit_note_creditnote_einvoicegen read; shared tables are merged by the lead.
+-- Columns EWAY_EINVOICE_GEN and debit_note_creditnote_einvoicegen read.
 
 CREATE TABLE DTBILL_RETURN (
     UNQ TEXT COLLATE NOCASE,
