@@ -1282,7 +1282,7 @@ namespace WindowsFormsApp
             }
 
             string unq = _unq;
-            string bunder = TrimTo(SHADENAME.Text.Trim(), 20);
+            string shadeName = TrimTo(SHADENAME.Text.Trim(), 20);
             string itemType = TrimTo(TYPE.Text.Trim(), 10);
             // Chart is stored as 2 for a party chart and 1 for a mill chart. LoadBatch reads any
             // value other than 2 as a mill chart.
@@ -1343,7 +1343,7 @@ namespace WindowsFormsApp
                             ins.Parameters.AddWithValue("@CHART", chart);
                             ins.Parameters.AddWithValue("@MCODE", TrimTo(mcode, 10));
                             ins.Parameters.AddWithValue("@UNQ", unq);
-                            ins.Parameters.AddWithValue("@SHADENAME", bunder);
+                            ins.Parameters.AddWithValue("@SHADENAME", shadeName);
                             ins.Parameters.AddWithValue("@TYPE", itemType);
                             ins.Parameters.AddWithValue("@CCODE", TrimTo(_ccode, 10));
                             ins.Parameters.AddWithValue("@SN", bno);

@@ -132,7 +132,7 @@ namespace WindowsFormsApp
 
             this.SetViewMode();
 
-            this.LoadLast();
+            this.LoadFirst();
 
             this.BTNADD.Focus();
 
@@ -435,7 +435,7 @@ namespace WindowsFormsApp
 
 
 
-        private void LoadLast()
+        private void LoadFirst()
         {
             this.ClearScreen();
 
@@ -534,7 +534,7 @@ namespace WindowsFormsApp
         {
 
             // The code is kept only for an edit. A cancelled add has a generated code with no row
-            // behind it, so the form falls back to LoadLast.
+            // behind it, so the form falls back to LoadFirst.
             string edited = this._isEditMode ? this._code : string.Empty;
 
             this.SetViewMode();
@@ -545,7 +545,7 @@ namespace WindowsFormsApp
 
             else
 
-                this.LoadLast();
+                this.LoadFirst();
 
             this.BTNADD.Focus();
 
@@ -806,7 +806,7 @@ namespace WindowsFormsApp
 
             this.SetViewMode();
 
-            this.LoadLast();
+            this.LoadFirst();
 
             this.BTNADD.Focus();
         }
@@ -842,7 +842,7 @@ namespace WindowsFormsApp
 
             {
 
-                this.LoadLast();
+                this.LoadFirst();
 
                 return;
 
@@ -850,7 +850,7 @@ namespace WindowsFormsApp
 
             // The current name is read from the screen, not the database. After a save it is the
             // saved name, because LoadRecord runs first.
-            string stamp = this.TXTNAME.Text.Trim();
+            string currentName = this.TXTNAME.Text.Trim();
 
             // Keyset paging on (NAME, CODE): the code breaks ties between equal names, so stepping
             // never skips or repeats a row. The filter and the ORDER BY must use the same column
@@ -870,7 +870,7 @@ namespace WindowsFormsApp
                 using (var conn = DatabaseHelper.OpenConnection())
                 using (var cmd = new SqlCommand(sql, conn))
                 {
-                    cmd.Parameters.AddWithValue("@N", stamp);
+                    cmd.Parameters.AddWithValue("@N", currentName);
 
                     cmd.Parameters.AddWithValue("@C", this._code);
 

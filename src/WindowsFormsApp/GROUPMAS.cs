@@ -212,12 +212,12 @@ namespace WindowsFormsApp
                 {
                     // The dialog returns a code, not a name. It is put in the name box until the
                     // lookup below finds the row and replaces it with the real name.
-                    string selectedName = searchForm.SelectedCode;
-                    if (!string.IsNullOrEmpty(selectedName))
+                    string selectedCode = searchForm.SelectedCode;
+                    if (!string.IsNullOrEmpty(selectedCode))
                     {
-                        EntryID = selectedName; // set selected code as current
-                        chtxtName.Text = selectedName;
-                        DisplayRecordByCode(selectedName); // fill textboxes
+                        EntryID = selectedCode; // set selected code as current
+                        chtxtName.Text = selectedCode;
+                        DisplayRecordByCode(selectedCode); // fill textboxes
                     }
                 }
             }

@@ -157,10 +157,10 @@ namespace WindowsFormsApp
         {
             // Logout handler. After the user confirms, it clears the session, shows the existing
             // Form1 again and then closes this window. Choosing No leaves everything as it is.
-            DialogResult session = MessageBox.Show("Sure to Logout ?", "Logout Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show("Sure to Logout ?", "Logout Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             // Any answer other than Yes ends the handler without changing the session or any form.
-            if (session == DialogResult.Yes)
+            if (answer == DialogResult.Yes)
             {
                 // Reset session values to default (empty strings)
                 YourAppNamespace.USERSESSION.UserCode = "";

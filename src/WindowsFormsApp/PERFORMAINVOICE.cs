@@ -263,7 +263,7 @@ VALUES
             // The bill date must have a two-digit day and month and a four-digit year, separated
             // by slashes. A single-digit day is refused.
             if (!DateTime.TryParseExact(dttxtdate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture,
-                     DateTimeStyles.None, out DateTime k1))
+                     DateTimeStyles.None, out DateTime billDate))
             {
                 MessageBox.Show("Invalid Bill Date.");
                 dttxtdate.Focus();
@@ -271,7 +271,7 @@ VALUES
             }
             // Both financial-year bounds are inclusive, so the first and last day of the year are
             // accepted.
-            if (k1 < FYSDATE1 || k1 > FYEDATE1)
+            if (billDate < FYSDATE1 || billDate > FYEDATE1)
             {
                 MessageBox.Show("बिल की तारीख फाइनेंसियल वर्ष से बाहर की लग रही हे।");
                 dttxtdate.Focus();
@@ -280,8 +280,8 @@ VALUES
 
             try
             {
-                decimal k = ToDecStr(nunetamt.Text);
-                if (k == 0)
+                decimal netAmount = ToDecStr(nunetamt.Text);
+                if (netAmount == 0)
                 {
                     MessageBox.Show("Net Amount Zero है, Bill save नहीं हो सकता!", "Validation Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;

@@ -310,7 +310,7 @@ namespace WindowsFormsApp
             RecalcTotalsAll();
         }
 
-        private void nunotaladd_TextChanged(object sender, EventArgs e)
+        private void nutotaladd_TextChanged(object sender, EventArgs e)
         {
             RecalcTotalsAll();
         }

@@ -567,7 +567,7 @@ namespace WindowsFormsApp
             nutotaladd.Name = "nutotaladd";
             nutotaladd.Size = new System.Drawing.Size(100, 23);
             nutotaladd.TabIndex = 74;
-            nutotaladd.TextChanged += nunotaladd_TextChanged;
+            nutotaladd.TextChanged += nutotaladd_TextChanged;
             // label10
             label10.AutoSize = true;
             label10.Location = new System.Drawing.Point(790, 433);

@@ -232,9 +232,9 @@ WHEN NOT MATCHED THEN
                 DataRow row = drv.Row;
 
                 // Falls back to a NAME column when ReportName is absent or DBNull.
-                string tableName = GetValue(row, "ReportName", "NAME")?.ToString();
+                string reportName = GetValue(row, "ReportName", "NAME")?.ToString();
 
-                if (string.IsNullOrWhiteSpace(tableName))
+                if (string.IsNullOrWhiteSpace(reportName))
                 {
                     MessageBox.Show("Selected row me ReportName nahi mila.",
                         "Missing NAME", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -243,7 +243,7 @@ WHEN NOT MATCHED THEN
 
                 // ---- FETCH BINARY USING YOUR REPOSITORY (GROUP-SCOPED) ----
                 // the custom table is per-group; fetch this group's copy.
-                byte[] fileData = ReportRepository.FetchBytesFromTable(tableName, CurrentGroup);
+                byte[] fileData = ReportRepository.FetchBytesFromTable(reportName, CurrentGroup);
 
                 // A null or zero-length result is treated as not found, so an empty .frx is never
                 // written.
@@ -254,7 +254,7 @@ WHEN NOT MATCHED THEN
                     return;
                 }
 
-                string destPath = ReportRepository.GetFolderPath(tableName);
+                string destPath = ReportRepository.GetFolderPath(reportName);
 
                 // The existence check runs on the path GetFolderPath returns. Overwrite is asked
                 // only when that path already holds a file.
@@ -271,7 +271,7 @@ WHEN NOT MATCHED THEN
                         return;
                 }
 
-                ReportRepository.SaveBytesToFolder(tableName, fileData);
+                ReportRepository.SaveBytesToFolder(reportName, fileData);
 
                 MessageBox.Show("Report downloaded:\n" + destPath,
                     "Done",

@@ -143,13 +143,13 @@ namespace WindowsFormsApp
         
         private void BTNPRINT_Click(object sender, EventArgs e)
         {
-            string billUnq = txtbillno.Text.Trim();
+            string billNo = txtbillno.Text.Trim();
             // The same value is used for both bounds, so the print range covers only the bill on
             // screen.
             var frm = new BILLPRINTING
             {
-                FromBillNo = billUnq,
-                ToBillNo = billUnq
+                FromBillNo = billNo,
+                ToBillNo = billNo
             };
 
             FormOpener.OpenForm(this.MdiParent, frm);

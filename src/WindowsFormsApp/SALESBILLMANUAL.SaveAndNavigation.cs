@@ -56,7 +56,7 @@ namespace WindowsFormsApp
             // The GST bill number is the bill number left-padded with zeros to at least two
             // characters, then "/" and COMPSELECT.shortydesc1. For example, bill "7" gives "07/"
             // followed by that text, while "123" stays "123/" because PadLeft never truncates.
-            var billIssuingFirm = billNoStr.PadLeft(2, '0') + "/" + COMPSELECT.shortydesc1;
+            var gstBillNo = billNoStr.PadLeft(2, '0') + "/" + COMPSELECT.shortydesc1;
             var agentcode = AGENTCODE1;
             var transportcode = TPTCODE1;
             var shipcode = SHIPPCODE1;
@@ -113,7 +113,7 @@ END";
                 cmd.Parameters.Add("@weight", SqlDbType.Decimal).Value = weightVal;
                 cmd.Parameters.Add("@freight", SqlDbType.Decimal).Value = 0m;
                 cmd.Parameters.AddWithValue("@dest", (object)dest ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("@GSTBILLNO", billIssuingFirm);
+                cmd.Parameters.AddWithValue("@GSTBILLNO", gstBillNo);
 
                 // The add, less and amount values go as SqlDbType.Float, so each decimal is
                 // converted to double. FA, FL and the tax totals go as Decimal.

@@ -218,11 +218,11 @@ namespace WindowsFormsApp
                 }
                 else
                 {
-                    var truckMasMasForm = new TRUCKMASTER();
-                    truckMasMasForm.StartPosition = FormStartPosition.CenterScreen;
+                    var truckMasterForm = new TRUCKMASTER();
+                    truckMasterForm.StartPosition = FormStartPosition.CenterScreen;
                     // The entry screen is not modal and the search list is not reloaded
                     // afterwards, so a new truck appears only after the text changes.
-                    truckMasMasForm.Show();
+                    truckMasterForm.Show();
                 }
             }
             catch (Exception ex)
@@ -244,9 +244,9 @@ namespace WindowsFormsApp
                     }
                     else
                     {
-                        var truckMasMasForm = new TRUCKMASTER();
-                        truckMasMasForm.StartPosition = FormStartPosition.CenterScreen;
-                        truckMasMasForm.Show();
+                        var truckMasterForm = new TRUCKMASTER();
+                        truckMasterForm.StartPosition = FormStartPosition.CenterScreen;
+                        truckMasterForm.Show();
                     }
                     e.Handled = true;
                 }

@@ -45,8 +45,7 @@ namespace WindowsFormsApp
         {
             InitializeComponent();
 
-            DateTime fys = Convert.ToDateTime(FYSDATE1);
-            DateTime fye = Convert.ToDateTime(FYEDATE1);
+            DateTime fye = FYEDATE1;
             DateTime now = DateTime.Now.Date;
             // The default date is today, capped at the financial year end.
             dttodate.Text = (now > fye ? fye : now).ToString("dd/MM/yyyy");
@@ -81,12 +80,12 @@ namespace WindowsFormsApp
             {
                 using (SqlConnection conn = DatabaseHelper.OpenConnection())
                 {
-                    decimal assetClosingMain = GetGroupSum(conn, "T%");
-                    decimal liabilityClosingMain = GetGroupSum(conn, "P%");
+                    decimal tradingNet = GetGroupSum(conn, "T%");
+                    decimal pnlNet = GetGroupSum(conn, "P%");
                     // Both sums are CREDIT minus DEBIT, so adding them gives the combined net of
                     // the T and P schedules. For example, T = 5,000 and P = -7,000 gives -2,000,
                     // which is shown as a loss of 2,000.
-                    decimal diff = assetClosingMain + liabilityClosingMain;
+                    decimal diff = tradingNet + pnlNet;
 
                     DataTable tbl = new DataTable();
                     using (SqlCommand cmd = new SqlCommand(@"
@@ -281,7 +280,7 @@ WHERE LEDGER.[DATE] <= @ToDate
 
         private void ComputeTotalsAndBalancing()
         {
-            decimal assetSum = 0, liabilitySum = 0;
+            decimal debitSum = 0, creditSum = 0;
 
             // Totals are read back from the formatted grid text rather than from the accounts
             // list. Any row added to the grid therefore changes the totals, including the trading
@@ -292,14 +291,14 @@ WHERE LEDGER.[DATE] <= @ToDate
                 // Cells hold en-IN text such as "-12,34,567.50". NumberStyles.Any with the
                 // invariant culture treats the commas as group separators and accepts the leading
                 // minus. Empty or unparseable cells count as 0.
-                assetSum += ToDecimalSafe(row.Cells["debit"]?.Value);
-                liabilitySum += ToDecimalSafe(row.Cells["credit"]?.Value);
+                debitSum += ToDecimalSafe(row.Cells["debit"]?.Value);
+                creditSum += ToDecimalSafe(row.Cells["credit"]?.Value);
             }
 
-            totalcr.Text = ToIndianFormat(assetSum);
-            totaldr.Text = ToIndianFormat(liabilitySum);
+            totalcr.Text = ToIndianFormat(debitSum);
+            totaldr.Text = ToIndianFormat(creditSum);
 
-            decimal diff = assetSum - liabilitySum;
+            decimal diff = debitSum - creditSum;
             // When the two sides agree to within 0.0005, both difference boxes read 0.00.
             // Otherwise only the box on one side shows the gap.
             if (diff > 0.0005M) { baldr.Text = ToIndianFormat(Math.Abs(diff)); balcr.Text = "0.00"; }

@@ -43,13 +43,12 @@ namespace WindowsFormsApp
         {
             InitializeComponent();
 
-            DateTime ms1 = Convert.ToDateTime(BaseForm.FYSDATE1);
-            DateTime me1 = Convert.ToDateTime(BaseForm.FYEDATE1);
+            DateTime fyEnd = BaseForm.FYEDATE1;
 
             DateTime today = DateTime.Now.Date;
             // The as-on date defaults to today but never runs past the financial year end. For
             // example, a year ending 31/03 opened in May shows 31/03.
-            dttodate.Text = (today > me1 ? me1 : today).ToString("dd/MM/yyyy");
+            dttodate.Text = (today > fyEnd ? fyEnd : today).ToString("dd/MM/yyyy");
 
             // The totals and balance boxes are display-only. They are read back later as text for
             // the notes and for printing.
@@ -164,7 +163,7 @@ ORDER BY PMAS.NAME;";
                     decimal grossPnL = GetGrossOrNet(conn, "T%");
                     // grossPnL is credit minus debit over the T schedules, so a positive value is
                     // a gross profit. At exactly zero no first row is added.
-                    string stepOneName = grossPnL > 0 ? "GROSS PROFIT FROM TRADING A/C"
+                    string grossRowName = grossPnL > 0 ? "GROSS PROFIT FROM TRADING A/C"
                                         : (grossPnL < 0 ? "GROSS LOSS FROM TRADING A/C" : null);
                     // The profit flag decides the column in FillGridFromDetail. A profit goes to
                     // the debit column (headed CREDIT), a loss to the credit column.
@@ -194,7 +193,7 @@ ORDER BY PMAS.NAME;";
 
                         // Push Gross P&L as first row
                         FillGridFromDetail(cmd,
-                            preRowName: stepOneName,
+                            preRowName: grossRowName,
                             preRowGoesToCreditSide: profit,
                             preRowAmount: Math.Abs(grossPnL));
                     }
@@ -388,14 +387,14 @@ ORDER BY PMAS.SCH, PMAS.NAME;";
 
 
                     // 2. Group liabilities (debit side) by schname, sum totals
-                    var assetRows = rows.Where(x => x.side == "L")
+                    var liabRows = rows.Where(x => x.side == "L")
                                         .GroupBy(x => x.name)
                                         .Select(g => new { Name = g.Key, Total = g.Sum(x => x.amt) })
                                         .OrderBy(x => x.Name)
                                         .ToList();
 
                     // 3. Group assets (credit side) by schname, sum totals
-                    var liabRows = rows.Where(x => x.side == "A")
+                    var assetRows = rows.Where(x => x.side == "A")
                                        .GroupBy(x => x.name)
                                        .Select(g => new { Name = g.Key, Total = g.Sum(x => x.amt) })
                                        .OrderBy(x => x.Name)
@@ -404,7 +403,7 @@ ORDER BY PMAS.SCH, PMAS.NAME;";
                     dataGridView1.Rows.Clear();
 
                     // total rows = max(group rows) + 1 for the P&L carry row
-                    int max = Math.Max(assetRows.Count, liabRows.Count);
+                    int max = Math.Max(liabRows.Count, assetRows.Count);
                     // The extra row holds the carried result. It is added only when the combined
                     // result is non-zero, matching the null label.
                     if (pnlLabel != null) max += 1;
@@ -431,17 +430,17 @@ ORDER BY PMAS.SCH, PMAS.NAME;";
                     }
 
                     // then fill BA/BL detail rows
-                    for (int i = 0; i < Math.Max(assetRows.Count, liabRows.Count); i++)
+                    for (int i = 0; i < Math.Max(liabRows.Count, assetRows.Count); i++)
                     {
-                        if (i < assetRows.Count)
-                        {
-                            dataGridView1.Rows[r + i].Cells["debitname"].Value = assetRows[i].Name;
-                            dataGridView1.Rows[r + i].Cells["debit"].Value = assetRows[i].Total.ToString("0.00");
-                        }
                         if (i < liabRows.Count)
                         {
-                            dataGridView1.Rows[r + i].Cells["creditname"].Value = liabRows[i].Name;
-                            dataGridView1.Rows[r + i].Cells["credit"].Value = liabRows[i].Total.ToString("0.00");
+                            dataGridView1.Rows[r + i].Cells["debitname"].Value = liabRows[i].Name;
+                            dataGridView1.Rows[r + i].Cells["debit"].Value = liabRows[i].Total.ToString("0.00");
+                        }
+                        if (i < assetRows.Count)
+                        {
+                            dataGridView1.Rows[r + i].Cells["creditname"].Value = assetRows[i].Name;
+                            dataGridView1.Rows[r + i].Cells["credit"].Value = assetRows[i].Total.ToString("0.00");
                         }
                     }
 
