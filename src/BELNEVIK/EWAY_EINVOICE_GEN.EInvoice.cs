@@ -113,16 +113,16 @@ namespace BELNEVIK
                     string per = Str(ir["PER"], "").ToUpper();
                     // Quantity depends on the PER unit. Anything starting with P (pieces) or
                     // exactly K (kilograms) takes THAN, and every other value, including blank,
-                    // takes MTR. Line 111 must use the same tests so that qty and unit always
+                    // takes MTR. The unit line below must use the same tests so that qty and unit always
                     // describe the same column.
                     decimal qty = (per.StartsWith("P") || per == "K") ? Dec(ir["THAN"]) : Dec(ir["MTR"]);
                     string unit = per.StartsWith("P") ? "PCS" : per == "K" ? "KGS" : "MTR";
-                    decimal bill = Dec(ir["RATE"]);
+                    decimal rate = Dec(ir["RATE"]);
                     decimal gstR = Dec(ir["GSTRATE"]);
 
 
                     // ✅ Gross amount
-                    decimal grossAmt = Math.Round(qty * bill, 2);
+                    decimal grossAmt = Math.Round(qty * rate, 2);
 
                     // ✅ CE 3.042 — Discount
                     // Discount = (Qty × Rate) − MTAXABLEAMT
@@ -151,7 +151,7 @@ namespace BELNEVIK
                         qty = D2(qty),
                         freeQty = 0,
                         unit = unit,
-                        unitPrice = D2(bill),
+                        unitPrice = D2(rate),
                         totAmt = D2(grossAmt),
                         preTaxVal = 0,
                         discount = D2(itemDisc),    // ✅ GrossAmt - MTAXABLEAMT

@@ -66,7 +66,7 @@ namespace BELNEVIK
                         case "DOCNO": colMap[i] = "DOCNO"; break;
                         case "DOCDATE": colMap[i] = "DOCDATE"; break;
                         // DOCTYPE is mapped here but has no column in the table, so the check on
-                        // line 89 discards its cells.
+                        // row loop below (dt.Columns.Contains) discards its cells.
                         case "DOCTYPE": colMap[i] = "DOCTYPE"; break;
                         case "OTHERPARTYGSTIN": colMap[i] = "OTHERGSTIN"; break;
                         case "NOOFITEMS": colMap[i] = "NOOFITEMS"; break;

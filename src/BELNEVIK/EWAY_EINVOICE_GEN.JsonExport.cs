@@ -235,7 +235,7 @@ namespace BELNEVIK
                     string sGstin = Str(billRow["C_GSTIN"]);
                     string bGstin = Str(billRow["P_GSTIN"]);
                     string billState = Str(billRow["BILLSTATECODE"]);
-                    decimal billTotal = Dec(billRow["TTAXABLEAMT"]);
+                    decimal billTaxable = Dec(billRow["TTAXABLEAMT"]);
                     // IS_SHIPPING is 1 only when the trimmed PCODE and SHIPCODE differ. The
                     // ship-to checks below run only in that case. Otherwise the ship-to fields
                     // fall back to the buyer's values in the query.
@@ -256,7 +256,7 @@ namespace BELNEVIK
                     if (dtItems.Rows.Count == 0) validationErrors.Add("Bill mein koi item nahi (DTBILL empty).");
                     // A zero or negative bill taxable total blocks the bill, even when its items
                     // carry values.
-                    if (billTotal <= 0) validationErrors.Add("Taxable Amount zero hai.");
+                    if (billTaxable <= 0) validationErrors.Add("Taxable Amount zero hai.");
 
                     // Ship-to address validation — only when actual shipping
                     if (isShipping)
@@ -287,26 +287,26 @@ namespace BELNEVIK
                     // ---- Build values ----
 
                     // Seller
-                    string sStCodeS = Stcd2(sGstin, Str(billRow["C_STATE"]));
+                    string sellerStcd = Stcd2(sGstin, Str(billRow["C_STATE"]));
 
                     // Buyer
-                    string bGstin2 = string.IsNullOrWhiteSpace(bGstin) ? "URP" : bGstin;
-                    string bStCd2 = Stcd2(bGstin2, Str(billRow["P_STATE"]));
+                    string buyerGstin = string.IsNullOrWhiteSpace(bGstin) ? "URP" : bGstin;
+                    string buyerPos = Stcd2(buyerGstin, Str(billRow["P_STATE"]));
                     // The bill's own state code is used for the buyer's StCode first. The code
                     // derived from the buyer GSTIN or state is used only when that comes back
                     // empty. Pos always uses the GSTIN-derived code.
-                    string bStCodeB = Stcd2(null, billState);                          // state code from the bill, else buyer's
-                    if (string.IsNullOrEmpty(bStCodeB)) bStCodeB = bStCd2;
+                    string buyerStCode = Stcd2(null, billState);                          // state code from the bill, else buyer's
+                    if (string.IsNullOrEmpty(buyerStCode)) buyerStCode = buyerPos;
 
                     // Ship-to
-                    string sGstin2 = Str(billRow["S_GSTIN"]);
-                    string sGstin3 = string.IsNullOrWhiteSpace(sGstin2) ? "URP" : sGstin2;
-                    string sr = NrmState(Str(billRow["S_STATECODE"]));
+                    string shipGstinRaw = Str(billRow["S_GSTIN"]);
+                    string shipGstin = string.IsNullOrWhiteSpace(shipGstinRaw) ? "URP" : shipGstinRaw;
+                    string shipStateCode = NrmState(Str(billRow["S_STATECODE"]));
                     // A one-digit state code gets a leading zero so that it has two digits, e.g.
                     // "7" becomes "07". When the ship-to state code is blank, the code is taken
                     // from the ship-to GSTIN or state name instead.
-                    string bStCode2 = sr.Length == 1 ? "0" + sr : sr;
-                    if (string.IsNullOrWhiteSpace(bStCode2)) bStCode2 = Stcd2(sGstin3, Str(billRow["S_STATE"]));
+                    string shipStcd = shipStateCode.Length == 1 ? "0" + shipStateCode : shipStateCode;
+                    if (string.IsNullOrWhiteSpace(shipStcd)) shipStcd = Stcd2(shipGstin, Str(billRow["S_STATE"]));
 
                     string invDate = Convert.ToDateTime(billRow["DATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     decimal cgst = Dec(billRow["TCGST"]);
@@ -316,7 +316,7 @@ namespace BELNEVIK
                     // invVal adds taxable, CGST, SGST, IGST and the NEWROUND adjustment. For
                     // example, 1000 + 25 + 25 + 0 + 0.40 gives 1050.40. It is written to
                     // TotInvVal and the round value to RndOffAmt, as the API path sends them.
-                    decimal invVal = billTotal + cgst + sgst + igst + round;
+                    decimal invVal = billTaxable + cgst + sgst + igst + round;
 
                     // ---- Item List ----
                     var itemList = new List<object>();
@@ -328,12 +328,12 @@ namespace BELNEVIK
                         // The unit follows the same PER rule as the quantity: "P..." gives PCS,
                         // "K" gives KGS, and anything else, including blank, gives MTR.
                         string billUOM = p.StartsWith("P") ? "PCS" : p == "K" ? "KGS" : "MTR";
-                        decimal r2 = Dec(row["RATE"]);
+                        decimal rate = Dec(row["RATE"]);
                         decimal gstRate = Dec(row["GSTRATE"]);
                         // TotAmt is the gross qty × rate, rounded to 2 places. For example, 12.5 m
                         // at 80.25 gives 1003.125, which rounds to 1003.13. The discount is the
                         // sum of the RD, discount-less and fold-less amounts.
-                        decimal bAmt = Math.Round(qty * r2, 2);
+                        decimal grossAmt = Math.Round(qty * rate, 2);
                         decimal discount = Math.Round(Dec(row["RDAMT"]) + Dec(row["DISCLESSAMT"]) + Dec(row["FOLDLESSAMT"]), 2);
                         decimal taxable = Dec(row["MTAXABLEAMT"]);
                         decimal iAmt = Dec(row["DIGST"]);
@@ -353,8 +353,8 @@ namespace BELNEVIK
                             Qty = D2(qty),
                             FreeQty = 0,
                             Unit = billUOM,
-                            UnitPrice = D2(r2),
-                            TotAmt = D2(bAmt),
+                            UnitPrice = D2(rate),
+                            TotAmt = D2(grossAmt),
                             Discount = D2(discount),
                             PreTaxVal = 0,
                             AssAmt = D2(taxable),
@@ -387,20 +387,20 @@ namespace BELNEVIK
                             Addr2 = Str(billRow["C_ADD2"], ""),
                             Loc = Str(billRow["C_CITY"], "NA"),
                             Pin = IntPin(billRow["C_PIN"]),
-                            Stcd = sStCodeS,
+                            Stcd = sellerStcd,
                             Ph = NullIfBlank(billRow["C_PHONE"]),
                             Em = (string)null
                         },
                         BuyerDtls = new
                         {
-                            Gstin = bGstin2,
+                            Gstin = buyerGstin,
                             LglNm = Str(billRow["P_NAME"], ""),
                             Addr1 = Str(billRow["P_ADD1"], "NA"),
                             Addr2 = Str(billRow["P_ADD2"], ""),
                             Loc = Str(billRow["P_CITY"], "NA"),
                             Pin = IntPin(billRow["P_PIN"]),
-                            StCode = bStCodeB,
-                            Pos = bStCd2,
+                            StCode = buyerStCode,
+                            Pos = buyerPos,
                             Ph = NullIfBlank(billRow["P_PHONE"]),
                             Em = (string)null
                         },
@@ -411,19 +411,19 @@ namespace BELNEVIK
                             AddrLoc = Str(billRow["C_ADD2"], ""),
                             AddrDst = Str(billRow["C_CITY"], "NA"),
                             Pin = IntPin(billRow["C_PIN"]),
-                            Stcd = sStCodeS
+                            Stcd = sellerStcd
                         },
                         ShipToPlace = new
                         {
-                            Gstin = sGstin3,
+                            Gstin = shipGstin,
                             AddrBnm = Str(billRow["S_NAME"], ""),
                             AddrFlno = Str(billRow["S_ADD1"], "NA"),
                             AddrLoc = Str(billRow["S_ADD2"], ""),
                             AddrDst = Str(billRow["S_CITY"], "NA"),
                             Pin = IntPin(billRow["S_PIN"]),
-                            Stcd = bStCode2
+                            Stcd = shipStcd
                         },
-                        ValDtls = new { AssVal = D2(billTotal), IgstVal = D2(igst), CgstVal = D2(cgst), SgstVal = D2(sgst), CesVal = 0, OthChrg = 0, StCesVal = 0, Discount = 0, TotInvVal = D2(invVal), RndOffAmt = D2(round), TotInvValFc = 0 },
+                        ValDtls = new { AssVal = D2(billTaxable), IgstVal = D2(igst), CgstVal = D2(cgst), SgstVal = D2(sgst), CesVal = 0, OthChrg = 0, StCesVal = 0, Discount = 0, TotInvVal = D2(invVal), RndOffAmt = D2(round), TotInvValFc = 0 },
                         EwbDtls = new { TransId = "NICGEPP" },
                         ItemList = itemList
                     };

@@ -118,8 +118,8 @@ WHERE DTBILL.UNQ = @UNQ
                     // bill state code. The final destination state then prefers the delivery state
                     // resolved in SQL, which itself falls back from the bill's ship state to the
                     // ship-to party and then the party.
-                    string shipState = !string.IsNullOrWhiteSpace(partyState) ? partyState : supplyState;
-                    string finalToState = !string.IsNullOrWhiteSpace(delState) ? delState : shipState;
+                    string billToState = !string.IsNullOrWhiteSpace(partyState) ? partyState : supplyState;
+                    string finalToState = !string.IsNullOrWhiteSpace(delState) ? delState : billToState;
 
                     // ---------------- Validate (REQUIRED FIELDS) ----------------
                     if (string.IsNullOrWhiteSpace(billNo)) validationErrors.Add("GST Bill No. is missing.");
@@ -131,7 +131,7 @@ WHERE DTBILL.UNQ = @UNQ
                     if (string.IsNullOrWhiteSpace(Str(h["S_NAME"], ""))) validationErrors.Add("Party name is missing.");
                     if (string.IsNullOrWhiteSpace(Str(h["S_ADD1"], ""))) validationErrors.Add("Party Address1 is missing.");
                     if (IntPin(h["S_PIN"]) == 0) validationErrors.Add("Delivery PIN is missing/invalid.");
-                    if (string.IsNullOrWhiteSpace(shipState)) validationErrors.Add("Bill-to state is missing (party STATE / STATECODE).");
+                    if (string.IsNullOrWhiteSpace(billToState)) validationErrors.Add("Bill-to state is missing (party STATE / STATECODE).");
                     if (h["DATE"] == DBNull.Value) validationErrors.Add("Bill Date is missing.");
                     if (items.Rows.Count == 0) validationErrors.Add("Bill has no items (DTBILL empty).");
                     if (Dec(h["TTAXABLEAMT"]) <= 0) validationErrors.Add("Taxable Amount is zero.");
@@ -253,7 +253,7 @@ WHERE DTBILL.UNQ = @UNQ
                         ["place_of_consignee"] = Str(h["S_CITY"], "NA"),
                         ["pincode_of_consignee"] = IntPin(h["S_PIN"]),
                         ["toStateCode"] = supplyState,
-                        ["state_of_supply"] = shipState,
+                        ["state_of_supply"] = billToState,
                         ["actual_to_state_name"] = finalToState,
 
                         ["transaction_type"] = stateMismatchFlag,
@@ -310,8 +310,8 @@ WHERE DTBILL.UNQ = @UNQ
                 JObject root = JObject.Parse(json);
 
                 // Masters India wraps the actual eway_bill_response inside results.message
-                JToken msgToken = root["results"];
-                JToken ewayData = (msgToken != null) ? msgToken["message"] : null;
+                JToken results = root["results"];
+                JToken ewayData = (results != null) ? results["message"] : null;
                 // Success requires results.message to be a JSON object. When it is a string, it is
                 // shown as the provider's error text further down.
                 bool success = (ewayData != null && ewayData.Type == JTokenType.Object);

@@ -321,10 +321,10 @@ namespace BELNEVIK
                 };
 
                 // Serialize request body
-                string json2 = Newtonsoft.Json.JsonConvert.SerializeObject(tokenPayload);
+                string tokenJson = Newtonsoft.Json.JsonConvert.SerializeObject(tokenPayload);
 
                 // ------------------ 1️⃣ API Call ------------------
-                string resp = await PostJsonAsync(TOKEN_URL, json2);
+                string resp = await PostJsonAsync(TOKEN_URL, tokenJson);
 
                 // Parse JSON
                 dynamic result = Newtonsoft.Json.JsonConvert.DeserializeObject(resp);
@@ -555,7 +555,7 @@ namespace BELNEVIK
                 decimal rate   = Dec(r["GSTRATE"]);
                 decimal totalV = taxAmt + cgstA + sgstA + igstA + rndA;
 
-                string sellerState = NrmState(Str(r["P_STATECODE"], ""));
+                string placeOfSupply = NrmState(Str(r["P_STATECODE"], ""));
 
                 var itemList = new List<object>
                 {
@@ -609,7 +609,7 @@ namespace BELNEVIK
                         AddrBnm    = Str(r["P_ADD2"], ""),
                         AddrFlno  = Str(r["P_CITY"], "NA"),
                         Pin        = IntPin(r["P_PIN"]),
-                        PlaceOfSupply = sellerState,
+                        PlaceOfSupply = placeOfSupply,
                         Stcd       = NrmState(Str(r["P_STATECODE"], "")),
                         Ph         = Str(r["P_PHONE"], ""),
                         Em = ""
@@ -767,7 +767,7 @@ namespace BELNEVIK
                 cmd.Parameters.AddWithValue("@SQR",    (object)signedQr ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@EWBNO",  (object)ewbNo    ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@UNQ",    (object)unq      ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("@EINVPDF", (object)(string.IsNullOrWhiteSpace(einvPdf) ? (object)DBNull.Value : einvPdf));
+                cmd.Parameters.AddWithValue("@EINVPDF", string.IsNullOrWhiteSpace(einvPdf) ? (object)DBNull.Value : einvPdf);
                 cmd.ExecuteNonQuery();
             }
         }
@@ -972,7 +972,7 @@ namespace BELNEVIK
                 decimal rndA   = Dec(h["NEWROUND"]);
                 string docDt   = Convert.ToDateTime(h["DATE"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 string docNo   = Str(h["GSTBILLNO"], "");
-                string sellerState = NrmState(Str(h["P_STATECODE"], ""));
+                string placeOfSupply = NrmState(Str(h["P_STATECODE"], ""));
                 bool isInterState  = igstA > 0m;
 
                 // Per-item base rate (first row picks it)
@@ -1007,28 +1007,28 @@ namespace BELNEVIK
 
                 // ---- Per-row APPORTIONMENT of add/less ----
                 decimal adjTotal = D2(sumMval - taxAmt);
-                decimal addTotal = adjTotal > 0m ? adjTotal : 0m;
-                decimal subTotal = adjTotal < 0m ? -adjTotal : 0m;
+                decimal discTotal = adjTotal > 0m ? adjTotal : 0m;
+                decimal chargeTotal = adjTotal < 0m ? -adjTotal : 0m;
 
                 var itemList = new List<object>();
-                decimal apAdd = 0m, apLess = 0m, apAss = 0m, apCgst = 0m, apSgst = 0m, apIgst = 0m;
+                decimal apDisc = 0m, apCharge = 0m, apAss = 0m, apCgst = 0m, apSgst = 0m, apIgst = 0m;
                 int itemCount = rowsRaw.Count;
 
                 for (int ri = 0; ri < itemCount; ri++)
                 {
                     bool isLast = ri == itemCount - 1;
-                    var ri0 = rowsRaw[ri];
+                    var item = rowsRaw[ri];
 
-                    decimal addR = addTotal <= 0m ? 0m :
-                        isLast ? D2(addTotal - apAdd) :
-                        sumMval > 0m ? D2(addTotal * ri0.mval / sumMval) : 0m;
-                    decimal subR = subTotal <= 0m ? 0m :
-                        isLast ? D2(subTotal - apLess) :
-                        sumMval > 0m ? D2(subTotal * ri0.mval / sumMval) : 0m;
+                    decimal discR = discTotal <= 0m ? 0m :
+                        isLast ? D2(discTotal - apDisc) :
+                        sumMval > 0m ? D2(discTotal * item.mval / sumMval) : 0m;
+                    decimal chargeR = chargeTotal <= 0m ? 0m :
+                        isLast ? D2(chargeTotal - apCharge) :
+                        sumMval > 0m ? D2(chargeTotal * item.mval / sumMval) : 0m;
 
-                    apAdd += addR; apLess += subR;
+                    apDisc += discR; apCharge += chargeR;
 
-                    decimal rowAss = D2(ri0.mval - addR + subR);
+                    decimal rowAss = D2(item.mval - discR + chargeR);
                     if (isLast) rowAss = D2(taxAmt - apAss);
                     apAss += rowAss;
 
@@ -1048,18 +1048,18 @@ namespace BELNEVIK
                     itemList.Add(new
                     {
                         SlNo         = (ri + 1).ToString(),
-                        PrdDesc      = ri0.descr,
+                        PrdDesc      = item.descr,
                         IsServc      = "N",
-                        HsnCd        = ri0.hsnCd,
+                        HsnCd        = item.hsnCd,
                         Barcde       = "",
-                        Qty          = ri0.qty,
+                        Qty          = item.qty,
                         FreeQty      = 0,
-                        Unit         = ri0.unit,
-                        UnitPrice    = D2(ri0.rateVal),
-                        TotAmt       = D2(ri0.mval),
+                        Unit         = item.unit,
+                        UnitPrice    = D2(item.rateVal),
+                        TotAmt       = D2(item.mval),
                         PreTaxVal    = 0,
-                        Discount     = D2(addR),
-                        OthChrg      = D2(subR),
+                        Discount     = D2(discR),
+                        OthChrg      = D2(chargeR),
                         AssAmt       = D2(rowAss),
                         GstRt        = D2(headerRate),
                         IgstAmt      = D2(rowIgst),
@@ -1119,7 +1119,7 @@ namespace BELNEVIK
                         AddrBnm       = Str(h["P_ADD2"],  ""),
                         AddrFlno      = Str(h["P_CITY"],  "NA"),
                         Pin           = IntPin(h["P_PIN"]),
-                        PlaceOfSupply = sellerState,
+                        PlaceOfSupply = placeOfSupply,
                         Stcd          = NrmState(Str(h["P_STATECODE"], "")),
                         Ph            = Str(h["P_PHONE"], ""),
                         Em            = ""
@@ -1218,9 +1218,9 @@ namespace BELNEVIK
                 string  docNo  = Str(h["GSTBILLNO"], "");
 
                 // State normalize (digits only, no leading zero)
-                string sellerState = NrmState(Str(h["P_STATECODE"], ""));
-                bool isServi = Dec(h["ISSERVICE"]) == 1m;
-                string srFlag = isServi ? "Y" : "N";
+                string placeOfSupply = NrmState(Str(h["P_STATECODE"], ""));
+                bool isService = Dec(h["ISSERVICE"]) == 1m;
+                string srFlag = isService ? "Y" : "N";
                 bool isInterState = igstA > 0m;
                 decimal slabRate = Dec(items.Rows[0]["GSTRATE"]);
 
@@ -1246,30 +1246,30 @@ namespace BELNEVIK
 
                 // ---- Add/Less = item total vs header taxable (apportioned per row) ----
                 decimal adjTotal = D2(sumMval - taxAmt);
-                decimal addTotal = adjTotal > 0m ?  adjTotal : 0m;
-                decimal subTotal = adjTotal < 0m ? -adjTotal : 0m;
+                decimal discTotal = adjTotal > 0m ?  adjTotal : 0m;
+                decimal chargeTotal = adjTotal < 0m ? -adjTotal : 0m;
 
                 var itemList = new List<object>();
-                decimal apAdd = 0m, apLess = 0m, apAss = 0m, apCgst = 0m, apSgst = 0m, apIgst = 0m;
+                decimal apDisc = 0m, apCharge = 0m, apAss = 0m, apCgst = 0m, apSgst = 0m, apIgst = 0m;
                 int itemCount = itemRows.Count;
 
                 for (int ri = 0; ri < itemCount; ri++)
                 {
                     bool isLast = ri == itemCount - 1;
-                    var ri0 = itemRows[ri];
+                    var item = itemRows[ri];
 
                     // Apportion Add/Less proportional to item's value share
-                    decimal addR = addTotal <= 0m ? 0m :
-                        isLast ? D2(addTotal - apAdd) :
-                        sumMval > 0m ? D2(addTotal * ri0.mval / sumMval) : 0m;
-                    decimal subR = subTotal <= 0m ? 0m :
-                        isLast ? D2(subTotal - apLess) :
-                        sumMval > 0m ? D2(subTotal * ri0.mval / sumMval) : 0m;
+                    decimal discR = discTotal <= 0m ? 0m :
+                        isLast ? D2(discTotal - apDisc) :
+                        sumMval > 0m ? D2(discTotal * item.mval / sumMval) : 0m;
+                    decimal chargeR = chargeTotal <= 0m ? 0m :
+                        isLast ? D2(chargeTotal - apCharge) :
+                        sumMval > 0m ? D2(chargeTotal * item.mval / sumMval) : 0m;
 
-                    apAdd += addR; apLess += subR;
+                    apDisc += discR; apCharge += chargeR;
 
                     // compute from mval +/- own add/less
-                    decimal rowAss = D2(ri0.mval - addR + subR);
+                    decimal rowAss = D2(item.mval - discR + chargeR);
                     if (isLast) rowAss = D2(taxAmt - apAss);  // last row balance
                     apAss += rowAss;
 
@@ -1289,18 +1289,18 @@ namespace BELNEVIK
                     itemList.Add(new
                     {
                         SlNo         = (ri + 1).ToString(),
-                        PrdDesc      = ri0.descr,
+                        PrdDesc      = item.descr,
                         IsServc      = srFlag,
-                        HsnCd        = ri0.hsnCd,
+                        HsnCd        = item.hsnCd,
                         Barcde       = "",
-                        Qty          = ri0.qty,
+                        Qty          = item.qty,
                         FreeQty      = 0,
-                        Unit         = isServi ? "OTH" : ri0.unit,
-                        UnitPrice    = D2(ri0.rateVal),
-                        TotAmt       = D2(ri0.mval),
+                        Unit         = isService ? "OTH" : item.unit,
+                        UnitPrice    = D2(item.rateVal),
+                        TotAmt       = D2(item.mval),
                         PreTaxVal    = 0,
-                        Discount     = D2(addR),
-                        OthChrg      = D2(subR),
+                        Discount     = D2(discR),
+                        OthChrg      = D2(chargeR),
                         AssAmt       = D2(rowAss),
                         GstRt        = D2(slabRate),
                         IgstAmt      = D2(rowIgst),
@@ -1360,7 +1360,7 @@ namespace BELNEVIK
                         AddrBnm       = Str(h["P_ADD2"],  ""),
                         AddrFlno      = Str(h["P_CITY"],  "NA"),
                         Pin           = IntPin(h["P_PIN"]),
-                        PlaceOfSupply = sellerState,
+                        PlaceOfSupply = placeOfSupply,
                         Stcd          = NrmState(Str(h["P_STATECODE"], "")),
                         Ph            = Str(h["P_PHONE"], ""),
                         Em            = ""
