@@ -514,7 +514,7 @@ VALUES
             comboMETHOD.DroppedDown = true;
         }
 
-        private void comboMETHOD_GotFocu(object sender, EventArgs e)
+        private void comboMETHOD_GotFocus(object sender, EventArgs e)
         {
             comboMETHOD.DroppedDown = true;
         }

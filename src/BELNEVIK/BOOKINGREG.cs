@@ -417,7 +417,7 @@ ORDER BY NAME", conn))
             // membership test altogether. For example, 250 ticks out of 250 rows gives true, while
             // 249 out of 250 sends the code list.
             bool allParties = codes.Count == _parties.Rows.Count;
-            string station = Convert.ToString(comboFSTATION.Text ?? "").Trim();
+            string station = (comboFSTATION.Text ?? "").Trim();
 
             // ---- Query and report ----
             try

@@ -502,7 +502,7 @@ namespace BELNEVIK
         private List<BiltyRecord> BuildBiltyRecords(DataTable dtRaw)
         {
             var records = new List<BiltyRecord>();
-            var seenVchCodes = new HashSet<int>();
+            var seenAutoVchNos = new HashSet<int>();
             var company = LoadCompanyInfo();
 
             foreach (DataRow row in dtRaw.Rows)
@@ -511,8 +511,8 @@ namespace BELNEVIK
                 int autoVchNo = Convert.ToInt32(row["AutoVchNo"]);
 
                 // Ek bill (AutoVchNo) ke liye ek hi record — JOIN ki duplicate rows skip.
-                if (seenVchCodes.Contains(autoVchNo)) continue;
-                seenVchCodes.Add(autoVchNo);
+                if (seenAutoVchNos.Contains(autoVchNo)) continue;
+                seenAutoVchNos.Add(autoVchNo);
 
                 // Bales come from VchOtherInfo.OF1. A value that is not a whole number, such as
                 // "12.5", becomes 0.
@@ -524,7 +524,7 @@ namespace BELNEVIK
                 int intBales = ParseIntSafe(row["bales"]);
                 // The weight sent is bales × 100. Example: 12 bales gives "1200". The query's
                 // fixed "100 AS weight" column is not read.
-                string nsbales = (intBales * 100).ToString();
+                string weight = (intBales * 100).ToString();
 
                 // TPTCITYMAS se TPTRATE / TPTSRATE.
                 // Freight tab calculate hota hai jab TPT rate ready ho (values defined hone ke baad).
@@ -544,7 +544,7 @@ namespace BELNEVIK
                     RAdd1 = company.RAdd1,
                     RAdd2 = company.RAdd2,
                     RState = company.RState,
-                    Weight = nsbales,
+                    Weight = weight,
                     Dest = row["dest"]?.ToString() ?? "",
                     DestPincode = desPincode,
                     Pcs = bales,

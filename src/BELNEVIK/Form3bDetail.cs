@@ -193,20 +193,20 @@ namespace BELNEVIK
             AddCol(g, "NETAMT",   "Net Amt",     ColW[8], true, "N2");
 
             // Keys for opening the voucher - hidden, still bound to the grid.
-            var bk = new DataGridViewTextBoxColumn
+            var bookCol = new DataGridViewTextBoxColumn
             {
                 Name = "BOOK",
                 DataPropertyName = "BOOK",
                 Visible = false
             };
-            g.Columns.Add(bk);
-            var ue = new DataGridViewTextBoxColumn
+            g.Columns.Add(bookCol);
+            var unqCol = new DataGridViewTextBoxColumn
             {
                 Name = "UNQ",
                 DataPropertyName = "UNQ",
                 Visible = false
             };
-            g.Columns.Add(ue);
+            g.Columns.Add(unqCol);
 
             g.DataSource = sec.Data;
 

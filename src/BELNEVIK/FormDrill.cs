@@ -28,7 +28,7 @@ namespace BELNEVIK
         /// Converts NULL, DBNull or unparsable text to 0 so one bad amount never aborts the drill.
         /// Parsing uses the current culture.
         /// </summary>
-        static decimal SD(object v)
+        static decimal ToDec(object v)
         {
             if (v == null || v == DBNull.Value) return 0m;
             decimal d;
@@ -143,19 +143,19 @@ namespace BELNEVIK
                 else row["BILLDATE"] = DBNull.Value;
                 row["PARTY"] = Convert.ToString(r["PARTY"]).Trim();
                 row["GSTIN"] = Convert.ToString(r["GSTIN"]).Trim();
-                row["CGST"] = SD(r["CGST"]);
-                row["SGST"] = SD(r["SGST"]);
-                row["IGST"] = SD(r["IGST"]);
-                row["TAXABLE"] = SD(r["TAXABLE"]);
-                row["NETAMT"] = SD(r["NETAMT"]);
+                row["CGST"] = ToDec(r["CGST"]);
+                row["SGST"] = ToDec(r["SGST"]);
+                row["IGST"] = ToDec(r["IGST"]);
+                row["TAXABLE"] = ToDec(r["TAXABLE"]);
+                row["NETAMT"] = ToDec(r["NETAMT"]);
                 row["BOOK"] = Convert.ToString(r["BOOK"]).Trim();
                 row["UNQ"] = Convert.ToString(r["UNQ"]).Trim();
                 sec.Data.Rows.Add(row);
                 // Totals are taken from the source row after the same null- and parse-safe
                 // conversion, so they always equal the sum of the listed rows. An unparsable
                 // amount counts as 0.
-                sec.Cgst += SD(r["CGST"]); sec.Sgst += SD(r["SGST"]); sec.Igst += SD(r["IGST"]);
-                sec.Taxable += SD(r["TAXABLE"]); sec.Net += SD(r["NETAMT"]);
+                sec.Cgst += ToDec(r["CGST"]); sec.Sgst += ToDec(r["SGST"]); sec.Igst += ToDec(r["IGST"]);
+                sec.Taxable += ToDec(r["TAXABLE"]); sec.Net += ToDec(r["NETAMT"]);
             }
             return sec;
         }

@@ -845,9 +845,9 @@ ORDER BY BOOKING.GRNO";
 
             string firmcode = C_GLOBAL.c_code;
             string tptid = _currentTptid;
-            string unq = GetUsergroupByTptid(tptid);
-            if (string.IsNullOrWhiteSpace(unq)) {
-                unq = vpublic.c_groupcode;
+            string usergroup = GetUsergroupByTptid(tptid);
+            if (string.IsNullOrWhiteSpace(usergroup)) {
+                usergroup = vpublic.c_groupcode;
             
             }
 

@@ -427,7 +427,7 @@ namespace BELNEVIK
                                 string fullName = reader["NAME"].ToString();
                                 chtxtName.Text = fullName.Trim();
                                 txtcity.Text = reader["CITY"].ToString().Trim();
-                                this.SelectNextControl((Control)this.chtxtName, true, true, true, true);
+                                this.SelectNextControl(this.chtxtName, true, true, true, true);
                             }
 
                         }
