@@ -130,7 +130,7 @@ namespace YourAppNamespace
             // the text form that date parameters are bound in, so they compare as on SQL Server.
             s = ReplaceFunctionCalls(s, "CAST", args => {
                 string arg = string.Join(", ", args);
-                System.Text.RegularExpressions.Match m = Regex.Match(arg, @"^([\s\S]+?)\s+AS\s+(?:(DATE)|(SMALL)?DATETIME2?(\s*\(\d+\))?)$", RegexOptions.IgnoreCase);
+                Match m = Regex.Match(arg, @"^([\s\S]+?)\s+AS\s+(?:(DATE)|(SMALL)?DATETIME2?(\s*\(\d+\))?)$", RegexOptions.IgnoreCase);
                 if (!m.Success) return "CAST(" + arg + ")";
                 return "datetime(" + m.Groups[1].Value + (m.Groups[2].Success ? ", 'start of day')" : ")");
             });
