@@ -259,9 +259,9 @@ namespace WindowsFormsApp
                     using (var adapter = new SqlDataAdapter(cmd))
                         adapter.Fill(dt);
 
-                    // A copy is kept as the fixed base for search. Each search builds a fresh view
-                    // on this copy rather than on the currently bound source.
-                    dtLeftOriginal = dt.Copy();  // ✅ Store fresh copy for search
+                    // The bound table is kept as the base for search, so a search view shows the
+                    // ticks made on the grid and keeps those made in it.
+                    dtLeftOriginal = dt;  // ✅ Store fresh table for search
                     dataGridleft.DataSource = dt;
                 }
             }
@@ -491,8 +491,8 @@ namespace WindowsFormsApp
                 dataGridRight.Rows.Clear();
                 dataGridRight.AutoGenerateColumns = false;
                 dataGridRight.DataSource = selectedRows;
-                // Right grid search works off this snapshot, taken at transfer time.
-                dtRightOriginal = selectedRows.Copy();  // ✅ Store fresh right grid for search
+                // Right grid search works off this table, so its ticks carry into the search view.
+                dtRightOriginal = selectedRows;  // ✅ Store fresh right grid for search
             }
             catch (Exception ex)
             {
@@ -518,9 +518,8 @@ namespace WindowsFormsApp
                 }
 
                 DataView dv = new DataView(dtLeftOriginal);
-                // The filter runs on a view over dtLeftOriginal, a copy taken at load time.
-                // Checkbox ticks made on the grid's live table therefore do not carry over into
-                // the filtered view.
+                // The filter runs on a view over dtLeftOriginal, the grid's own table, so
+                // checkbox ticks carry over into the filtered view.
                 dv.RowFilter = $"name LIKE '%{filter}%' OR code LIKE '%{filter}%'";
                 dataGridleft.DataSource = dv;
             }
@@ -669,6 +668,7 @@ AND l.date>=@FromDate AND l.date<=@ToDate;", conn))
 
                         // === Combine + Running Balance ===
                         DataTable tempAccount = opData.Clone();
+                        tempAccount.Columns["runbal"].DataType = typeof(decimal); // query gives 0 as int
                         foreach (DataColumn col in ledgerData.Columns)
                             if (!tempAccount.Columns.Contains(col.ColumnName))
                                 tempAccount.Columns.Add(col.ColumnName, col.DataType);

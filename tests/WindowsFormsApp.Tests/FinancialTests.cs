@@ -113,14 +113,17 @@ namespace WindowsFormsApp.Tests
         public void MultiLedger_WithNoAccountTicked_Refuses()
         {
             TestDb.Fresh();
-            Account("RAM", "RAM TRADERS", "BA1");
+            Account("RAM", "RAM TRADERS", "BA1"); Account("SHYAM", "SHYAM SILK", "BA1");
             using (var boxes = new MessageBoxAnswerer())
             using (var f = Ui.Open<MULTILEDGER>())
             {
                 Ui.Find<RadioButton>(f, "radioButton1").Checked = true;
                 Ui.Click(f, "btnleft_all");
+                Ui.Find<TextBox>(f, "SEARCHGRIDLEFT").Text = "RAM";   // ticks made before a search stay
                 Ui.Click(f, "centerbutton");
+                Assert.Equal(1, Ui.Find<DataGridView>(f, "dataGridRight").Rows.Count);
                 Ui.Click(f, "btnclear_right");
+                Ui.Find<TextBox>(f, "SEARCHGRIDRIGHT").Text = "RAM";  // and so do ticks cleared before one
                 Ui.Click(f, "btnok");
                 Assert.Contains(boxes.Texts, t => t.Contains("Please select at least one account"));
             }
