@@ -724,6 +724,7 @@ namespace WindowsFormsApp
             dataGridView1.CurrentCell = dataGridView1.Rows[targetRow].Cells[editableCol];
             dataGridView1.BeginEdit(true);
 
+            DistributeFooterAddLessToGrid();
             RecalcTotals();
         }
 

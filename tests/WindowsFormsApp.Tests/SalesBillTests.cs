@@ -123,6 +123,11 @@ namespace WindowsFormsApp.Tests
                 // The same bill for a party inside the state splits the tax into CGST and SGST.
                 Ui.Find<TextBox>(f, "txtstatecode").Text = "24";
                 Assert.Equal("208.50|208.50|0.00", Ui.Find<TextBox>(f, "TCGST").Text + "|" + Ui.Find<TextBox>(f, "TSGST").Text + "|" + Ui.Find<TextBox>(f, "TIGST").Text);
+                // Ctrl+Delete on the second line spreads the 100 over the first line alone: 5100 x 5% = 255.
+                var g = Ui.Find<DataGridView>(f, "dataGridView1");
+                g.CurrentCell = g.Rows[1].Cells["qty"];
+                Ui.PressOnForm(f, Keys.Control | Keys.Delete);
+                Assert.Equal("5100.00|127.50|5355.00", Ui.Find<TextBox>(f, "nutaxableamt").Text + "|" + Ui.Find<TextBox>(f, "TCGST").Text + "|" + Ui.Find<TextBox>(f, "nunetamt").Text);
                 Ui.CloseAll();
             }
         }
