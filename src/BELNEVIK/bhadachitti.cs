@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using WindowsFormsApp;
 using YourAppNamespace;        // DatabaseHelper, FavouriteLabel
@@ -731,6 +732,7 @@ namespace BELNEVIK
             try
             {
                 using (SqlConnection conn = DatabaseHelper.OpenConnection())
+                using (SqlTransaction tran = conn.BeginTransaction())
                 {
                     // Header save (insert or update)
                     string sqlMaster = @"
@@ -757,15 +759,15 @@ namespace BELNEVIK
                     END";
 
                     DateTime dtDate;
-                    // The date text is parsed with the current culture. If parsing fails, dtDate
+                    // The date text is parsed as dd/MM/yyyy. If parsing fails, dtDate
                     // keeps DateTime.MinValue and that value is sent.
-                    DateTime.TryParse(dttxtdate.Text, out dtDate);
+                    DateTime.TryParseExact(dttxtdate.Text.Trim(), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtDate);
                     // The bill number is sent as a decimal, so "007" is stored as 7.
                     decimal vn = ToDec(txtbillno.Text);
                     string firm = C_GLOBAL.c_code;
                     string billUnq = this.ENTUNQ1;
 
-                    using (SqlCommand cmdMaster = new SqlCommand(sqlMaster, conn))
+                    using (SqlCommand cmdMaster = new SqlCommand(sqlMaster, conn, tran))
                     {
                         cmdMaster.Parameters.AddWithValue("@vn", vn);
                         cmdMaster.Parameters.AddWithValue("@pcode", PCODE1);
@@ -789,7 +791,7 @@ namespace BELNEVIK
                     }
 
                     // Remove all dfreightbill rows for this unq (simulate edit/replace of children)
-                    using (SqlCommand delD = new SqlCommand("DELETE FROM dfreightbill WHERE unq = @unq", conn))
+                    using (SqlCommand delD = new SqlCommand("DELETE FROM dfreightbill WHERE unq = @unq", conn, tran))
                     {
                         delD.Parameters.AddWithValue("@unq", billUnq);
                         delD.ExecuteNonQuery();
@@ -801,9 +803,8 @@ namespace BELNEVIK
                     {
                         if (row.IsNewRow) continue;
                         string chlnno = row.Cells["CHALLANNO"].Value?.ToString().Trim() ?? "";
-                        // Grid dates are dd/MM/yyyy strings. If the current culture cannot parse
-                        // them, the row is saved with a NULL chlndate.
-                        bool dateok = DateTime.TryParse(row.Cells["chlndate"].Value?.ToString(), out DateTime chlndt);
+                        // Grid dates are dd/MM/yyyy strings. A blank or other one is saved as a NULL chlndate.
+                        bool dateok = DateTime.TryParseExact(row.Cells["chlndate"].Value?.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime chlndt);
                         string fstn = row.Cells["Fstation"].Value?.ToString().Trim() ?? "";
                         string tstn = row.Cells["TSTATION"].Value?.ToString().Trim() ?? "";
                         decimal pkg = ToDec(row.Cells["PKG"].Value?.ToString());
@@ -814,7 +815,7 @@ namespace BELNEVIK
 
                         using (SqlCommand cmdD = new SqlCommand(@"
                             INSERT INTO dfreightbill (sno, chlnno, chunq, chlndate, fstation, tstation, pkg, amount, unq)
-                            VALUES (@sno, @chlnno, @chunq, @chlndate, @fstation, @tstation, @pkg, @amount, @unq)", conn))
+                            VALUES (@sno, @chlnno, @chunq, @chlndate, @fstation, @tstation, @pkg, @amount, @unq)", conn, tran))
                         {
                             cmdD.Parameters.AddWithValue("@sno", sno);
                             cmdD.Parameters.AddWithValue("@chlnno", chlnno);
@@ -829,6 +830,7 @@ namespace BELNEVIK
                         }
                         sno++;
                     }
+                    tran.Commit();
                 }
 
                 MessageBox.Show("बिल सेव हो गया।");
