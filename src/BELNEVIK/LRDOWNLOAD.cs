@@ -899,9 +899,8 @@ ORDER BY BOOKING.GRNO";
                             string ename = r["ename"]?.ToString().Trim() ?? "";
                             string rname = r["rname"]?.ToString().Trim() ?? "";
                             string shipname = r["shipname"]?.ToString().Trim() ?? "";
-                            // A party with a blank GSTIN is never inserted by SavePmasMaster. Its
-                            // code is found only if PMAS already holds that exact name, and "" is
-                            // stored otherwise.
+                            // A party with a blank GSTIN was inserted by SavePmasMaster under its
+                            // name, and its code is found by that name.
                             string ecode = GetPmasCodeByGstinOrName(conn, tx, egstin, ename);
                             string rcode = GetPmasCodeByGstinOrName(conn, tx, rgstin, rname);
                             string shipcode = GetPmasCodeByGstinOrName(conn, tx, shipgstin, shipname);
@@ -1029,8 +1028,7 @@ ORDER BY BOOKING.GRNO";
 
         // ---------------------------------------------------
         // ONLINEBILTY data → PMAS (party master) insert
-        //   - Blank GSTIN wali row skip
-        //   - GSTIN (>= 15 chars) ho to GSTIN se, warna NAME se exist check
+        //   - GSTIN (>= 15 chars) ho to GSTIN se, warna (blank GSTIN bhi) NAME se exist check
         //   - Mile to kuchh nahi, na mile to NAYA PMAS row INSERT karo
         // ---------------------------------------------------
         private void SavePmasMaster(SqlConnection conn, SqlTransaction tx, DataTable dtWeb,
@@ -1048,8 +1046,8 @@ ORDER BY BOOKING.GRNO";
                 string name   = r[nameCol]?.ToString().Trim() ?? "";
                 string city   = dtWeb.Columns.Contains(cityCol) ? (r[cityCol]?.ToString().Trim() ?? "") : "";
 
-                // A row with a blank GSTIN is skipped entirely, even when it has a name.
-                if (string.IsNullOrWhiteSpace(gstin))
+                // A row with neither GSTIN nor name is skipped; a blank GSTIN alone is keyed by name below.
+                if (string.IsNullOrWhiteSpace(gstin) && string.IsNullOrWhiteSpace(name))
                     continue;
 
                 // A GSTIN shorter than 15 characters is not used as the key. The party is then
