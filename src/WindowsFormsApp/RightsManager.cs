@@ -135,8 +135,8 @@ namespace WindowsFormsApp
         /// </summary>
         public static bool CanEnable(string controlName)
         {
-            // Grants access if any cached entry allows the action, across every user and menu seen
-            // so far. An empty cache therefore returns false for add, edit and delete controls.
+            // Grants access if any cached entry of the signed-in user allows the action, on any
+            // menu seen so far. An empty cache therefore returns false for add, edit and delete controls.
             if (string.IsNullOrWhiteSpace(controlName)) return true;
             controlName = controlName.ToUpperInvariant();
             bool isAdd = controlName.Contains("ADD");
@@ -148,6 +148,7 @@ namespace WindowsFormsApp
             {
                 foreach (var kv in _cache)
                 {
+                    if (!kv.Key.StartsWith(USERSESSION.UserCode + ":", StringComparison.OrdinalIgnoreCase)) continue;
                     var r = kv.Value;
                     if (isAdd && r.add) return true;
                     if (isEdit && r.edit) return true;
