@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -188,8 +189,9 @@ ORDER BY dt";
 
             DataTable dt = (DataTable)dataGridView1.DataSource;
             // Clone copies the columns only, so the result table starts empty with the same
-            // schema. Portal rows that no books bill matches are not carried into it.
+            // schema. Portal rows that no books bill matches are added after the books rows.
             DataTable tally = dt.Clone();
+            var matchedPortal = new HashSet<DataRow>();
 
             decimal amtTol = 2;
 
@@ -210,6 +212,7 @@ ORDER BY dt";
                 var matches = portalRows
                     .Where(p => p["BILLNO"].ToString().Contains(bill))
                     .ToList();
+                matchedPortal.UnionWith(matches);
 
                 // A books bill with no portal counterpart is shown as the bill itself, a "NO
                 // RECORD" marker row and a blank separator row.
@@ -257,6 +260,18 @@ ORDER BY dt";
                     tally.Rows.Add(res);
                     tally.Rows.Add(tally.NewRow());
                 }
+            }
+
+            // A portal bill with no books counterpart is shown the same way: the bill itself, a
+            // "NO RECORD" marker row and a blank separator row.
+            foreach (var p in portalRows.Where(p => !matchedPortal.Contains(p)))
+            {
+                tally.Rows.Add(p.ItemArray);
+                DataRow info = tally.NewRow();
+                info["TYPE"] = "NO RECORD";
+                info["BILLNO"] = p["BILLNO"];
+                tally.Rows.Add(info);
+                tally.Rows.Add(tally.NewRow());
             }
 
             dataGridView1.DataSource = tally;
