@@ -1046,10 +1046,6 @@ ORDER BY BOOKING.GRNO";
                 string name   = r[nameCol]?.ToString().Trim() ?? "";
                 string city   = dtWeb.Columns.Contains(cityCol) ? (r[cityCol]?.ToString().Trim() ?? "") : "";
 
-                // A row with neither GSTIN nor name is skipped; a blank GSTIN alone is keyed by name below.
-                if (string.IsNullOrWhiteSpace(gstin) && string.IsNullOrWhiteSpace(name))
-                    continue;
-
                 // A GSTIN shorter than 15 characters is not used as the key. The party is then
                 // matched and de-duplicated by name, yet the short GSTIN is still stored.
                 bool valid = gstin.Length >= 15;
